@@ -2402,7 +2402,7 @@ namespace MELROFEN
                 return null;
             }
 
-            if (encryptionoption.Equals(0))
+            if (encryptionoption.Equals(Constants.strAESEncryption))
             {
                 try
                 {
@@ -2422,12 +2422,12 @@ namespace MELROFEN
                     return null;
                 }
             }
-            else if (encryptionoption.Equals(DataMelrofen.Encryption))
+            else if (encryptionoption.Equals(Constants.strBase64Encryption))
             {
                 byte[] bytes = Convert.FromBase64String(aBuffer);
                 strCipherString = new System.Text.ASCIIEncoding().GetString(bytes, 0, bytes.Length);
             }
-            else if (encryptionoption.Equals(DataMelrofen.Encryption))
+            else if (encryptionoption.Equals(Constants.strWithoutEncryption))
             {
                 strCipherString = aBuffer;
             }

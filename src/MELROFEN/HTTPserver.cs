@@ -295,7 +295,7 @@ namespace MELROFEN
                     email = request.QueryString["EMAIL"].ToString();
                     if (email != string.Empty)
                     {
-                        responseString = DataMelrofen.GetPanValidate(email);
+                        responseString = DataMelrofen.GetEmailValidate(email);
                     }
                 }
                 else if (request.QueryString.AllKeys.Contains("NEON"))

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using System.Windows;
 
 
-using CAZSCHEMA.SAVESCHEMA_JSONCLASS;
 using Newtonsoft.Json;
 using Microsoft.Win32;
 using VALVANOR;

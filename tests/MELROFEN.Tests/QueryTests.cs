@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Security.Cryptography;
+using System.Text;
+using MELROFEN;
+using Xunit;
+
+namespace MELROFEN.Tests
+{
+    [Collection("service")]
+    public class QueryTests
+    {
+        private readonly ServiceFixture service;
+
+        public QueryTests(ServiceFixture service)
+        {
+            this.service = service;
+        }
+
+        private static string Form(string appno, string pan, string backoffcode, string mobile)
+        {
+            return "<root><clientdetail><dfappno>" + appno + "</dfappno><dfpanno>" + pan + "</dfpanno><dffullname>ASHA RAO</dffullname>" +
+                "<dfdatedob>15-08-1990</dfdatedob><dfmobnumber>" + mobile + "</dfmobnumber><dfemail>asha@example.com</dfemail>" +
+                "<dfbackoffcode>" + backoffcode + "</dfbackoffcode><dfbankacno>001122</dfbankacno><dfbankname>STATE BANK</dfbankname>" +
+                "<cmbnsecash>Y</cmbnsecash><cmbcdsl>Y</cmbcdsl></clientdetail></root>";
+        }
+
+        [Fact]
+        public void PanMobileAndEmailAnswerYOnlyForValuesOnFile()
+        {
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='LOOK01'");
+            DataMelrofen.ExecuteSql("delete from partymst where par_code in ('LK01','LK02')");
+            DataMelrofen.ExecuteSql("insert into master_data(app_no, panno, mobile_no, email) values('LOOK01','LOOKP1111A','9000011111','look@example.com')");
+            DataMelrofen.ExecuteSql("insert into partymst(par_code, itaxno, mobilenos, emailno, acstatus) values('LK01','LOOKP2222B','9000022222','open@example.com',null)");
+            DataMelrofen.ExecuteSql("insert into partymst(par_code, itaxno, mobilenos, emailno, acstatus) values('LK02','LOOKP3333C','9000033333','shut@example.com','Closed')");
+
+            Assert.Equal("Y", service.Get("PAN=lookp1111a"));
+            Assert.Equal("Y", service.Get("PAN=LOOKP2222B"));
+            Assert.Equal("N", service.Get("PAN=LOOKP3333C"));
+            Assert.Equal("N", service.Get("PAN=LOOKP9999Z"));
+            Assert.Equal("Y", service.Get("MOBILE=9000011111"));
+            Assert.Equal("Y", service.Get("MOBILE=9000022222"));
+            Assert.Equal("N", service.Get("MOBILE=9000033333"));
+            Assert.Equal("Y", service.Get("EMAIL=look%40example.com"));
+            Assert.Equal("Y", service.Get("EMAIL=OPEN%40example.com"));
+            Assert.Equal("N", service.Get("EMAIL=shut%40example.com"));
+            Assert.Equal("N", service.Get("EMAIL=lookp1111a"));
+        }
+
+        [Fact]
+        public void NeonFormIsImportedThenUpdatedAndADuplicateCodeRefused()
+        {
+            DataMelrofen.ExecuteSql("delete from master_data where app_no in ('NEONP1234A','NEONP5678B') or back_off_code='NE001'");
+
+            Assert.Equal("SUCCESS", service.Get("NEON=" + Uri.EscapeDataString(Form("NEONP1234A", "NEONP1234A", "NE001", "9111100001"))));
+            DataRow row = ServiceFixture.Row("select name, panno, mobile_no, bank_name, back_off_code, segments, dob, branch, source from master_data where app_no='NEONP1234A'");
+            Assert.Equal("ASHA RAO", row["name"]);
+            Assert.Equal("9111100001", row["mobile_no"]);
+            Assert.Equal("STATE BANK", row["bank_name"]);
+            Assert.Equal("NE001", row["back_off_code"]);
+            Assert.Equal("YNNNNNNNNNNNNYNNNNNNNNNNN", row["segments"]);
+            Assert.Equal(new DateTime(1990, 8, 15), row["dob"]);
+            Assert.Equal("HO", row["branch"]);
+            Assert.Equal("WEB", row["source"]);
+
+            Assert.Equal("Record exist updated", service.Get("NEON=" + Uri.EscapeDataString(Form("NEONP1234A", "NEONP1234A", "NE001", "9111100002"))));
+            Assert.Equal("9111100002", ServiceFixture.Row("select mobile_no from master_data where app_no='NEONP1234A'")["mobile_no"]);
+
+            Assert.Equal("duplicate", service.Get("NEON=" + Uri.EscapeDataString(Form("NEONP5678B", "NEONP5678B", "NE001", "9111100003"))));
+            Assert.Null(ServiceFixture.Row("select app_no from master_data where app_no='NEONP5678B'"));
+
+            Assert.Equal("FAIL", service.Get("NEON=" + Uri.EscapeDataString("<root><clientdetail>")));
+        }
+
+        [Fact]
+        public void XtreamFormIsImported()
+        {
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='XTRMP1234C'");
+
+            Assert.Equal("SUCCESS", service.Get("XTREAM=" + Uri.EscapeDataString(Form("XTRMP1234C", "XTRMP1234C", "XT001", "9222200001"))));
+            DataRow row = ServiceFixture.Row("select name, panno, mobile_no, back_off_code, segments from master_data where app_no='XTRMP1234C'");
+            Assert.Equal("XTRMP1234C", row["panno"]);
+            Assert.Equal("9222200001", row["mobile_no"]);
+            Assert.Equal("XT001", row["back_off_code"]);
+            Assert.Equal("YNNNNNNNNNNNNYNNNNNNNNNNN", row["segments"]);
+        }
+
+        [Fact]
+        public void RekycDataGivesTheClientsXmlAndNothingForAnUnknownClient()
+        {
+            DataMelrofen.ExecuteSql("delete from partymst where par_code='RK001'");
+            DataMelrofen.ExecuteSql("delete from bankdetails where clientcode='RK001'");
+            DataMelrofen.ExecuteSql("insert into partymst(par_code, par_name, itaxno, par_add1, bankname1, bankacno1, ifccode, dptype, dpcode, dpaccountno, branchind) " +
+                "values('RK001','RAVI KUMAR','RKPAN1234R','12 MG ROAD','CANARA BANK','556677','OLD0000001','CDSL','12033200','1203320000000011','HO')");
+            DataMelrofen.ExecuteSql("insert into bankdetails(clientcode, slno, ifccode, micrcode) values('RK001', 1, 'CNRB0000123', '560015002')");
+            DataMelrofen.ExecuteSql("insert into dpmaster(dpcode, dpname) values('12033200','RK DEPOSITORY')");
+
+            string xml = service.Get("RPAN=rkpan1234r&RCLIENTID=rk001");
+            Assert.Contains("<CLIENT_FULL_NAME>RAVI KUMAR</CLIENT_FULL_NAME>", xml);
+            Assert.Contains("<BANK_NAME>CANARA BANK</BANK_NAME>", xml);
+            Assert.Contains("<IFSC_CODE>CNRB0000123</IFSC_CODE>", xml);
+            Assert.Contains("<BANK_AC_NO>556677</BANK_AC_NO>", xml);
+            Assert.Contains("<DP_Name>RK DEPOSITORY</DP_Name>", xml);
+            Assert.Contains("<BO_ID>1203320000000011</BO_ID>", xml);
+
+            Assert.Equal(string.Empty, service.Get("RPAN=RKPAN1234R&RCLIENTID=RK999"));
+        }
+
+        [Fact]
+        public void UnknownRequestAnswersError()
+        {
+            Assert.Equal("ERROR-10000", service.Get("x=1"));
+        }
+
+        [Fact]
+        public void DecryptFollowsTheOption()
+        {
+            byte[] key = new byte[16];
+            new Random(7).NextBytes(key);
+            string cipher;
+            using (AesManaged aes = new AesManaged { Key = key, Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 })
+            {
+                byte[] plain = Encoding.UTF8.GetBytes("KYC DATA");
+                cipher = Convert.ToBase64String(aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length));
+            }
+            DataMelrofen.EncryptionKey = Convert.ToBase64String(key);
+            string base64 = Convert.ToBase64String(Encoding.ASCII.GetBytes("KYC DATA"));
+
+            Assert.Equal("KYC DATA", DataMelrofen.Decrypt(cipher, Constants.strAESEncryption));
+            Assert.Equal("KYC DATA", DataMelrofen.Decrypt(base64, Constants.strBase64Encryption));
+            Assert.Equal(base64, DataMelrofen.Decrypt(base64, Constants.strWithoutEncryption));
+            Assert.Equal(base64, DataMelrofen.Decrypt(base64, null));
+        }
+    }
+}
