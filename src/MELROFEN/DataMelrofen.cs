@@ -1351,7 +1351,7 @@ namespace MELROFEN
             try
             {
 
-                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://licence-server.example:8089");
+                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["LICSERVER"] ?? "http://licence-server.example:8089");
                 req.Method = "POST";
                 req.ContentType = "application/x-www-form-urlencoded";
                 req.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -1375,7 +1375,7 @@ namespace MELROFEN
             try
             {
 
-                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://203.0.113.10:8089");
+                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["LICSERVERIP"] ?? "http://203.0.113.10:8089");
                 req.Method = "POST";
                 req.ContentType = "application/x-www-form-urlencoded";
                 req.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -1672,7 +1672,7 @@ namespace MELROFEN
                         }
                         if (custOld.TRADING.DP_DETAILS.Count() > 1)
                         {
-                            if (custOld.TRADING.DP_DETAILS[0].DP_CODE != string.Empty && custOld.TRADING.DP_DETAILS[0].DP_CODE.Substring(0,2) == "IN")
+                            if (custOld.TRADING.DP_DETAILS[1].DP_CODE != string.Empty && custOld.TRADING.DP_DETAILS[1].DP_CODE.Substring(0,2) == "IN")
                             {
                                 ExecuteSql(@"update master_data set " +
                            " NSDL_DPID = '" + custOld.TRADING.DP_DETAILS[1].DP_CODE +
@@ -1993,7 +1993,7 @@ namespace MELROFEN
                                 else if (brok.GROUPCODE.TrimStart().TrimEnd() == "Intraday" || brok.GROUPCODE.TrimStart().TrimEnd() == "Future")
                                 {
                                     bk.Job = brok.BROKCODE;
-                                    bk.delvmin = brok.BROKCODE;
+                                    bk.jobmin = brok.BROKCODE;
                                 }
                                 bd.Add(brok.EXCHCODE, bk);
                             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -11,12 +12,16 @@ namespace MELROFEN.Tests
 {
     /// <summary>
     /// The service as its start serves it, behind the licence: DataMelrofen's settings set here, the stand-in
-    /// database of stubs/start-db.sh, and Program.Serve on a loopback port.
+    /// database of stubs/start-db.sh, the KYC vendor stand-in (stubs/KycServer) serving VendorFolder, and
+    /// Program.Serve on a loopback port.
     /// </summary>
     public class ServiceFixture : IDisposable
     {
         public const string Url = "http://127.0.0.1:18080/";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "melrofen-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly string VendorFolder;
+        private readonly List<string> printed = new List<string>();
+        private readonly Process vendor;
         private readonly HttpServer server;
 
         public ServiceFixture()
@@ -35,6 +40,24 @@ namespace MELROFEN.Tests
             DataMelrofen.dwfile1 = new Dictionary<string, Rekycfiles>();
             DataMelrofen.SEG = "N";
             DataMelrofen.Encryption = Constants.strWithoutEncryption;
+            DataMelrofen.datareq = "http://127.0.0.1:8090/datareq";
+            DataMelrofen.docreq = "http://127.0.0.1:8090/docreq";
+            DataMelrofen.xmldnld = "http://127.0.0.1:8090/download/";
+            DataMelrofen.backstatus = "http://127.0.0.1:8090/backstatus";
+            DataMelrofen.rekycrequ = "http://127.0.0.1:8090/rekycreq";
+            DataMelrofen.rekycdownu = "http://127.0.0.1:8090/rekycdownload/";
+            DataMelrofen.rekycbacku = "http://127.0.0.1:8090/rekycback";
+
+            VendorFolder = Directory.CreateDirectory(Path.Combine(Folder, "vendor")).FullName;
+            string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ServiceFixture).Assembly.CodeBase).LocalPath), "KycServer.exe");
+            vendor = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" \"" + VendorFolder + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            vendor.OutputDataReceived += (sender, e) =>
+            {
+                lock (printed)
+                    printed.Add(e.Data ?? string.Empty);
+            };
+            vendor.BeginOutputReadLine();
+            WaitFor(() => Printed("stand-in on"));
             server = Program.Serve("127.0.0.1", "18080");
         }
 
@@ -46,6 +69,22 @@ namespace MELROFEN.Tests
             }
         }
 
+        /// <summary>
+        /// Whether the vendor stand-in has printed a line holding every one of the texts.
+        /// </summary>
+        public bool Printed(params string[] texts)
+        {
+            lock (printed)
+                return printed.Exists(line => Array.TrueForAll(texts, line.Contains));
+        }
+
+        public static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 300 && !condition(); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(condition());
+        }
+
         public static DataRow Row(string sql)
         {
             DataTable table = DataMelrofen.getTable(sql);
@@ -55,6 +94,7 @@ namespace MELROFEN.Tests
         public void Dispose()
         {
             server.Stop();
+            vendor.Kill();
         }
     }
 
