@@ -372,7 +372,7 @@ namespace MELROFEN
             {
                 
             root cold = StripQuotes((root)x.Deserialize(sr));
-            File.WriteAllText(_Path + "\\" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+            File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
             if (data == null && cold == null)
             { returnvalue = "Fail"; }
@@ -652,7 +652,7 @@ namespace MELROFEN
 
                 root cold = StripQuotes((root)x.Deserialize(sr));
                 
-                File.WriteAllText(_Path + "\\" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+                File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
                 if (data == null && cold == null)
                 { returnvalue = "Fail"; }
@@ -940,7 +940,7 @@ namespace MELROFEN
 
                 root cold = StripQuotes((root)x.Deserialize(sr));
                 
-                File.WriteAllText(_Path + "\\" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+                File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
                 if (data == null && cold == null)
                 { returnvalue = "Fail"; }
@@ -2300,14 +2300,14 @@ namespace MELROFEN
 
                     foreach (TELRIRO.CLIENTDATAFORMRow row in datanew.FORM.DOCUMENTS)
                     {
-                        if (!Directory.Exists(_Pathdoc + "\\" + datanew.FORM.CODE.ToString()))
+                        if (!Directory.Exists(_Pathdoc + "/" + datanew.FORM.CODE.ToString()))
                         {
-                            Directory.CreateDirectory(_Pathdoc + "\\" + datanew.FORM.CODE.ToString());
+                            Directory.CreateDirectory(_Pathdoc + "/" + datanew.FORM.CODE.ToString());
                         }
                         byte[] Imagename = Convert.FromBase64String(row.DOCUMENTIMAGES);
                         if (row.DOCUMENT == "PDF")
                         {
-                            File.WriteAllBytes(_Pathdoc + "\\" + datanew.FORM.CODE.ToString() + "\\" + row.DOCUMENTTYPE, Imagename);
+                            File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE, Imagename);
                             if (DOCS.ContainsKey("-EQ-"))
                             {
                                 string docid = DOCS["-EQ-"].ToString();
@@ -2332,7 +2332,7 @@ namespace MELROFEN
                                     pancopy++;
                                     if (pancopy == 2)
                                     {
-                                        File.WriteAllBytes(_Pathdoc + "\\" + datanew.FORM.CODE.ToString() + "\\" + row.DOCUMENTTYPE + "_back.jpeg", Imagename);
+                                        File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + "_back.jpeg", Imagename);
                                         if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='98'"))
                                         {
                                             upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" +
@@ -2346,7 +2346,7 @@ namespace MELROFEN
                                     else if (pancopy == 1)
                                     {
                                         string docid = DOCS[row.DOCUMENTTYPE.ToUpper()].ToString();
-                                        File.WriteAllBytes(_Pathdoc + "\\" + datanew.FORM.CODE.ToString() + "\\" + row.DOCUMENTTYPE + ".jpeg", Imagename);
+                                        File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", Imagename);
 
                                         if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'"))
                                         {
@@ -2362,7 +2362,7 @@ namespace MELROFEN
                             }
                             else
                             {
-                                File.WriteAllBytes(_Pathdoc + "\\" + datanew.FORM.CODE.ToString() + "\\" + row.DOCUMENTTYPE + ".jpeg", Imagename);
+                                File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", Imagename);
 
                                 if (DOCS.ContainsKey(row.DOCUMENTTYPE.ToUpper()))
                                 {

@@ -27,7 +27,7 @@ namespace MELROFEN
 
             private static string GetLogFileName()
             {
-                return GetLogPath() + "\\" + DateTime.Now.ToString("hhmmss") + ".log";
+                return GetLogPath() + "/" + DateTime.Now.ToString("hhmmss") + ".log";
             }
             /// <summary>
             /// Return log path
@@ -36,13 +36,13 @@ namespace MELROFEN
             public static string GetLogPath()
             {
 
-                string sLogPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "");
-                sLogPath += "\\clientlogs";
+                string sLogPath = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+                sLogPath += "/clientlogs";
                 if (!Directory.Exists(sLogPath))
                 {
                     Directory.CreateDirectory(sLogPath);
                 }
-                sLogPath = sLogPath + "\\" + DateTime.Now.ToString("dd-MM-yyyy");
+                sLogPath = sLogPath + "/" + DateTime.Now.ToString("dd-MM-yyyy");
                 if (!Directory.Exists(sLogPath))
                 {
                     Directory.CreateDirectory(sLogPath);

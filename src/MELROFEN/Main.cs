@@ -161,13 +161,13 @@ namespace MELROFEN
         /// <summary>
         /// The joined path must resolve inside the folder, otherwise IOException is thrown and the
         /// caller's catch skips the download. Example: folder C:\kyc with name ..\x.xml resolves to
-        /// C:\x.xml, which fails. The trailing backslash on root stops C:\kycold from passing as a
+        /// C:\x.xml, which fails. The trailing separator on root stops C:\kycold from passing as a
         /// prefix of C:\kyc.
         /// </summary>
         private static string LocalPath(string folder, string name)
         {
-            string path = folder + @"\" + name;
-            string root = Path.GetFullPath(folder + @"\");
+            string path = folder + "/" + name;
+            string root = Path.GetFullPath(folder + "/");
             if (!Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new IOException("File name is outside the download folder: " + name);
             return path;
@@ -415,8 +415,8 @@ namespace MELROFEN
         /// </summary>
         private static string LocalPath(string folder, string name)
         {
-            string path = folder + @"\" + name;
-            string root = Path.GetFullPath(folder + @"\");
+            string path = folder + "/" + name;
+            string root = Path.GetFullPath(folder + "/");
             if (!Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new IOException("File name is outside the download folder: " + name);
             return path;

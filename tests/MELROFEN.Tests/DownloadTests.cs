@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using MELROFEN;
 using Xunit;
@@ -94,8 +95,8 @@ namespace MELROFEN.Tests
 
             Assert.Equal(Card, (byte[])ServiceFixture.Row("select docdata from ckyc_docmaster where appno='KY001' and docid='01'")["docdata"]);
             Assert.Equal(Pdf, (byte[])ServiceFixture.Row("select docdata from ckyc_docmaster where appno='KY001' and docid='06'")["docdata"]);
-            Assert.Equal(Card, File.ReadAllBytes(DataMelrofen._Pathdoc + "\\KY001\\PAN CARD.jpeg"));
-            Assert.Equal(Pdf, File.ReadAllBytes(DataMelrofen._Pathdoc + "\\KY001\\KYC FORM"));
+            Assert.Equal(Card, File.ReadAllBytes(Path.Combine(DataMelrofen._Pathdoc, "KY001", "PAN CARD.jpeg")));
+            Assert.Equal(Pdf, File.ReadAllBytes(Path.Combine(DataMelrofen._Pathdoc, "KY001", "KYC FORM")));
             Assert.True(DataMelrofen.dwfile.ContainsKey("1001"));
         }
 
@@ -106,6 +107,7 @@ namespace MELROFEN.Tests
             ServiceFixture.WaitFor(() => service.Printed("/docreq", "\"RegId\":\"1009\""));
             ServiceFixture.WaitFor(() => !DataMelrofen.dwfile.ContainsKey("1009"));
             Assert.False(service.Printed("/backstatus", "\"RegistrationID\":\"1009\""));
+            Assert.Contains(Directory.GetFiles(MELROFEN.Logs.LogWriter.GetLogPath(), "*.log"), log => File.ReadAllText(log).Contains("KYC DATA File not found For regid = 1009"));
         }
 
         [Fact]
@@ -137,17 +139,29 @@ namespace MELROFEN.Tests
         [Fact]
         public void UpdateLicenceRefusedByTheLicenceServerSavesNothingAndStaysOpen()
         {
-            using (frmUpdateLic form = new frmUpdateLic("OLK000123"))
+            bool open = false;
+            Thread ui = new Thread(() =>
             {
-                form.Show();
-                form.Controls["txtip"].Text = "127.0.0.1";
-                ((Button)form.Controls["button1"]).PerformClick();
+                using (frmUpdateLic form = new frmUpdateLic("OLK000123"))
+                {
+                    form.Shown += (sender, e) =>
+                    {
+                        form.Controls["txtip"].Text = "127.0.0.1";
+                        ((Button)form.Controls["button1"]).PerformClick();
+                        open = form.Visible;
+                        form.Close();
+                    };
+                    Application.Run(form);
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            ui.Join();
 
-                ServiceFixture.WaitFor(() => service.Printed("licence request refused", "GetPasswordAndValidDate$CAZCLOUDKYC$123"));
-                Assert.True(form.Visible);
-                ConfigurationManager.RefreshSection("appSettings");
-                Assert.Null(ConfigurationManager.AppSettings["Licence"]);
-            }
+            Assert.True(service.Printed("licence request refused", "GetPasswordAndValidDate$CAZCLOUDKYC$123"));
+            Assert.True(open);
+            ConfigurationManager.RefreshSection("appSettings");
+            Assert.Null(ConfigurationManager.AppSettings["Licence"]);
         }
     }
 }
