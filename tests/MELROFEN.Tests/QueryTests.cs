@@ -73,6 +73,19 @@ namespace MELROFEN.Tests
         }
 
         [Fact]
+        public void NeonFormUnderNeonAppNoIsKeyedByItsApplicationNumber()
+        {
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='APP0001'");
+
+            Assert.Equal("SUCCESS", DataMelrofen.insertneonDataAPP(Form("APP0001", "APPPN1234A", "AP001", "9333300001")));
+            Assert.Equal("APPPN1234A", ServiceFixture.Row("select panno from master_data where app_no='APP0001'")["panno"]);
+            Assert.Equal("Record exist updated", DataMelrofen.insertneonDataAPP(Form("APP0001", "APPPN1234A", "AP001", "9333300002")));
+            DataRow row = ServiceFixture.Row("select mobile_no, segments from master_data where app_no='APP0001'");
+            Assert.Equal("9333300002", row["mobile_no"]);
+            Assert.Equal("YNNNNNNNNNNNNYNNNNNNNNNNN", row["segments"]);
+        }
+
+        [Fact]
         public void XtreamFormIsImported()
         {
             DataMelrofen.ExecuteSql("delete from master_data where app_no='XTRMP1234C'");
