@@ -152,6 +152,8 @@ CREATE TABLE master_data (
   nominee_req TEXT,
   nommobno_2 TEXT,
   nommobno_3 TEXT,
+  nompanno_2 TEXT,
+  nompanno_3 TEXT,
   nomphno_2 TEXT,
   nomphno_3 TEXT,
   npincode_2 TEXT,
