@@ -1581,8 +1581,6 @@ namespace MELROFEN
 
         private string nOM_GUAR_EMAIL_IDField;
 
-        private string nOMINEE_UIDField;
-
         private string nOMINEE_SHAREField;
 
         private string nOMINEE_GUARDIAN_NAMEField;
@@ -1850,23 +1848,6 @@ namespace MELROFEN
             set
             {
                 this.nOM_GUAR_EMAIL_IDField = value;
-            }
-        }
-
-        public string NOMINEE_UID
-        {
-            get
-            {
-                if ((this.nOMINEE_UIDField == null))
-                {
-                    return string.Empty;
-                }
-
-                return this.nOMINEE_UIDField;
-            }
-            set
-            {
-                this.nOMINEE_UIDField = value;
             }
         }
 

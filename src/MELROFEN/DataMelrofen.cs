@@ -1761,7 +1761,6 @@ namespace MELROFEN
                             "', NOMPHNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_RES_NO +
                             "', NOMMOBNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_MOBILE_NO +
                             "', NOMEMAILID_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_EMAIL_ID +
-                            "', NMUIDNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOMINEE_UID +
                             "', SHAREPERCENT_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOMINEE_SHARE +
                             "'," +
                             panno +
@@ -1792,7 +1791,6 @@ namespace MELROFEN
                             "', NOMPHNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_RES_NO +
                             "', NOMMOBNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_MOBILE_NO +
                             "', NOMEMAILID_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_EMAIL_ID +
-                            "', NMUIDNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOMINEE_UID +
                             "', SHAREPERCENT_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOMINEE_SHARE +
                             "'," +
                             panno +

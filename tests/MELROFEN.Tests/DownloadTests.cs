@@ -38,7 +38,9 @@ namespace MELROFEN.Tests
             "<ROW><EXCHCODE>Future and Option</EXCHCODE><GROUPCODE>Option</GROUPCODE><BROKCODE>20</BROKCODE></ROW></BROK_DETAILS></TRADING>" +
             "<DPDETAILS><POA_FLAG>N</POA_FLAG></DPDETAILS>" +
             "<NOMINEE_GUARDIAN><ROW><NOM_GUAR_INDICATOR>N</NOM_GUAR_INDICATOR><NOM_GUAR_NAME>RAHUL NAIR</NOM_GUAR_NAME><NOM_GUAR_DOB>05/06/2010</NOM_GUAR_DOB>" +
-            "<NOM_GUAR_RELATIONSHIP>son</NOM_GUAR_RELATIONSHIP><NOM_GUAR_PAN_AADHAAR>NOMPN1234N</NOM_GUAR_PAN_AADHAAR></ROW></NOMINEE_GUARDIAN>" +
+            "<NOM_GUAR_RELATIONSHIP>son</NOM_GUAR_RELATIONSHIP><NOM_GUAR_PAN_AADHAAR>NOMPN1234N</NOM_GUAR_PAN_AADHAAR></ROW>" +
+            "<ROW><NOM_GUAR_INDICATOR>N</NOM_GUAR_INDICATOR><NOM_GUAR_NAME>ANU NAIR</NOM_GUAR_NAME><NOM_GUAR_DOB>07/08/2012</NOM_GUAR_DOB>" +
+            "<NOM_GUAR_RELATIONSHIP>daughter</NOM_GUAR_RELATIONSHIP><NOM_GUAR_PAN_AADHAAR>123456789012</NOM_GUAR_PAN_AADHAAR></ROW></NOMINEE_GUARDIAN>" +
             "<INDIVIDUAL><KYC><GENDER>F</GENDER><MARITAL_STATUS>01</MARITAL_STATUS><DOB>12/03/1985</DOB><MOTHER_NAME>LATHA</MOTHER_NAME></KYC></INDIVIDUAL>" +
             "</ROW></FORM></CLIENTDATA>";
 
@@ -78,6 +80,9 @@ namespace MELROFEN.Tests
             Assert.Equal("RAHUL NAIR", row["nom_firstname"]);
             Assert.Equal("SON", row["nom_relation"]);
             Assert.Equal("NOMPN1234N", row["nom_panno"]);
+            Assert.Equal("ANU NAIR", row["nname_2"]);
+            Assert.Equal("DAUGHTER", row["relationship_2"]);
+            Assert.Equal("123456789012", row["nmuidno_2"]);
             Assert.Equal(new DateTime(1985, 3, 12), row["dob"]);
             Assert.Equal("M", row["marid_status"]);
             Assert.Equal("YYYYNNNNNNNNNNNNNNNNNNNNN", row["segments"]);
