@@ -60,12 +60,14 @@ namespace MELROFEN
                     if (vsLogFileName == null)
                         vsLogFileName = GetLogFileName();
 
-                    fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
-                    sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "            " + sender.ToString() + "                    "+ ex.Message + "         " + ex.StackTrace + "\r\n";
+                    using (fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write))
+                    {
+                        sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "            " + sender.ToString() + "                    "+ ex.Message + "         " + ex.StackTrace + "\r\n";
 
-                    bt = new System.Text.ASCIIEncoding().GetBytes(sLine);
-                    fs.Write(bt, 0, bt.Length);
-                    fs.Close();
+                        bt = new System.Text.UTF8Encoding().GetBytes(sLine);
+                        fs.Write(bt, 0, bt.Length);
+                        fs.Close();
+                    }
                 }
             }
 
@@ -76,12 +78,14 @@ namespace MELROFEN
                     if (vsLogFileName == null)
                         vsLogFileName = GetLogFileName();
 
-                    fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
-                    sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss")+ "   "+ ex + "\r\n";
+                    using (fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write))
+                    {
+                        sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss")+ "   "+ ex + "\r\n";
 
-                    bt = new System.Text.ASCIIEncoding().GetBytes(sLine);
-                    fs.Write(bt, 0, bt.Length);
-                    fs.Close();
+                        bt = new System.Text.UTF8Encoding().GetBytes(sLine);
+                        fs.Write(bt, 0, bt.Length);
+                        fs.Close();
+                    }
                 }
             }
 
@@ -92,12 +96,14 @@ namespace MELROFEN
                     if (vsLogFileName == null)
                         vsLogFileName = GetLogFileName();
 
-                    fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
-                    sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
+                    using (fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write))
+                    {
+                        sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
 
-                    bt = new System.Text.ASCIIEncoding().GetBytes(sLine);
-                    fs.Write(bt, 0, bt.Length);
-                    fs.Close();
+                        bt = new System.Text.UTF8Encoding().GetBytes(sLine);
+                        fs.Write(bt, 0, bt.Length);
+                        fs.Close();
+                    }
                 }
             }
 
@@ -151,7 +157,7 @@ namespace MELROFEN
                 }
                 catch (Exception ex)
                 {
-                    Log(ex);
+                    Console.WriteLine(ex.Message);
                 }
             }
 

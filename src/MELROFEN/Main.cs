@@ -186,8 +186,8 @@ namespace MELROFEN
             SendRequest(JsonConvert.SerializeObject(ReqXml));
             SendRequestdoc(JsonConvert.SerializeObject(ReqDoc));
             bool flgdowloaded = false;
-            // FileName holds the local path only after SendRequest saved the file.
-            if (!File.Exists(KYCDATA.FileName))
+            // FileName holds the local path only after SendRequest saved the file; KYCDATA is null if it failed first.
+            if (KYCDATA == null || !File.Exists(KYCDATA.FileName))
             {
                 LogWriter.WriteLog("\r\nKYC DATA File not found For regid = " + RegId);
                 // On a missing data file the regid is dropped from dwfile, and no status is
@@ -200,7 +200,7 @@ namespace MELROFEN
             {
                 // The value returned by insertrecord becomes panno, which is sent in the status.
                 panno = DataMelrofen.insertrecord(KYCDATA.FileName);
-                if (!File.Exists(KYCDOC.FileName))
+                if (KYCDOC == null || !File.Exists(KYCDOC.FileName))
                 {
                     LogWriter.WriteLog("\r\nKYC DOCUMENT File not found for Regid= " + RegId);
                 }
@@ -428,8 +428,8 @@ namespace MELROFEN
             ReqXml = new Rekycreq(RegId);
             SendRequest(JsonConvert.SerializeObject(ReqXml));
             bool flgdowloaded = false;
-            // response holds the local path only after SendRequest saved the file.
-            if (!File.Exists(KYCDATA.response))
+            // response holds the local path only after SendRequest saved the file; KYCDATA is null if it failed first.
+            if (KYCDATA == null || !File.Exists(KYCDATA.response))
             {
                 LogWriter.WriteLog("\r\n Re KYC DATA File not found For Reqid = " + RegId);
                 // On a missing file the request id is dropped from dwfile1, and no status is sent.
