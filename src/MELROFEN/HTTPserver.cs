@@ -191,8 +191,8 @@ namespace MELROFEN
             {
                 Listener.Prefixes.Add("http://" + UrlBase + ":" + port + "/");
             }
-            IsStarted = true;
             Listener.Start();
+            IsStarted = true;
             Listener.BeginGetContext(new AsyncCallback(WebRequestCallback), Listener);
         }
         private bool IsValidUri(String uri)
@@ -372,7 +372,7 @@ namespace MELROFEN
                     evPANRequest evr = new evPANRequest();
                     evr.Host = remoteip;
                     evr.PAN = mobile;
-                    this.OnevRequestpan(evr);
+                    this.OnevRequestMobile(evr);
                 }
 
                 if (email != string.Empty)
@@ -380,7 +380,7 @@ namespace MELROFEN
                     evPANRequest evr = new evPANRequest();
                     evr.Host = remoteip;
                     evr.PAN = email;
-                    this.OnevRequestpan(evr);
+                    this.OnevRequestEmail(evr);
                 }
 
                 if (formdata != string.Empty)
@@ -412,6 +412,8 @@ namespace MELROFEN
             catch(Exception ex)
             {
                 LogWriter.Log(ex);
+                Context.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
+                Context.Response.Close();
             }
            
         }
