@@ -1597,6 +1597,8 @@ namespace MELROFEN
 
         private string nOMINEE_GUARDIAN_COUNTRYField;
 
+        private string nOMINEE_GUARDIAN_PINField;
+
         private string nOMINEE_GUARDIAN_RES_NOField;
 
         private string nOMINEE_GUARDIAN_PANField;
@@ -1984,6 +1986,23 @@ namespace MELROFEN
             set
             {
                 this.nOMINEE_GUARDIAN_COUNTRYField = value;
+            }
+        }
+
+        public string NOMINEE_GUARDIAN_PIN
+        {
+            get
+            {
+                if ((this.nOMINEE_GUARDIAN_PINField == null))
+                {
+                    return string.Empty;
+                }
+
+                return this.nOMINEE_GUARDIAN_PINField;
+            }
+            set
+            {
+                this.nOMINEE_GUARDIAN_PINField = value;
             }
         }
 

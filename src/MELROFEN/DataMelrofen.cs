@@ -79,8 +79,8 @@ namespace MELROFEN
             }
             if (_Pathdoc == string.Empty)
             {
-                _Path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "");
-                _Pathdoc = _Path + @"\kycdoc";
+                _Pathdoc = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "");
+                _Pathdoc += @"\kycdoc";
             }
             if (!System.IO.Directory.Exists(_Path))
             {
@@ -97,8 +97,8 @@ namespace MELROFEN
             }
             if (_RePathdoc == string.Empty)
             {
-                _Path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "");
-                _RePathdoc = _Path + @"\kycdoc";
+                _RePathdoc = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Replace(@"file:\", "");
+                _RePathdoc += @"\kycdoc";
             }
             if (!System.IO.Directory.Exists(_RePathdoc))
             {
@@ -409,12 +409,12 @@ namespace MELROFEN
             }
             if (cold.clientdetail.cmbmcx == "Y")
             {
-                segments[8] = 'Y';
+                segments[9] = 'Y';
                 segmentsback[2] = 'Y';
             }
             if (cold.clientdetail.cmbncdex == "Y")
             {
-                segments[9] = 'Y';
+                segments[8] = 'Y';
                 segmentsback[2] = 'Y';
             }
             if (cold.clientdetail.cmbnsdl == "Y")
@@ -427,7 +427,8 @@ namespace MELROFEN
             {
                 if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
                 {
-                    ExecuteSql(sql_app);
+                    if (!ExecuteSql(sql_app))
+                        returnvalue = "FAIL";
                     sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
                         "',appnameprefix='" + cold.clientdetail.cmbprefixName +
                             "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
@@ -463,7 +464,7 @@ namespace MELROFEN
                             "',ANNUAL_INCOME_DATE=sysdate" +
                             ",CKRA_IDTYPE=(select code " +
                             " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + cold.clientdetail.dfIdentityType + "') " +
-                            "where app_no = '" + cold.clientdetail.dfpanno.Trim() + "'";
+                            "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'";
                     ExecuteSql(sql_app);
                 }
                 else
@@ -474,159 +475,159 @@ namespace MELROFEN
             else
             {
 
-                Getstat(cold.clientdetail.dfpanno.Trim(), "kra_name", cold.clientdetail.cmbkraname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_type", cold.clientdetail.cmbapptype);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "branch", cold.clientdetail.dfbranch);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "name", cold.clientdetail.dffullname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "father", cold.clientdetail.dffathername);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "gender", cold.clientdetail.cmbgender);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "marid_status", cold.clientdetail.cmbmaritalstatus);
-                Getstatdate(cold.clientdetail.dfpanno.Trim(), "dob", "to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfpanno.Trim(), "panno", cold.clientdetail.dfpanno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "uidno", cold.clientdetail.dfuidno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "status", cold.clientdetail.cmbstatus);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nationality", cold.clientdetail.cmbnationality);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nationality_other", cold.clientdetail.cmbnationalityother);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "proof_id", cold.clientdetail.cmbidproof);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line1", cold.clientdetail.dfcadd1);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line2", cold.clientdetail.dfcadd2);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line3", cold.clientdetail.dfcadd3);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_city", cold.clientdetail.dfccity);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_pin_code", cold.clientdetail.dfcpincode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_state_code", cold.clientdetail.cmbcstate);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_country", cold.clientdetail.cmbccountry);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_proof", cold.clientdetail.cmbcproof);
-                Getstatdate(cold.clientdetail.dfpanno.Trim(), "cadd_ref_date", "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off_isd", cold.clientdetail.dfoffisd);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off_std", cold.clientdetail.dfoffstd);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off", cold.clientdetail.dfoffnumber);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res_isd", cold.clientdetail.dfresisd);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res_std", cold.clientdetail.dfresstd);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res", cold.clientdetail.dfresnumber);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "mobile_isd", cold.clientdetail.dfmobisd);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "mobile_no", cold.clientdetail.dfmobnumber);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "email", cold.clientdetail.dfemail);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "add_flag", cold.clientdetail.cmbaddsame);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line1", cold.clientdetail.dfpadd1);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line2", cold.clientdetail.dfpadd2);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line3", cold.clientdetail.dfpadd3);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_city", cold.clientdetail.dfpcity);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_pin_code", cold.clientdetail.dfppincode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_state_code", cold.clientdetail.cmbpstate);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_country", cold.clientdetail.cmbpcountry);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "padd_proof", cold.clientdetail.cmbpproof);
-                Getstatdate(cold.clientdetail.dfpanno.Trim(), "padd_ref_date", "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfpanno.Trim(), "annual_income", cold.clientdetail.cmbannualincome);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "pol_expo_person", cold.clientdetail.cmbpep);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "occ_code", cold.clientdetail.cmbocc);
-                Getstatdate(cold.clientdetail.dfpanno.Trim(), "entry_date", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfpanno.Trim(), "first_name", cold.clientdetail.dffirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "mid_name", cold.clientdetail.dfmidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "last_name", cold.clientdetail.dflastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdsldpid);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
+                Getstat(cold.clientdetail.dfappno.Trim(), "kra_name", cold.clientdetail.cmbkraname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_type", cold.clientdetail.cmbapptype);
+                Getstat(cold.clientdetail.dfappno.Trim(), "branch", cold.clientdetail.dfbranch);
+                Getstat(cold.clientdetail.dfappno.Trim(), "name", cold.clientdetail.dffullname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "father", cold.clientdetail.dffathername);
+                Getstat(cold.clientdetail.dfappno.Trim(), "gender", cold.clientdetail.cmbgender);
+                Getstat(cold.clientdetail.dfappno.Trim(), "marid_status", cold.clientdetail.cmbmaritalstatus);
+                Getstatdate(cold.clientdetail.dfappno.Trim(), "dob", "to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')");
+                Getstat(cold.clientdetail.dfappno.Trim(), "panno", cold.clientdetail.dfpanno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "uidno", cold.clientdetail.dfuidno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "status", cold.clientdetail.cmbstatus);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nationality", cold.clientdetail.cmbnationality);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nationality_other", cold.clientdetail.cmbnationalityother);
+                Getstat(cold.clientdetail.dfappno.Trim(), "proof_id", cold.clientdetail.cmbidproof);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line1", cold.clientdetail.dfcadd1);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line2", cold.clientdetail.dfcadd2);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line3", cold.clientdetail.dfcadd3);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_city", cold.clientdetail.dfccity);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_pin_code", cold.clientdetail.dfcpincode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_state_code", cold.clientdetail.cmbcstate);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_country", cold.clientdetail.cmbccountry);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_proof", cold.clientdetail.cmbcproof);
+                Getstatdate(cold.clientdetail.dfappno.Trim(), "cadd_ref_date", "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_isd", cold.clientdetail.dfoffisd);
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_std", cold.clientdetail.dfoffstd);
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off", cold.clientdetail.dfoffnumber);
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_isd", cold.clientdetail.dfresisd);
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_std", cold.clientdetail.dfresstd);
+                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res", cold.clientdetail.dfresnumber);
+                Getstat(cold.clientdetail.dfappno.Trim(), "mobile_isd", cold.clientdetail.dfmobisd);
+                Getstat(cold.clientdetail.dfappno.Trim(), "mobile_no", cold.clientdetail.dfmobnumber);
+                Getstat(cold.clientdetail.dfappno.Trim(), "email", cold.clientdetail.dfemail);
+                Getstat(cold.clientdetail.dfappno.Trim(), "add_flag", cold.clientdetail.cmbaddsame);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line1", cold.clientdetail.dfpadd1);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line2", cold.clientdetail.dfpadd2);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line3", cold.clientdetail.dfpadd3);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_city", cold.clientdetail.dfpcity);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_pin_code", cold.clientdetail.dfppincode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_state_code", cold.clientdetail.cmbpstate);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_country", cold.clientdetail.cmbpcountry);
+                Getstat(cold.clientdetail.dfappno.Trim(), "padd_proof", cold.clientdetail.cmbpproof);
+                Getstatdate(cold.clientdetail.dfappno.Trim(), "padd_ref_date", "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
+                Getstat(cold.clientdetail.dfappno.Trim(), "annual_income", cold.clientdetail.cmbannualincome);
+                Getstat(cold.clientdetail.dfappno.Trim(), "pol_expo_person", cold.clientdetail.cmbpep);
+                Getstat(cold.clientdetail.dfappno.Trim(), "occ_code", cold.clientdetail.cmbocc);
+                Getstatdate(cold.clientdetail.dfappno.Trim(), "entry_date", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                Getstat(cold.clientdetail.dfappno.Trim(), "first_name", cold.clientdetail.dffirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "mid_name", cold.clientdetail.dfmidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "last_name", cold.clientdetail.dflastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
 
                 if (cold.clientdetail.dfbankacno != string.Empty)
                 {
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_acno", cold.clientdetail.dfbankacno);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_name", cold.clientdetail.dfbankname);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_actype", cold.clientdetail.cmbbankactype);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add1", cold.clientdetail.dfbankadd1);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add2", cold.clientdetail.dfbankadd2);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add3", cold.clientdetail.dfbankadd3);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add4", cold.clientdetail.dfbankcity);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_pincode", cold.clientdetail.dfbankpincode);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_micrcode", cold.clientdetail.dfbankmicrcode);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_ifsccode", cold.clientdetail.dfbankifsccode);
-                    GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_short_code", cold.clientdetail.dfbankshortcode);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_acno", cold.clientdetail.dfbankacno);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_name", cold.clientdetail.dfbankname);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_actype", cold.clientdetail.cmbbankactype);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add1", cold.clientdetail.dfbankadd1);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add2", cold.clientdetail.dfbankadd2);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add3", cold.clientdetail.dfbankadd3);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add4", cold.clientdetail.dfbankcity);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_pincode", cold.clientdetail.dfbankpincode);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_micrcode", cold.clientdetail.dfbankmicrcode);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_ifsccode", cold.clientdetail.dfbankifsccode);
+                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_short_code", cold.clientdetail.dfbankshortcode);
                 }
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nominee_req", cold.clientdetail.cmbnomineereq);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_flag", cold.clientdetail.cmbnomineetype);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_firstname", cold.clientdetail.dfnomineefirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_middlename", cold.clientdetail.dfnomineemidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_lastname", cold.clientdetail.dfnomineelastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_fname", cold.clientdetail.dfnomineefathername);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_relation", cold.clientdetail.dfnomineerelation);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_panno", cold.clientdetail.dfnomineepanno);
-                Getstatdate(cold.clientdetail.dfpanno.Trim(), "nom_dob", "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add1", cold.clientdetail.dfnomineeadd1);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add2", cold.clientdetail.dfnomineeadd2);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add3", cold.clientdetail.dfnomineeadd3);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_city", cold.clientdetail.dfnomineecity);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_state", cold.clientdetail.dfnomineestate);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_county", cold.clientdetail.dfnomineecountry);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_pincode", cold.clientdetail.dfnomineepincode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "nom_phno", cold.clientdetail.dfnomineephoneno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_firstname", cold.clientdetail.dfguardianfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_middlename", cold.clientdetail.dfguardianmidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_lastname", cold.clientdetail.dfguardianlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_fname", cold.clientdetail.dfguardianfathername);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_relation", cold.clientdetail.dfguardianrelation);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_panno", cold.clientdetail.dfguardianpanno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add1", cold.clientdetail.dfguardianadd1);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add2", cold.clientdetail.dfguardianadd2);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add3", cold.clientdetail.dfguardianadd3);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_city", cold.clientdetail.dfguardiancity);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_state", cold.clientdetail.dfguardianstate);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_county", cold.clientdetail.dfguardiancountry);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_pincode", cold.clientdetail.dfguardianpincode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ng_phno", cold.clientdetail.dfguardianphone);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_first_name", cold.clientdetail.dfshfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_mid_name", cold.clientdetail.dfshmidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_last_name", cold.clientdetail.dfshlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_father", cold.clientdetail.dfshfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_panno", cold.clientdetail.dfshpanno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_email", cold.clientdetail.dfshemail);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "sh_mobile", cold.clientdetail.dfshmobile);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_first_name", cold.clientdetail.dfthfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_mid_name", cold.clientdetail.dfthsecondname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_last_name", cold.clientdetail.dfthlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_father", cold.clientdetail.dfthfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_panno", cold.clientdetail.dfthpanno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_email", cold.clientdetail.dfthemail);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "th_mobile", cold.clientdetail.dfthmobile);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "caddress_type", cold.clientdetail.cmbcAddresstype);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "paddress_type", cold.clientdetail.cmbpAddresstype);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "appnameprefix", cold.clientdetail.cmbprefixName);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_prefix", cold.clientdetail.cmbprefixfather);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_father_flag", cold.clientdetail.cmbfatherspouse);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_fname", cold.clientdetail.dffatherfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_midname", cold.clientdetail.dffathermidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_lastname", cold.clientdetail.dffatherlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_fullname", cold.clientdetail.dffathername);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_prefix", cold.clientdetail.cmbprefixMother);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_fname", cold.clientdetail.dfMotherfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_midname", cold.clientdetail.dfMothermidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_lastname", cold.clientdetail.dfMotherlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_fullname", cold.clientdetail.dfmotherfullname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_prefix", cold.clientdetail.cmbprefixfirstMaiden);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_fname", cold.clientdetail.dfMaidenfirstname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_midname", cold.clientdetail.dfMaidenmidname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_lastname", cold.clientdetail.dfMaidenlastname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_fullname", cold.clientdetail.dfMaidenfullname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "KYCMODE", cold.clientdetail.dfkycmode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "IPV", cold.clientdetail.dfipvverification);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_NAME", cold.clientdetail.dfipvname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_DESIGNATION", cold.clientdetail.dfipvdesign);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_ORGANIZATION", cold.clientdetail.dforgname);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "ckyc_confirm", cold.clientdetail.dfckycconfirm);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_org_code", cold.clientdetail.dforgcode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_verify_branch", cold.clientdetail.dfipvveribranch);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_empcode", cold.clientdetail.dfipvcode);
-                Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_place", cold.clientdetail.dfipvplace);
-                Getstat(cold.clientdetail.dfpanno.Trim(), " cadd_proof_other", cold.clientdetail.dfcproofrefno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), " padd_proof_other", cold.clientdetail.dfpproofrefno);
-                Getstat(cold.clientdetail.dfpanno.Trim(), " no_of_doc", cold.clientdetail.dfnoofdoc);
-                Getstat(cold.clientdetail.dfpanno.Trim(), " mobile_relation", cold.clientdetail.cmbrelationmobile);
-                Getstat(cold.clientdetail.dfpanno.Trim(), " email_relation", cold.clientdetail.cmbrelationemail);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nominee_req", cold.clientdetail.cmbnomineereq);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_flag", cold.clientdetail.cmbnomineetype);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_firstname", cold.clientdetail.dfnomineefirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_middlename", cold.clientdetail.dfnomineemidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_lastname", cold.clientdetail.dfnomineelastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_fname", cold.clientdetail.dfnomineefathername);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_relation", cold.clientdetail.dfnomineerelation);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_panno", cold.clientdetail.dfnomineepanno);
+                Getstatdate(cold.clientdetail.dfappno.Trim(), "nom_dob", "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add1", cold.clientdetail.dfnomineeadd1);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add2", cold.clientdetail.dfnomineeadd2);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add3", cold.clientdetail.dfnomineeadd3);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_city", cold.clientdetail.dfnomineecity);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_state", cold.clientdetail.dfnomineestate);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_county", cold.clientdetail.dfnomineecountry);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_pincode", cold.clientdetail.dfnomineepincode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "nom_phno", cold.clientdetail.dfnomineephoneno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_firstname", cold.clientdetail.dfguardianfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_middlename", cold.clientdetail.dfguardianmidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_lastname", cold.clientdetail.dfguardianlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_fname", cold.clientdetail.dfguardianfathername);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_relation", cold.clientdetail.dfguardianrelation);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_panno", cold.clientdetail.dfguardianpanno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add1", cold.clientdetail.dfguardianadd1);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add2", cold.clientdetail.dfguardianadd2);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add3", cold.clientdetail.dfguardianadd3);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_city", cold.clientdetail.dfguardiancity);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_state", cold.clientdetail.dfguardianstate);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_county", cold.clientdetail.dfguardiancountry);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_pincode", cold.clientdetail.dfguardianpincode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ng_phno", cold.clientdetail.dfguardianphone);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_first_name", cold.clientdetail.dfshfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_mid_name", cold.clientdetail.dfshmidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_last_name", cold.clientdetail.dfshlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_father", cold.clientdetail.dfshfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_panno", cold.clientdetail.dfshpanno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_email", cold.clientdetail.dfshemail);
+                Getstat(cold.clientdetail.dfappno.Trim(), "sh_mobile", cold.clientdetail.dfshmobile);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_first_name", cold.clientdetail.dfthfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_mid_name", cold.clientdetail.dfthsecondname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_last_name", cold.clientdetail.dfthlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_father", cold.clientdetail.dfthfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_panno", cold.clientdetail.dfthpanno);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_email", cold.clientdetail.dfthemail);
+                Getstat(cold.clientdetail.dfappno.Trim(), "th_mobile", cold.clientdetail.dfthmobile);
+                Getstat(cold.clientdetail.dfappno.Trim(), "caddress_type", cold.clientdetail.cmbcAddresstype);
+                Getstat(cold.clientdetail.dfappno.Trim(), "paddress_type", cold.clientdetail.cmbpAddresstype);
+                Getstat(cold.clientdetail.dfappno.Trim(), "appnameprefix", cold.clientdetail.cmbprefixName);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_prefix", cold.clientdetail.cmbprefixfather);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_father_flag", cold.clientdetail.cmbfatherspouse);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fname", cold.clientdetail.dffatherfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_midname", cold.clientdetail.dffathermidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_lastname", cold.clientdetail.dffatherlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fullname", cold.clientdetail.dffathername);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_prefix", cold.clientdetail.cmbprefixMother);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fname", cold.clientdetail.dfMotherfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_midname", cold.clientdetail.dfMothermidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_lastname", cold.clientdetail.dfMotherlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fullname", cold.clientdetail.dfmotherfullname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_prefix", cold.clientdetail.cmbprefixfirstMaiden);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fname", cold.clientdetail.dfMaidenfirstname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_midname", cold.clientdetail.dfMaidenmidname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_lastname", cold.clientdetail.dfMaidenlastname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fullname", cold.clientdetail.dfMaidenfullname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "KYCMODE", cold.clientdetail.dfkycmode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "IPV", cold.clientdetail.dfipvverification);
+                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_NAME", cold.clientdetail.dfipvname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_DESIGNATION", cold.clientdetail.dfipvdesign);
+                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_ORGANIZATION", cold.clientdetail.dforgname);
+                Getstat(cold.clientdetail.dfappno.Trim(), "ckyc_confirm", cold.clientdetail.dfckycconfirm);
+                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_org_code", cold.clientdetail.dforgcode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_verify_branch", cold.clientdetail.dfipvveribranch);
+                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_empcode", cold.clientdetail.dfipvcode);
+                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_place", cold.clientdetail.dfipvplace);
+                Getstat(cold.clientdetail.dfappno.Trim(), " cadd_proof_other", cold.clientdetail.dfcproofrefno);
+                Getstat(cold.clientdetail.dfappno.Trim(), " padd_proof_other", cold.clientdetail.dfpproofrefno);
+                Getstat(cold.clientdetail.dfappno.Trim(), " no_of_doc", cold.clientdetail.dfnoofdoc);
+                Getstat(cold.clientdetail.dfappno.Trim(), " mobile_relation", cold.clientdetail.cmbrelationmobile);
+                Getstat(cold.clientdetail.dfappno.Trim(), " email_relation", cold.clientdetail.cmbrelationemail);
                 returnvalue = "Record exist updated";
             }
             ExecuteSql("update master_data set branch=nvl(branch,'HO'),net_worth=nvl(net_worth,0),pol_expo_person=decode(pol_expo_person,'00','NA',pol_expo_person),no_of_doc=decode(nvl(no_of_doc,0),0,2,no_of_doc),entry_user=nvl(entry_user,'GUEST')" +
-                       "where app_no = '" + cold.clientdetail.dfpanno.Trim() + "'");
+                       "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'");
 
             
             }
@@ -709,7 +710,8 @@ namespace MELROFEN
                     if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
                     {
 
-                        ExecuteSql(sql_app);
+                        if (!ExecuteSql(sql_app))
+                            returnvalue = "FAIL";
                         sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
                             "',appnameprefix='" + cold.clientdetail.cmbprefixName +
                                 "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
@@ -811,7 +813,7 @@ namespace MELROFEN
                     Getstat(cold.clientdetail.dfpanno.Trim(), "last_name", cold.clientdetail.dflastname);
                     Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
                     Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdsldpid);
+                    Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
                     Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
                     Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
                     Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
@@ -997,7 +999,8 @@ namespace MELROFEN
                     if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
                     {
 
-                        ExecuteSql(sql_app);
+                        if (!ExecuteSql(sql_app))
+                            returnvalue = "FAIL";
                         sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
                             "',appnameprefix='" + cold.clientdetail.cmbprefixName +
                                 "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
@@ -1099,7 +1102,7 @@ namespace MELROFEN
                     Getstat(cold.clientdetail.dfappno.Trim(), "last_name", cold.clientdetail.dflastname);
                     Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
                     Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdsldpid);
+                    Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
                     Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
                     Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
                     Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
@@ -1496,6 +1499,11 @@ namespace MELROFEN
             {
                 LogWriter.WriteLog(ex);
             }
+            finally
+            {
+                if (conn != null)
+                    conn.Close();
+            }
             return ds.Tables["table"];
         }
 
@@ -1732,7 +1740,7 @@ namespace MELROFEN
                              "', NG_CITY = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_CITY +
                              "', NG_STATE = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_STATE +
                              "', NG_COUNTY = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY +
-                             "', NG_PINCODE = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY +
+                             "', NG_PINCODE = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PIN +
                              "', NG_PHNO = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_RES_NO +
                              "', NG_PANNO = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PAN +
                              "' where app_no='" + cold.FORM.CODE.Trim() + "'");
@@ -2226,7 +2234,7 @@ namespace MELROFEN
                             address += "','','',sysdate,'MELROFEN')";
                         }
                         ExecuteSql(address);
-                        address = "UPDATE CUSTOMER_MODIFICATION M SET M.PAR_NAME=(SELECT PAR_NAME FROM PARTYMST P WHERE P.PAR_CODE=M.PAR_CODE),requestno=(SELECT COUNT(*)+1 FROM CUSTOMER_MODIFICATION) WHERE M.PAR_CODE='"+datanew.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"'";
+                        address = "UPDATE CUSTOMER_MODIFICATION M SET M.PAR_NAME=(SELECT PAR_NAME FROM PARTYMST P WHERE P.PAR_CODE=M.PAR_CODE),requestno=(SELECT COUNT(*)+1 FROM CUSTOMER_MODIFICATION) WHERE M.PAR_CODE='"+datanew.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"' AND M.REQUESTNO IS NULL";
                         ExecuteSql(address);
 
                     }
@@ -2288,10 +2296,11 @@ namespace MELROFEN
             XmlSerializer x = new XmlSerializer(typeof(TELRIRO.CLIENTDATA));
             TELRIRO.CLIENTDATA datanew;
             int pancopy=0;
+            Stream reader = null;
             try
             {
 
-                Stream reader = new FileStream(vFile, FileMode.Open);
+                reader = new FileStream(vFile, FileMode.Open);
                 if (reader.CanRead)
                 {
                     datanew = StripQuotes((TELRIRO.CLIENTDATA)x.Deserialize(reader));
@@ -2384,6 +2393,8 @@ namespace MELROFEN
             }
             catch (Exception ex)
             {
+                if (reader != null)
+                    reader.Close();
                 LogWriter.Log(ex);
             }
         }
