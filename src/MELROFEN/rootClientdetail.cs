@@ -1398,10 +1398,10 @@ namespace MELROFEN
 
         /// <summary>
         /// Current-address line 1 is shortened on read. Values of 36 characters or more come back
-        /// as their first 34 characters. A value of exactly 35 characters is returned whole, so the
-        /// longest possible output is 35 characters, not 34. Example: a 40-character line yields 34
+        /// as their first 35 characters. A value of 35 characters or fewer is returned whole, so the
+        /// longest possible output is 35 characters. Example: a 40-character line yields 35
         /// characters, a 35-character line yields 35. Substring works on UTF-16 code units, so a
-        /// cut at index 34 can split a surrogate pair.
+        /// cut at index 35 can split a surrogate pair.
         /// </summary>
         public string dfcadd1
         {
@@ -1413,10 +1413,10 @@ namespace MELROFEN
                 // test from this condition would make .Length throw on null.
                 if (this.dfcadd1Field != null && this.dfcadd1Field != "" && this.dfcadd1Field.Length > 35)
                 {
-                    // The number of characters kept (34) and the threshold (> 35) are separate
+                    // The number of characters kept (35) and the threshold (> 35) are separate
                     // literals. Changing one without the other changes which lengths pass through
                     // unshortened.
-                    return this.dfcadd1Field.Substring(0, 34);
+                    return this.dfcadd1Field.Substring(0, 35);
                 }
                 if (this.dfcadd1Field == null)
                 {
@@ -1434,7 +1434,7 @@ namespace MELROFEN
         }
 
         /// <summary>
-        /// Same shortening rule as dfcadd1. Inputs of more than 35 characters return 34, and an
+        /// Same shortening rule as dfcadd1. Inputs of more than 35 characters return 35, and an
         /// input of exactly 35 returns all 35.
         /// </summary>
         public string dfcadd2
@@ -1443,7 +1443,7 @@ namespace MELROFEN
             {
                 if (this.dfcadd2Field != null && this.dfcadd2Field != "" && this.dfcadd2Field.Length > 35)
                 {
-                    return this.dfcadd2Field.Substring(0, 34);
+                    return this.dfcadd2Field.Substring(0, 35);
                 }
                 if (this.dfcadd2Field == null)
                 {
@@ -1469,7 +1469,7 @@ namespace MELROFEN
             {
                 if (this.dfcadd3Field != null && this.dfcadd3Field != "" && this.dfcadd3Field.Length > 35)
                 {
-                    return this.dfcadd3Field.Substring(0, 34);
+                    return this.dfcadd3Field.Substring(0, 35);
                 }
                 if (this.dfcadd3Field == null)
                 {
@@ -1648,7 +1648,7 @@ namespace MELROFEN
 
         /// <summary>
         /// Permanent-address line 1 follows the same rule as the current-address lines. More than
-        /// 35 characters returns the first 34, and 35 or fewer returns the value unchanged. The
+        /// 35 characters returns the first 35, and 35 or fewer returns the value unchanged. The
         /// bank, nominee and guardian address lines further down are not shortened at all.
         /// </summary>
         public string dfpadd1
@@ -1657,7 +1657,7 @@ namespace MELROFEN
             {
                 if (this.dfpadd1Field != null && this.dfpadd1Field != "" && this.dfpadd1Field.Length > 35)
                 {
-                    return this.dfpadd1Field.Substring(0, 34);
+                    return this.dfpadd1Field.Substring(0, 35);
                 }
                 if (this.dfpadd1Field == null)
                 {
@@ -1683,7 +1683,7 @@ namespace MELROFEN
             {
                 if (this.dfpadd2Field != null && this.dfpadd2Field != "" && this.dfpadd2Field.Length > 35)
                 {
-                    return this.dfpadd2Field.Substring(0, 34);
+                    return this.dfpadd2Field.Substring(0, 35);
                 }
                 if (this.dfpadd2Field == null)
                 {
@@ -1709,7 +1709,7 @@ namespace MELROFEN
             {
                 if (this.dfpadd3Field != null && this.dfpadd3Field != "" && this.dfpadd3Field.Length > 35)
                 {
-                    return this.dfpadd3Field.Substring(0, 34);
+                    return this.dfpadd3Field.Substring(0, 35);
                 }
                 if (this.dfpadd3Field == null)
                 {
