@@ -103,6 +103,21 @@ namespace MELROFEN.Tests
             Assert.Equal(Card, File.ReadAllBytes(Path.Combine(DataMelrofen._Pathdoc, "KY001", "PAN CARD.jpeg")));
             Assert.Equal(Pdf, File.ReadAllBytes(Path.Combine(DataMelrofen._Pathdoc, "KY001", "KYC FORM")));
             Assert.True(DataMelrofen.dwfile.ContainsKey("1001"));
+
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='KY002'");
+            string guardian = Path.Combine(DataMelrofen._Path, "KY002_data.xml");
+            File.WriteAllText(guardian, DataFile.Replace("KY001", "KY002").Replace("<NOM_GUAR_INDICATOR>N</NOM_GUAR_INDICATOR><NOM_GUAR_NAME>RAHUL NAIR</NOM_GUAR_NAME>",
+                "<NOM_GUAR_INDICATOR>G</NOM_GUAR_INDICATOR><NOMINEE_GUARDIAN_NAME>VIJAY NAIR</NOMINEE_GUARDIAN_NAME><NOMINEE_GUARDIAN_COUNTRY>INDIA</NOMINEE_GUARDIAN_COUNTRY><NOMINEE_GUARDIAN_PIN>682002</NOMINEE_GUARDIAN_PIN>"));
+            DataMelrofen.insertrecord(guardian);
+            row = ServiceFixture.Row("select ng_firstname, ng_county, ng_pincode from master_data where app_no='KY002'");
+            Assert.Equal("VIJAY NAIR", row["ng_firstname"]);
+            Assert.Equal("INDIA", row["ng_county"]);
+            Assert.Equal("682002", row["ng_pincode"]);
+        }
+
+        private static bool Logged(string text)
+        {
+            return Array.Exists(Directory.GetFiles(MELROFEN.Logs.LogWriter.GetLogPath(), "*.log"), log => File.ReadAllText(log).Contains(text));
         }
 
         [Fact]
@@ -112,7 +127,41 @@ namespace MELROFEN.Tests
             ServiceFixture.WaitFor(() => service.Printed("/docreq", "\"RegId\":\"1009\""));
             ServiceFixture.WaitFor(() => !DataMelrofen.dwfile.ContainsKey("1009"));
             Assert.False(service.Printed("/backstatus", "\"RegistrationID\":\"1009\""));
-            Assert.Contains(Directory.GetFiles(MELROFEN.Logs.LogWriter.GetLogPath(), "*.log"), log => File.ReadAllText(log).Contains("KYC DATA File not found For regid = 1009"));
+            Assert.True(Logged("KYC DATA File not found For regid = 1009"));
+
+            string datareq = DataMelrofen.datareq;
+            DataMelrofen.datareq = "http://127.0.0.1:1/datareq";
+            try
+            {
+                Assert.Equal("OK", service.Get("RegId=1010"));
+                ServiceFixture.WaitFor(() => Logged("KYC DATA File not found For regid = 1010"));
+                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile.ContainsKey("1010"));
+            }
+            finally
+            {
+                DataMelrofen.datareq = datareq;
+            }
+        }
+
+        [Fact]
+        public void RegIdWhoseDocumentRequestFailsImportsTheDataAndPostsNoStatus()
+        {
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='KY011'");
+            File.WriteAllText(Path.Combine(service.VendorFolder, "1011_data.xml"), DataFile.Replace("KY001", "KY011"));
+            string docreq = DataMelrofen.docreq;
+            DataMelrofen.docreq = "http://127.0.0.1:1/docreq";
+            try
+            {
+                Assert.Equal("OK", service.Get("RegId=1011"));
+                ServiceFixture.WaitFor(() => Logged("KYC DOCUMENT File not found for Regid= 1011"));
+            }
+            finally
+            {
+                DataMelrofen.docreq = docreq;
+            }
+            ServiceFixture.WaitFor(() => DataMelrofen.dwfile.ContainsKey("1011") && DataMelrofen.dwfile["1011"] != null);
+            Assert.Equal("KYCPM1234M", ServiceFixture.Row("select panno from master_data where app_no='KY011'")["panno"]);
+            Assert.False(service.Printed("/backstatus", "\"RegistrationID\":\"1011\""));
         }
 
         [Fact]
@@ -139,6 +188,24 @@ namespace MELROFEN.Tests
             Assert.Equal("1204440000000033", row["boid"]);
             Assert.Equal("03", row["annual_income"]);
             Assert.Equal("MELROFEN", row["reqsource"]);
+
+            File.WriteAllText(Path.Combine(service.VendorFolder, "2002_rekyc.xml"), File.ReadAllText(Path.Combine(service.VendorFolder, "2001_rekyc.xml")).Replace("2001", "2002"));
+            Assert.Equal("OK", service.Get("Rekyc=2002"));
+            ServiceFixture.WaitFor(() => service.Printed("/rekycback", "\"RequestID\":\"2002\"", "\"Status\":\"Success\""));
+            Assert.Equal(2L, ServiceFixture.Row("select count(distinct requestno) n from customer_modification where par_code='RQ001'")["n"]);
+
+            string rekycrequ = DataMelrofen.rekycrequ;
+            DataMelrofen.rekycrequ = "http://127.0.0.1:1/rekycreq";
+            try
+            {
+                Assert.Equal("OK", service.Get("Rekyc=2009"));
+                ServiceFixture.WaitFor(() => Logged("Re KYC DATA File not found For Reqid = 2009"));
+                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile1.ContainsKey("2009"));
+            }
+            finally
+            {
+                DataMelrofen.rekycrequ = rekycrequ;
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using MELROFEN;
@@ -22,6 +23,7 @@ namespace MELROFEN.Tests
             return "<root><clientdetail><dfappno>" + appno + "</dfappno><dfpanno>" + pan + "</dfpanno><dffullname>ASHA RAO</dffullname>" +
                 "<dfdatedob>15-08-1990</dfdatedob><dfmobnumber>" + mobile + "</dfmobnumber><dfemail>asha@example.com</dfemail>" +
                 "<dfbackoffcode>" + backoffcode + "</dfbackoffcode><dfbankacno>001122</dfbankacno><dfbankname>STATE BANK</dfbankname>" +
+                "<dfcdsldpid>12033200</dfcdsldpid><dfcdslclientid>1203320000000044</dfcdslclientid>" +
                 "<cmbnsecash>Y</cmbnsecash><cmbcdsl>Y</cmbcdsl></clientdetail></root>";
         }
 
@@ -64,7 +66,9 @@ namespace MELROFEN.Tests
             Assert.Equal("WEB", row["source"]);
 
             Assert.Equal("Record exist updated", service.Get("NEON=" + Uri.EscapeDataString(Form("NEONP1234A", "NEONP1234A", "NE001", "9111100002"))));
-            Assert.Equal("9111100002", ServiceFixture.Row("select mobile_no from master_data where app_no='NEONP1234A'")["mobile_no"]);
+            row = ServiceFixture.Row("select mobile_no, cdsl_clientid from master_data where app_no='NEONP1234A'");
+            Assert.Equal("9111100002", row["mobile_no"]);
+            Assert.Equal("1203320000000044", row["cdsl_clientid"]);
 
             Assert.Equal("duplicate", service.Get("NEON=" + Uri.EscapeDataString(Form("NEONP5678B", "NEONP5678B", "NE001", "9111100003"))));
             Assert.Null(ServiceFixture.Row("select app_no from master_data where app_no='NEONP5678B'"));
@@ -80,22 +84,32 @@ namespace MELROFEN.Tests
             Assert.Equal("SUCCESS", DataMelrofen.insertneonDataAPP(Form("APP0001", "APPPN1234A", "AP001", "9333300001")));
             Assert.Equal("APPPN1234A", ServiceFixture.Row("select panno from master_data where app_no='APP0001'")["panno"]);
             Assert.Equal("Record exist updated", DataMelrofen.insertneonDataAPP(Form("APP0001", "APPPN1234A", "AP001", "9333300002")));
-            DataRow row = ServiceFixture.Row("select mobile_no, segments from master_data where app_no='APP0001'");
+            DataRow row = ServiceFixture.Row("select mobile_no, segments, cdsl_clientid from master_data where app_no='APP0001'");
             Assert.Equal("9333300002", row["mobile_no"]);
+            Assert.Equal("1203320000000044", row["cdsl_clientid"]);
             Assert.Equal("YNNNNNNNNNNNNYNNNNNNNNNNN", row["segments"]);
         }
 
         [Fact]
-        public void XtreamFormIsImported()
+        public void XtreamFormIsImportedThenUpdatedUnderItsApplicationNumber()
         {
-            DataMelrofen.ExecuteSql("delete from master_data where app_no='XTRMP1234C'");
+            DataMelrofen.ExecuteSql("delete from master_data where app_no='XT000123' or back_off_code='XT001'");
+            string form = Form("XT000123", "XTRMP1234C", "XT001", "9222200001").Replace("</clientdetail>", "<cmbmcx>Y</cmbmcx><cmbrelationmobile>1</cmbrelationmobile></clientdetail>");
 
-            Assert.Equal("SUCCESS", service.Get("XTREAM=" + Uri.EscapeDataString(Form("XTRMP1234C", "XTRMP1234C", "XT001", "9222200001"))));
-            DataRow row = ServiceFixture.Row("select name, panno, mobile_no, back_off_code, segments from master_data where app_no='XTRMP1234C'");
+            Assert.Equal("SUCCESS", service.Get("XTREAM=" + Uri.EscapeDataString(form)));
+            DataRow row = ServiceFixture.Row("select name, panno, mobile_no, back_off_code, segments, back_off_trf, mobile_relation, branch from master_data where app_no='XT000123'");
             Assert.Equal("XTRMP1234C", row["panno"]);
             Assert.Equal("9222200001", row["mobile_no"]);
             Assert.Equal("XT001", row["back_off_code"]);
-            Assert.Equal("YNNNNNNNNNNNNYNNNNNNNNNNN", row["segments"]);
+            Assert.Equal("YNNNNNNNNYNNNYNNNNNNNNNNN", row["segments"]);
+            Assert.Equal("YNYNNNNNN", row["back_off_trf"]);
+            Assert.Equal("1", row["mobile_relation"]);
+            Assert.Equal("HO", row["branch"]);
+
+            Assert.Equal("Record exist updated", service.Get("XTREAM=" + Uri.EscapeDataString(form.Replace("9222200001", "9222200002"))));
+            row = ServiceFixture.Row("select mobile_no, cdsl_clientid from master_data where app_no='XT000123'");
+            Assert.Equal("9222200002", row["mobile_no"]);
+            Assert.Equal("1203320000000044", row["cdsl_clientid"]);
         }
 
         [Fact]
@@ -117,12 +131,59 @@ namespace MELROFEN.Tests
             Assert.Contains("<BO_ID>1203320000000011</BO_ID>", xml);
 
             Assert.Equal(string.Empty, service.Get("RPAN=RKPAN1234R&RCLIENTID=RK999"));
+
+            string sessions = "select count(*) n from information_schema.processlist where user='SYSADM'";
+            long before = (long)ServiceFixture.Row(sessions)["n"];
+            for (int i = 0; i < 10; i++)
+                DataMelrofen.GetRekycdata("RKPAN1234R", "RK001");
+            Assert.True((long)ServiceFixture.Row(sessions)["n"] - before < 5);
         }
 
         [Fact]
-        public void UnknownRequestAnswersError()
+        public void UnknownRequestAnswersErrorAndAFailedOneIsClosed()
         {
             Assert.Equal("ERROR-10000", service.Get("x=1"));
+
+            string constr = DataMelrofen.constr;
+            DataMelrofen.constr = "Data Source=127.0.0.1:1/kyc;User Id=SYSADM;Password=sysadm";
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ServiceFixture.Url + "?PAN=LOOKP1111A");
+                request.Timeout = 10000;
+                WebException failed = Assert.Throws<WebException>(() => request.GetResponse());
+                Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)failed.Response).StatusCode);
+            }
+            finally
+            {
+                DataMelrofen.constr = constr;
+            }
+        }
+
+        [Fact]
+        public void PanMobileAndEmailRequestsRaiseTheirOwnEvents()
+        {
+            HttpServer server = new HttpServer();
+            string pan = null, mobile = null, email = null;
+            server.Requestrecvpan += (sender, e) => pan = e.PAN;
+            server.Requestrecvmobile += (sender, e) => mobile = e.PAN;
+            server.Requestrecvemail += (sender, e) => email = e.PAN;
+            server.Start("127.0.0.1", "18081");
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadString("http://127.0.0.1:18081/?MOBILE=9000011111");
+                    client.DownloadString("http://127.0.0.1:18081/?EMAIL=look%40example.com");
+                }
+                ServiceFixture.WaitFor(() => mobile != null && email != null);
+                Assert.Equal("9000011111", mobile);
+                Assert.Equal("look@example.com", email);
+                Assert.Null(pan);
+            }
+            finally
+            {
+                server.Stop();
+            }
         }
 
         [Fact]
