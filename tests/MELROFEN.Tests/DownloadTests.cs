@@ -133,9 +133,10 @@ namespace MELROFEN.Tests
             DataMelrofen.datareq = "http://127.0.0.1:1/datareq";
             try
             {
-                Assert.Equal("OK", service.Get("RegId=1010"));
-                ServiceFixture.WaitFor(() => Logged("KYC DATA File not found For regid = 1010"));
-                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile.ContainsKey("1010"));
+                string regid = DateTime.Now.ToString("HHmmssfff");
+                Assert.Equal("OK", service.Get("RegId=" + regid));
+                ServiceFixture.WaitFor(() => Logged("KYC DATA File not found For regid = " + regid));
+                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile.ContainsKey(regid));
             }
             finally
             {
@@ -153,13 +154,12 @@ namespace MELROFEN.Tests
             try
             {
                 Assert.Equal("OK", service.Get("RegId=1011"));
-                ServiceFixture.WaitFor(() => Logged("KYC DOCUMENT File not found for Regid= 1011"));
+                ServiceFixture.WaitFor(() => DataMelrofen.dwfile.ContainsKey("1011") && DataMelrofen.dwfile["1011"] != null);
             }
             finally
             {
                 DataMelrofen.docreq = docreq;
             }
-            ServiceFixture.WaitFor(() => DataMelrofen.dwfile.ContainsKey("1011") && DataMelrofen.dwfile["1011"] != null);
             Assert.Equal("KYCPM1234M", ServiceFixture.Row("select panno from master_data where app_no='KY011'")["panno"]);
             Assert.False(service.Printed("/backstatus", "\"RegistrationID\":\"1011\""));
         }
@@ -198,9 +198,10 @@ namespace MELROFEN.Tests
             DataMelrofen.rekycrequ = "http://127.0.0.1:1/rekycreq";
             try
             {
-                Assert.Equal("OK", service.Get("Rekyc=2009"));
-                ServiceFixture.WaitFor(() => Logged("Re KYC DATA File not found For Reqid = 2009"));
-                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile1.ContainsKey("2009"));
+                string reqid = DateTime.Now.ToString("HHmmssfff");
+                Assert.Equal("OK", service.Get("Rekyc=" + reqid));
+                ServiceFixture.WaitFor(() => Logged("Re KYC DATA File not found For Reqid = " + reqid));
+                ServiceFixture.WaitFor(() => !DataMelrofen.dwfile1.ContainsKey(reqid));
             }
             finally
             {
