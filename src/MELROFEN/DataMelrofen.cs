@@ -14,7 +14,7 @@ namespace MELROFEN
 {
     public class DataMelrofen
     {
-        public static brokinsert bi = null;
+        public static brokinsert brokerage = null;
         public static string constr = string.Empty;
         public static string SqlUser = "SYSADM";
         public static string sSecKey = "YOUR_SECRET_KEY";
@@ -276,85 +276,85 @@ namespace MELROFEN
 
             if (dt != null && dt.Rows.Count > 0)
             {
-                VALVANOR.CLIENTDATA cold = new VALVANOR.CLIENTDATA();
-                cold.FORM = new VALVANOR.CLIENTDATAFORM();
-                cold.FORM.ROW = new VALVANOR.CLIENTDATAFORMROW();
-                cold.FORM.ROW.KYC = new VALVANOR.CLIENTDATAFORMROWKYC();
-                cold.FORM.ROW.PRIMARYINFO = new VALVANOR.CLIENTDATAFORMROWPRIMARYINFO();
-                cold.FORM.ROW.BANK_DETAILS = new VALVANOR.CLIENTDATAFORMROWBANK_DETAILS();
-                cold.FORM.ROW.BANK_DETAILS.ROW = new VALVANOR.CLIENTDATAFORMROWBANK_DETAILSROW();
-                cold.FORM.ROW.DPDETAILS = new VALVANOR.CLIENTDATAFORMROWDPDETAILS();
-                cold.FORM.ROW.PRIMARYINFO.CLIENT_CODE = rclient;
-                cold.FORM.ROW.KYC.PAN = rpan;
+                VALVANOR.CLIENTDATA clientData = new VALVANOR.CLIENTDATA();
+                clientData.FORM = new VALVANOR.CLIENTDATAFORM();
+                clientData.FORM.ROW = new VALVANOR.CLIENTDATAFORMROW();
+                clientData.FORM.ROW.KYC = new VALVANOR.CLIENTDATAFORMROWKYC();
+                clientData.FORM.ROW.PRIMARYINFO = new VALVANOR.CLIENTDATAFORMROWPRIMARYINFO();
+                clientData.FORM.ROW.BANK_DETAILS = new VALVANOR.CLIENTDATAFORMROWBANK_DETAILS();
+                clientData.FORM.ROW.BANK_DETAILS.ROW = new VALVANOR.CLIENTDATAFORMROWBANK_DETAILSROW();
+                clientData.FORM.ROW.DPDETAILS = new VALVANOR.CLIENTDATAFORMROWDPDETAILS();
+                clientData.FORM.ROW.PRIMARYINFO.CLIENT_CODE = rclient;
+                clientData.FORM.ROW.KYC.PAN = rpan;
                 foreach (DataRow d in dt.Rows)
                 {
                     try
                     {
-                        cold.FORM.ROW.KYC.CLIENT_FULL_NAME = d["name"].ToString();
-                        cold.FORM.ROW.KYC.CLIENT_FIRST_NAME = "";
-                        cold.FORM.ROW.KYC.CLIENT_MIDDLE_NAME = "";
-                        cold.FORM.ROW.KYC.CLIENT_LAST_NAME = "";
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_LINE1 = d["add1"].ToString();
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_LINE2 = d["add2"].ToString();
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_LINE3 = d["add3"].ToString();
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
-                        cold.FORM.ROW.KYC.CORR_PIN = d["pincode"].ToString();
-                        cold.FORM.ROW.KYC.CORR_STATE = d["gststatename"].ToString();
-                        cold.FORM.ROW.KYC.CORR_COUNTRY = d["country"].ToString();
-                        cold.FORM.ROW.KYC.CORR_STATE_OTHER = "";
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_PROOF = "";
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_PROOF_DT = "";
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_REF_ID = "";
-                        cold.FORM.ROW.KYC.CORR_MOBILE_NO = d["mobileno"].ToString();
-                        cold.FORM.ROW.KYC.CORR_TELEPHONE = d["phnos"].ToString();
-                        cold.FORM.ROW.KYC.CORR_RESIDENCE_NO = "";
-                        cold.FORM.ROW.KYC.DOB = d["dob"].ToString();
-                        cold.FORM.ROW.KYC.CORR_FAX_NO = "";
-                        cold.FORM.ROW.KYC.EMAIL_ID = d["emailno"].ToString();
-                        cold.FORM.ROW.KYC.SAMEASCORRADDFLAG = d["sameaddressflag"].ToString();
-                        cold.FORM.ROW.KYC.GENDERCODE = "";
-                        cold.FORM.ROW.KYC.MARITALSTATUS = "";
-                        cold.FORM.ROW.KYC.SPOUSE_NAME = "";
-                        cold.FORM.ROW.KYC.NATIONALITY = d["nationality"].ToString();
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_LINE1 = "";
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_LINE2 = "";
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_LINE3 = "";
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_PROOF = "";
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_PROOF_DT = "";
-                        cold.FORM.ROW.KYC.PFR_ADDRESS_REF_ID = "";
-                        cold.FORM.ROW.KYC.PFR_COUNTRY = "";
-                        cold.FORM.ROW.KYC.PFR_PIN = "";
-                        cold.FORM.ROW.KYC.PFR_STATE = "";
-                        cold.FORM.ROW.KYC.PFR_STATE_OTHER = "";
-                        cold.FORM.ROW.KYC.PFRADDRESS_CITY = "";
-                        cold.FORM.ROW.KYC.PER_ADDRESS_TYPE = "";
-                        cold.FORM.ROW.KYC.CORR_ADDRESS_TYPE = "";
-                        cold.FORM.ROW.KYC.REL_PERSON_IDPROOF = "";
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BANK_CODE = "";
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BANK_NAME = d["BANKNAME"].ToString();
-                        cold.FORM.ROW.BANK_DETAILS.ROW.IFSC_CODE = d["IFCCODE"].ToString();
-                        cold.FORM.ROW.BANK_DETAILS.ROW.MICR_CODE = d["MICRCODE"].ToString();
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BRANCH_CODE = "";
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BRANCH_NAME_ADDRESS = "";
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BANK_AC_NO = d["BANKACNO"].ToString();
-                        cold.FORM.ROW.BANK_DETAILS.ROW.NAME_AS_PER_BANK = "";
-                        cold.FORM.ROW.BANK_DETAILS.ROW.BANK_AC_TYPE = d["BANKACTYPE"].ToString();
-                        cold.FORM.ROW.DPDETAILS.Depository_Name = d["DPTYPE"].ToString();
-                        cold.FORM.ROW.DPDETAILS.BO_ID = d["DPACCOUNTNO"].ToString();
-                        cold.FORM.ROW.DPDETAILS.DP_Name = d["DPNAME"].ToString();
-                        cold.FORM.ROW.DPDETAILS.Name_as_per_Demat = "";
-                        cold.FORM.ROW.DPDETAILS.DP_ID = d["DPID"].ToString();
+                        clientData.FORM.ROW.KYC.CLIENT_FULL_NAME = d["name"].ToString();
+                        clientData.FORM.ROW.KYC.CLIENT_FIRST_NAME = "";
+                        clientData.FORM.ROW.KYC.CLIENT_MIDDLE_NAME = "";
+                        clientData.FORM.ROW.KYC.CLIENT_LAST_NAME = "";
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE1 = d["add1"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE2 = d["add2"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE3 = d["add3"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_PIN = d["pincode"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_STATE = d["gststatename"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_COUNTRY = d["country"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_STATE_OTHER = "";
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_PROOF = "";
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_PROOF_DT = "";
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_REF_ID = "";
+                        clientData.FORM.ROW.KYC.CORR_MOBILE_NO = d["mobileno"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_TELEPHONE = d["phnos"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_RESIDENCE_NO = "";
+                        clientData.FORM.ROW.KYC.DOB = d["dob"].ToString();
+                        clientData.FORM.ROW.KYC.CORR_FAX_NO = "";
+                        clientData.FORM.ROW.KYC.EMAIL_ID = d["emailno"].ToString();
+                        clientData.FORM.ROW.KYC.SAMEASCORRADDFLAG = d["sameaddressflag"].ToString();
+                        clientData.FORM.ROW.KYC.GENDERCODE = "";
+                        clientData.FORM.ROW.KYC.MARITALSTATUS = "";
+                        clientData.FORM.ROW.KYC.SPOUSE_NAME = "";
+                        clientData.FORM.ROW.KYC.NATIONALITY = d["nationality"].ToString();
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_LINE1 = "";
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_LINE2 = "";
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_LINE3 = "";
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_PROOF = "";
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_PROOF_DT = "";
+                        clientData.FORM.ROW.KYC.PFR_ADDRESS_REF_ID = "";
+                        clientData.FORM.ROW.KYC.PFR_COUNTRY = "";
+                        clientData.FORM.ROW.KYC.PFR_PIN = "";
+                        clientData.FORM.ROW.KYC.PFR_STATE = "";
+                        clientData.FORM.ROW.KYC.PFR_STATE_OTHER = "";
+                        clientData.FORM.ROW.KYC.PFRADDRESS_CITY = "";
+                        clientData.FORM.ROW.KYC.PER_ADDRESS_TYPE = "";
+                        clientData.FORM.ROW.KYC.CORR_ADDRESS_TYPE = "";
+                        clientData.FORM.ROW.KYC.REL_PERSON_IDPROOF = "";
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BANK_CODE = "";
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BANK_NAME = d["BANKNAME"].ToString();
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.IFSC_CODE = d["IFCCODE"].ToString();
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.MICR_CODE = d["MICRCODE"].ToString();
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BRANCH_CODE = "";
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BRANCH_NAME_ADDRESS = "";
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BANK_AC_NO = d["BANKACNO"].ToString();
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.NAME_AS_PER_BANK = "";
+                        clientData.FORM.ROW.BANK_DETAILS.ROW.BANK_AC_TYPE = d["BANKACTYPE"].ToString();
+                        clientData.FORM.ROW.DPDETAILS.Depository_Name = d["DPTYPE"].ToString();
+                        clientData.FORM.ROW.DPDETAILS.BO_ID = d["DPACCOUNTNO"].ToString();
+                        clientData.FORM.ROW.DPDETAILS.DP_Name = d["DPNAME"].ToString();
+                        clientData.FORM.ROW.DPDETAILS.Name_as_per_Demat = "";
+                        clientData.FORM.ROW.DPDETAILS.DP_ID = d["DPID"].ToString();
                     }
                     catch (Exception ex)
                     {
                         LogWriter.Log(ex);
                     }
                 }
-                System.Xml.Serialization.XmlSerializer x = new XmlSerializer(cold.GetType());
-                StringWriter sww = new StringWriter();
-                x.Serialize(sww, cold);
-                xmlout = sww.ToString();
+                System.Xml.Serialization.XmlSerializer serializer = new XmlSerializer(clientData.GetType());
+                StringWriter writer = new StringWriter();
+                serializer.Serialize(writer, clientData);
+                xmlout = writer.ToString();
 
             }
             return xmlout;
@@ -365,106 +365,106 @@ namespace MELROFEN
             string returnvalue = "SUCCESS";
             char[] segments = "NNNNNNNNNNNNNNNNNNNNNNNNN".ToCharArray();
             char[] segmentsback = "NNNNNNNNN".ToCharArray();
-            XmlSerializer x = new XmlSerializer(typeof(root));
+            XmlSerializer serializer = new XmlSerializer(typeof(root));
             string data = Data.Replace("'", "").Replace(",", " ");
             StringReader sr = new StringReader(data);
             try
             {
                 
-            root cold = StripQuotes((root)x.Deserialize(sr));
-            File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+            root onlineForm = StripQuotes((root)serializer.Deserialize(sr));
+            File.WriteAllText(_Path + "/" + onlineForm.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
-            if (data == null && cold == null)
+            if (data == null && onlineForm == null)
             { returnvalue = "Fail"; }
 
-            if (cold.clientdetail.cmbnsecash == "Y")
+            if (onlineForm.clientdetail.cmbnsecash == "Y")
             {
                 segments[0] = 'Y';
                 segmentsback[0] = 'Y';
             }
-            if (cold.clientdetail.cmbnsefo == "Y")
+            if (onlineForm.clientdetail.cmbnsefo == "Y")
             {
                 segments[1] = 'Y';
                 segmentsback[0] = 'Y';
             }
-            if (cold.clientdetail.cmbbsecash == "Y")
+            if (onlineForm.clientdetail.cmbbsecash == "Y")
             {
                 segments[2] = 'Y';
                 segmentsback[0] = 'Y';
             }
-            if (cold.clientdetail.cmbbsefo == "Y")
+            if (onlineForm.clientdetail.cmbbsefo == "Y")
             {
                 segments[3] = 'Y';
                 segmentsback[0] = 'Y';
             }
-            if (cold.clientdetail.cmbnsecd == "Y")
+            if (onlineForm.clientdetail.cmbnsecd == "Y")
             {
                 segments[5] = 'Y';
                 segmentsback[1] = 'Y';
             }
-            if (cold.clientdetail.cmbbsecd == "Y")
+            if (onlineForm.clientdetail.cmbbsecd == "Y")
             {
                 segments[18] = 'Y';
                 segmentsback[1] = 'Y';
             }
-            if (cold.clientdetail.cmbmcx == "Y")
+            if (onlineForm.clientdetail.cmbmcx == "Y")
             {
                 segments[9] = 'Y';
                 segmentsback[2] = 'Y';
             }
-            if (cold.clientdetail.cmbncdex == "Y")
+            if (onlineForm.clientdetail.cmbncdex == "Y")
             {
                 segments[8] = 'Y';
                 segmentsback[2] = 'Y';
             }
-            if (cold.clientdetail.cmbnsdl == "Y")
+            if (onlineForm.clientdetail.cmbnsdl == "Y")
             { segments[14] = 'Y'; }
-            if (cold.clientdetail.cmbcdsl == "Y")
+            if (onlineForm.clientdetail.cmbcdsl == "Y")
             { segments[13] = 'Y'; }
-            string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,segments,uci_code,back_off_code,back_off_trf,source,app_state, onlineformflag)" + "values ('" + cold.clientdetail.dfappno + "'," + "'" + cold.clientdetail.cmbkraname + "'," + "'" + cold.clientdetail.cmbapptype + "'," + "'" + cold.clientdetail.dfbranch + "'," + "'" + cold.clientdetail.dffullname + "'," + "'" + cold.clientdetail.dffathername + "'," + "'" + cold.clientdetail.cmbgender + "'," + "'" + cold.clientdetail.cmbmaritalstatus + "', to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfpanno + "'," + "'" + cold.clientdetail.dfuidno + "'," + "'" + cold.clientdetail.cmbstatus + "'," + "'" + cold.clientdetail.cmbnationality + "'," + "'" + cold.clientdetail.cmbnationalityother + "'," + "'" + cold.clientdetail.cmbidproof + "'," + "'" + cold.clientdetail.dfcadd1 + "'," + "'" + cold.clientdetail.dfcadd2 + "'," + "'" + cold.clientdetail.dfcadd3 + "'," + "'" + cold.clientdetail.dfccity + "'," + "'" + cold.clientdetail.dfcpincode + "'," + "'" + cold.clientdetail.cmbcstate + "'," + "'" + cold.clientdetail.cmbccountry + "'," + "'" + cold.clientdetail.cmbcproof + "'," + "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + cold.clientdetail.dfoffisd + "'," + "'" + cold.clientdetail.dfoffstd + "'," + "'" + cold.clientdetail.dfoffnumber + "'," + "'" + cold.clientdetail.dfresisd + "'," + "'" + cold.clientdetail.dfresstd + "'," + "'" + cold.clientdetail.dfresnumber + "'," + "'" + cold.clientdetail.dfmobisd + "'," + "'" + cold.clientdetail.dfmobnumber + "'," + "'" + cold.clientdetail.dfemail + "'," + "'" + cold.clientdetail.cmbaddsame + "'," + "'" + cold.clientdetail.dfpadd1 + "'," + "'" + cold.clientdetail.dfpadd2 + "'," + "'" + cold.clientdetail.dfpadd3 + "'," + "'" + cold.clientdetail.dfpcity + "'," + "'" + cold.clientdetail.dfppincode + "'," + "'" + cold.clientdetail.cmbpstate + "'," + "'" + cold.clientdetail.cmbpcountry + "'," + "'" + cold.clientdetail.cmbpproof + "'," + "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + cold.clientdetail.cmbannualincome + "'," + "'" + cold.clientdetail.cmbpep + "'," + "'" + cold.clientdetail.cmbocc + "'," + "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + cold.clientdetail.dffirstname + "'," + "'" + cold.clientdetail.dfmidname + "'," + "'" + cold.clientdetail.dflastname + "'," + "'" + cold.clientdetail.dfcdsldpid + "'," + "'" + cold.clientdetail.dfcdsldpname + "'," + "'" + cold.clientdetail.dfcdslclientid + "'," + "'" + cold.clientdetail.dfnsdldpid + "'," + "'" + cold.clientdetail.dfnsdldpname + "'," + "'" + cold.clientdetail.dfnsdlclientid + "'," + "'" + cold.clientdetail.dfbankacno + "'," + "'" + cold.clientdetail.dfbankname + "'," + "'" + cold.clientdetail.cmbbankactype + "'," + "'" + cold.clientdetail.dfbankadd1 + "'," + "'" + cold.clientdetail.dfbankadd2 + "'," + "'" + cold.clientdetail.dfbankadd3 + "'," + "'" + cold.clientdetail.dfbankcity + "'," + "'" + cold.clientdetail.dfbankpincode + "'," + "'" + cold.clientdetail.dfbankmicrcode + "'," + "'" + cold.clientdetail.dfbankifsccode + "'," + "'" + cold.clientdetail.dfbankshortcode + "'," + "'" + cold.clientdetail.cmbnomineereq + "'," + "'" + cold.clientdetail.cmbnomineetype + "'," + "'" + cold.clientdetail.dfnomineefirstname + "'," + "'" + cold.clientdetail.dfnomineemidname + "'," + "'" + cold.clientdetail.dfnomineelastname + "'," + "'" + cold.clientdetail.dfnomineefathername + "'," + "'" + cold.clientdetail.dfnomineerelation + "'," + "'" + cold.clientdetail.dfnomineepanno + "'," + "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfnomineeadd1 + "'," + "'" + cold.clientdetail.dfnomineeadd2 + "'," + "'" + cold.clientdetail.dfnomineeadd3 + "'," + "'" + cold.clientdetail.dfnomineecity + "'," + "'" + cold.clientdetail.dfnomineestate + "'," + "'" + cold.clientdetail.dfnomineecountry + "'," + "'" + cold.clientdetail.dfnomineepincode + "'," + "'" + cold.clientdetail.dfnomineephoneno + "'," + "'" + cold.clientdetail.dfguardianfirstname + "'," + "'" + cold.clientdetail.dfguardianmidname + "'," + "'" + cold.clientdetail.dfguardianlastname + "'," + "'" + cold.clientdetail.dfguardianfathername + "'," + "'" + cold.clientdetail.dfguardianrelation + "'," + "'" + cold.clientdetail.dfguardianpanno + "'," + "'" + cold.clientdetail.dfguardianadd1 + "'," + "'" + cold.clientdetail.dfguardianadd2 + "'," + "'" + cold.clientdetail.dfguardianadd3 + "'," + "'" + cold.clientdetail.dfguardiancity + "'," + "'" + cold.clientdetail.dfguardianstate + "'," + "'" + cold.clientdetail.dfguardiancountry + "'," + "'" + cold.clientdetail.dfguardianpincode + "'," + "'" + cold.clientdetail.dfguardianphone + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshmidname + "'," + "'" + cold.clientdetail.dfshlastname + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshpanno + "'," + "'" + cold.clientdetail.dfshemail + "'," + "'" + cold.clientdetail.dfshmobile + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthsecondname + "'," + "'" + cold.clientdetail.dfthlastname + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthpanno + "'," + "'" + cold.clientdetail.dfthemail + "'," + "'" + cold.clientdetail.dfthmobile + "'," + "'" + new string(segments) + "'," + "'" + cold.clientdetail.dfucccode + "'," + "'" + cold.clientdetail.dfbackoffcode + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
+            string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,segments,uci_code,back_off_code,back_off_trf,source,app_state, onlineformflag)" + "values ('" + onlineForm.clientdetail.dfappno + "'," + "'" + onlineForm.clientdetail.cmbkraname + "'," + "'" + onlineForm.clientdetail.cmbapptype + "'," + "'" + onlineForm.clientdetail.dfbranch + "'," + "'" + onlineForm.clientdetail.dffullname + "'," + "'" + onlineForm.clientdetail.dffathername + "'," + "'" + onlineForm.clientdetail.cmbgender + "'," + "'" + onlineForm.clientdetail.cmbmaritalstatus + "', to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfpanno + "'," + "'" + onlineForm.clientdetail.dfuidno + "'," + "'" + onlineForm.clientdetail.cmbstatus + "'," + "'" + onlineForm.clientdetail.cmbnationality + "'," + "'" + onlineForm.clientdetail.cmbnationalityother + "'," + "'" + onlineForm.clientdetail.cmbidproof + "'," + "'" + onlineForm.clientdetail.dfcadd1 + "'," + "'" + onlineForm.clientdetail.dfcadd2 + "'," + "'" + onlineForm.clientdetail.dfcadd3 + "'," + "'" + onlineForm.clientdetail.dfccity + "'," + "'" + onlineForm.clientdetail.dfcpincode + "'," + "'" + onlineForm.clientdetail.cmbcstate + "'," + "'" + onlineForm.clientdetail.cmbccountry + "'," + "'" + onlineForm.clientdetail.cmbcproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dfoffisd + "'," + "'" + onlineForm.clientdetail.dfoffstd + "'," + "'" + onlineForm.clientdetail.dfoffnumber + "'," + "'" + onlineForm.clientdetail.dfresisd + "'," + "'" + onlineForm.clientdetail.dfresstd + "'," + "'" + onlineForm.clientdetail.dfresnumber + "'," + "'" + onlineForm.clientdetail.dfmobisd + "'," + "'" + onlineForm.clientdetail.dfmobnumber + "'," + "'" + onlineForm.clientdetail.dfemail + "'," + "'" + onlineForm.clientdetail.cmbaddsame + "'," + "'" + onlineForm.clientdetail.dfpadd1 + "'," + "'" + onlineForm.clientdetail.dfpadd2 + "'," + "'" + onlineForm.clientdetail.dfpadd3 + "'," + "'" + onlineForm.clientdetail.dfpcity + "'," + "'" + onlineForm.clientdetail.dfppincode + "'," + "'" + onlineForm.clientdetail.cmbpstate + "'," + "'" + onlineForm.clientdetail.cmbpcountry + "'," + "'" + onlineForm.clientdetail.cmbpproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.cmbannualincome + "'," + "'" + onlineForm.clientdetail.cmbpep + "'," + "'" + onlineForm.clientdetail.cmbocc + "'," + "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dffirstname + "'," + "'" + onlineForm.clientdetail.dfmidname + "'," + "'" + onlineForm.clientdetail.dflastname + "'," + "'" + onlineForm.clientdetail.dfcdsldpid + "'," + "'" + onlineForm.clientdetail.dfcdsldpname + "'," + "'" + onlineForm.clientdetail.dfcdslclientid + "'," + "'" + onlineForm.clientdetail.dfnsdldpid + "'," + "'" + onlineForm.clientdetail.dfnsdldpname + "'," + "'" + onlineForm.clientdetail.dfnsdlclientid + "'," + "'" + onlineForm.clientdetail.dfbankacno + "'," + "'" + onlineForm.clientdetail.dfbankname + "'," + "'" + onlineForm.clientdetail.cmbbankactype + "'," + "'" + onlineForm.clientdetail.dfbankadd1 + "'," + "'" + onlineForm.clientdetail.dfbankadd2 + "'," + "'" + onlineForm.clientdetail.dfbankadd3 + "'," + "'" + onlineForm.clientdetail.dfbankcity + "'," + "'" + onlineForm.clientdetail.dfbankpincode + "'," + "'" + onlineForm.clientdetail.dfbankmicrcode + "'," + "'" + onlineForm.clientdetail.dfbankifsccode + "'," + "'" + onlineForm.clientdetail.dfbankshortcode + "'," + "'" + onlineForm.clientdetail.cmbnomineereq + "'," + "'" + onlineForm.clientdetail.cmbnomineetype + "'," + "'" + onlineForm.clientdetail.dfnomineefirstname + "'," + "'" + onlineForm.clientdetail.dfnomineemidname + "'," + "'" + onlineForm.clientdetail.dfnomineelastname + "'," + "'" + onlineForm.clientdetail.dfnomineefathername + "'," + "'" + onlineForm.clientdetail.dfnomineerelation + "'," + "'" + onlineForm.clientdetail.dfnomineepanno + "'," + "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfnomineeadd1 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd2 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd3 + "'," + "'" + onlineForm.clientdetail.dfnomineecity + "'," + "'" + onlineForm.clientdetail.dfnomineestate + "'," + "'" + onlineForm.clientdetail.dfnomineecountry + "'," + "'" + onlineForm.clientdetail.dfnomineepincode + "'," + "'" + onlineForm.clientdetail.dfnomineephoneno + "'," + "'" + onlineForm.clientdetail.dfguardianfirstname + "'," + "'" + onlineForm.clientdetail.dfguardianmidname + "'," + "'" + onlineForm.clientdetail.dfguardianlastname + "'," + "'" + onlineForm.clientdetail.dfguardianfathername + "'," + "'" + onlineForm.clientdetail.dfguardianrelation + "'," + "'" + onlineForm.clientdetail.dfguardianpanno + "'," + "'" + onlineForm.clientdetail.dfguardianadd1 + "'," + "'" + onlineForm.clientdetail.dfguardianadd2 + "'," + "'" + onlineForm.clientdetail.dfguardianadd3 + "'," + "'" + onlineForm.clientdetail.dfguardiancity + "'," + "'" + onlineForm.clientdetail.dfguardianstate + "'," + "'" + onlineForm.clientdetail.dfguardiancountry + "'," + "'" + onlineForm.clientdetail.dfguardianpincode + "'," + "'" + onlineForm.clientdetail.dfguardianphone + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshmidname + "'," + "'" + onlineForm.clientdetail.dfshlastname + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshpanno + "'," + "'" + onlineForm.clientdetail.dfshemail + "'," + "'" + onlineForm.clientdetail.dfshmobile + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthsecondname + "'," + "'" + onlineForm.clientdetail.dfthlastname + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthpanno + "'," + "'" + onlineForm.clientdetail.dfthemail + "'," + "'" + onlineForm.clientdetail.dfthmobile + "'," + "'" + new string(segments) + "'," + "'" + onlineForm.clientdetail.dfucccode + "'," + "'" + onlineForm.clientdetail.dfbackoffcode + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
 
-            if (!Exists("select app_no data from master_Data where app_no='" + cold.clientdetail.dfappno.Trim() + "'"))
+            if (!Exists("select app_no data from master_Data where app_no='" + onlineForm.clientdetail.dfappno.Trim() + "'"))
             {
-                if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
+                if (!Exists("select back_off_code data from master_data where back_off_code='" + onlineForm.clientdetail.dfbackoffcode.Trim() + "'"))
                 {
                     if (!ExecuteSql(sql_app))
                         returnvalue = "FAIL";
-                    sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
-                        "',appnameprefix='" + cold.clientdetail.cmbprefixName +
-                            "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
-                            "',app_spouse_father_flag='" + cold.clientdetail.cmbfatherspouse +
-                            "',app_spouse_fname='" + cold.clientdetail.dffatherfirstname +
-                            "',app_spouse_midname='" + cold.clientdetail.dffathermidname +
-                            "',app_spouse_lastname='" + cold.clientdetail.dffatherlastname +
-                            "',app_spouse_fullname='" + cold.clientdetail.dffathername +
-                            "',app_mother_prefix='" + cold.clientdetail.cmbprefixMother +
-                            "',app_mother_fname='" + cold.clientdetail.dfMotherfirstname +
-                            "',app_mother_midname='" + cold.clientdetail.dfMothermidname +
-                            "',app_mother_lastname='" + cold.clientdetail.dfMotherlastname +
-                            "',app_mother_fullname='" + cold.clientdetail.dfmotherfullname +
-                            "',app_maiden_prefix='" + cold.clientdetail.cmbprefixfirstMaiden +
-                            "',app_maiden_fname='" + cold.clientdetail.dfMaidenfirstname +
-                            "',app_maiden_midname='" + cold.clientdetail.dfMaidenmidname +
-                            "',app_maiden_lastname='" + cold.clientdetail.dfMaidenlastname +
-                            "',app_maiden_fullname='" + cold.clientdetail.dfMaidenfullname +
-                            "',KYCMODE='" + cold.clientdetail.dfkycmode +
-                            "',IPV='" + cold.clientdetail.dfipvverification +
-                            "',IPV_NAME='" + cold.clientdetail.dfipvname +
-                            "',IPV_DESIGNATION='" + cold.clientdetail.dfipvdesign +
-                            "',IPV_ORGANIZATION='" + cold.clientdetail.dforgname +
-                            "',ckyc_confirm='" + cold.clientdetail.dfckycconfirm +
-                            "',kyc_org_code='" + cold.clientdetail.dforgcode +
-                            "',kyc_verify_branch='" + cold.clientdetail.dfipvveribranch +
-                            "',kyc_empcode='" + cold.clientdetail.dfipvcode +
-                            "', kyc_place='" + cold.clientdetail.dfipvplace +
-                            "', cadd_proof_other='" + cold.clientdetail.dfcproofrefno +
-                            "', mobile_relation='" + cold.clientdetail.cmbrelationmobile +
-                            "', email_relation='" + cold.clientdetail.cmbrelationemail +
-                            "', padd_proof_other='" + cold.clientdetail.dfpproofrefno + "', no_of_doc='" + cold.clientdetail.dfnoofdoc +
+                    sql_app = "update master_data set caddress_type='" + onlineForm.clientdetail.cmbcAddresstype + "',paddress_type='" + onlineForm.clientdetail.cmbpAddresstype +
+                        "',appnameprefix='" + onlineForm.clientdetail.cmbprefixName +
+                            "',app_spouse_prefix='" + onlineForm.clientdetail.cmbprefixfather +
+                            "',app_spouse_father_flag='" + onlineForm.clientdetail.cmbfatherspouse +
+                            "',app_spouse_fname='" + onlineForm.clientdetail.dffatherfirstname +
+                            "',app_spouse_midname='" + onlineForm.clientdetail.dffathermidname +
+                            "',app_spouse_lastname='" + onlineForm.clientdetail.dffatherlastname +
+                            "',app_spouse_fullname='" + onlineForm.clientdetail.dffathername +
+                            "',app_mother_prefix='" + onlineForm.clientdetail.cmbprefixMother +
+                            "',app_mother_fname='" + onlineForm.clientdetail.dfMotherfirstname +
+                            "',app_mother_midname='" + onlineForm.clientdetail.dfMothermidname +
+                            "',app_mother_lastname='" + onlineForm.clientdetail.dfMotherlastname +
+                            "',app_mother_fullname='" + onlineForm.clientdetail.dfmotherfullname +
+                            "',app_maiden_prefix='" + onlineForm.clientdetail.cmbprefixfirstMaiden +
+                            "',app_maiden_fname='" + onlineForm.clientdetail.dfMaidenfirstname +
+                            "',app_maiden_midname='" + onlineForm.clientdetail.dfMaidenmidname +
+                            "',app_maiden_lastname='" + onlineForm.clientdetail.dfMaidenlastname +
+                            "',app_maiden_fullname='" + onlineForm.clientdetail.dfMaidenfullname +
+                            "',KYCMODE='" + onlineForm.clientdetail.dfkycmode +
+                            "',IPV='" + onlineForm.clientdetail.dfipvverification +
+                            "',IPV_NAME='" + onlineForm.clientdetail.dfipvname +
+                            "',IPV_DESIGNATION='" + onlineForm.clientdetail.dfipvdesign +
+                            "',IPV_ORGANIZATION='" + onlineForm.clientdetail.dforgname +
+                            "',ckyc_confirm='" + onlineForm.clientdetail.dfckycconfirm +
+                            "',kyc_org_code='" + onlineForm.clientdetail.dforgcode +
+                            "',kyc_verify_branch='" + onlineForm.clientdetail.dfipvveribranch +
+                            "',kyc_empcode='" + onlineForm.clientdetail.dfipvcode +
+                            "', kyc_place='" + onlineForm.clientdetail.dfipvplace +
+                            "', cadd_proof_other='" + onlineForm.clientdetail.dfcproofrefno +
+                            "', mobile_relation='" + onlineForm.clientdetail.cmbrelationmobile +
+                            "', email_relation='" + onlineForm.clientdetail.cmbrelationemail +
+                            "', padd_proof_other='" + onlineForm.clientdetail.dfpproofrefno + "', no_of_doc='" + onlineForm.clientdetail.dfnoofdoc +
                             "',ANNUAL_INCOME_DATE=sysdate" +
                             ",CKRA_IDTYPE=(select code " +
-                            " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + cold.clientdetail.dfIdentityType + "') " +
-                            "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'";
+                            " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + onlineForm.clientdetail.dfIdentityType + "') " +
+                            "where app_no = '" + onlineForm.clientdetail.dfappno.Trim() + "'";
                     ExecuteSql(sql_app);
                 }
                 else
@@ -475,159 +475,159 @@ namespace MELROFEN
             else
             {
 
-                Getstat(cold.clientdetail.dfappno.Trim(), "kra_name", cold.clientdetail.cmbkraname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_type", cold.clientdetail.cmbapptype);
-                Getstat(cold.clientdetail.dfappno.Trim(), "branch", cold.clientdetail.dfbranch);
-                Getstat(cold.clientdetail.dfappno.Trim(), "name", cold.clientdetail.dffullname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "father", cold.clientdetail.dffathername);
-                Getstat(cold.clientdetail.dfappno.Trim(), "gender", cold.clientdetail.cmbgender);
-                Getstat(cold.clientdetail.dfappno.Trim(), "marid_status", cold.clientdetail.cmbmaritalstatus);
-                Getstatdate(cold.clientdetail.dfappno.Trim(), "dob", "to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfappno.Trim(), "panno", cold.clientdetail.dfpanno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "uidno", cold.clientdetail.dfuidno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "status", cold.clientdetail.cmbstatus);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nationality", cold.clientdetail.cmbnationality);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nationality_other", cold.clientdetail.cmbnationalityother);
-                Getstat(cold.clientdetail.dfappno.Trim(), "proof_id", cold.clientdetail.cmbidproof);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line1", cold.clientdetail.dfcadd1);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line2", cold.clientdetail.dfcadd2);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line3", cold.clientdetail.dfcadd3);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_city", cold.clientdetail.dfccity);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_pin_code", cold.clientdetail.dfcpincode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_state_code", cold.clientdetail.cmbcstate);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_country", cold.clientdetail.cmbccountry);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cadd_proof", cold.clientdetail.cmbcproof);
-                Getstatdate(cold.clientdetail.dfappno.Trim(), "cadd_ref_date", "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_isd", cold.clientdetail.dfoffisd);
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_std", cold.clientdetail.dfoffstd);
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_off", cold.clientdetail.dfoffnumber);
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_isd", cold.clientdetail.dfresisd);
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_std", cold.clientdetail.dfresstd);
-                Getstat(cold.clientdetail.dfappno.Trim(), "phone_res", cold.clientdetail.dfresnumber);
-                Getstat(cold.clientdetail.dfappno.Trim(), "mobile_isd", cold.clientdetail.dfmobisd);
-                Getstat(cold.clientdetail.dfappno.Trim(), "mobile_no", cold.clientdetail.dfmobnumber);
-                Getstat(cold.clientdetail.dfappno.Trim(), "email", cold.clientdetail.dfemail);
-                Getstat(cold.clientdetail.dfappno.Trim(), "add_flag", cold.clientdetail.cmbaddsame);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line1", cold.clientdetail.dfpadd1);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line2", cold.clientdetail.dfpadd2);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_line3", cold.clientdetail.dfpadd3);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_city", cold.clientdetail.dfpcity);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_pin_code", cold.clientdetail.dfppincode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_state_code", cold.clientdetail.cmbpstate);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_country", cold.clientdetail.cmbpcountry);
-                Getstat(cold.clientdetail.dfappno.Trim(), "padd_proof", cold.clientdetail.cmbpproof);
-                Getstatdate(cold.clientdetail.dfappno.Trim(), "padd_ref_date", "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfappno.Trim(), "annual_income", cold.clientdetail.cmbannualincome);
-                Getstat(cold.clientdetail.dfappno.Trim(), "pol_expo_person", cold.clientdetail.cmbpep);
-                Getstat(cold.clientdetail.dfappno.Trim(), "occ_code", cold.clientdetail.cmbocc);
-                Getstatdate(cold.clientdetail.dfappno.Trim(), "entry_date", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfappno.Trim(), "first_name", cold.clientdetail.dffirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "mid_name", cold.clientdetail.dfmidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "last_name", cold.clientdetail.dflastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "kra_name", onlineForm.clientdetail.cmbkraname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_type", onlineForm.clientdetail.cmbapptype);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "branch", onlineForm.clientdetail.dfbranch);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "name", onlineForm.clientdetail.dffullname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "father", onlineForm.clientdetail.dffathername);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "gender", onlineForm.clientdetail.cmbgender);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "marid_status", onlineForm.clientdetail.cmbmaritalstatus);
+                Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "dob", "to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')");
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "panno", onlineForm.clientdetail.dfpanno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "uidno", onlineForm.clientdetail.dfuidno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "status", onlineForm.clientdetail.cmbstatus);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nationality", onlineForm.clientdetail.cmbnationality);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nationality_other", onlineForm.clientdetail.cmbnationalityother);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "proof_id", onlineForm.clientdetail.cmbidproof);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line1", onlineForm.clientdetail.dfcadd1);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line2", onlineForm.clientdetail.dfcadd2);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line3", onlineForm.clientdetail.dfcadd3);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_city", onlineForm.clientdetail.dfccity);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_pin_code", onlineForm.clientdetail.dfcpincode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_state_code", onlineForm.clientdetail.cmbcstate);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_country", onlineForm.clientdetail.cmbccountry);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_proof", onlineForm.clientdetail.cmbcproof);
+                Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "cadd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off_isd", onlineForm.clientdetail.dfoffisd);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off_std", onlineForm.clientdetail.dfoffstd);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off", onlineForm.clientdetail.dfoffnumber);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res_isd", onlineForm.clientdetail.dfresisd);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res_std", onlineForm.clientdetail.dfresstd);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res", onlineForm.clientdetail.dfresnumber);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "mobile_isd", onlineForm.clientdetail.dfmobisd);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "mobile_no", onlineForm.clientdetail.dfmobnumber);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "email", onlineForm.clientdetail.dfemail);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "add_flag", onlineForm.clientdetail.cmbaddsame);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line1", onlineForm.clientdetail.dfpadd1);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line2", onlineForm.clientdetail.dfpadd2);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line3", onlineForm.clientdetail.dfpadd3);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_city", onlineForm.clientdetail.dfpcity);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_pin_code", onlineForm.clientdetail.dfppincode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_state_code", onlineForm.clientdetail.cmbpstate);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_country", onlineForm.clientdetail.cmbpcountry);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_proof", onlineForm.clientdetail.cmbpproof);
+                Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "padd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "annual_income", onlineForm.clientdetail.cmbannualincome);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "pol_expo_person", onlineForm.clientdetail.cmbpep);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "occ_code", onlineForm.clientdetail.cmbocc);
+                Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "entry_date", "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "first_name", onlineForm.clientdetail.dffirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "mid_name", onlineForm.clientdetail.dfmidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "last_name", onlineForm.clientdetail.dflastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_dpid", onlineForm.clientdetail.dfcdsldpid);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_dpname", onlineForm.clientdetail.dfcdsldpname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_clientid", onlineForm.clientdetail.dfcdslclientid);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_dpid", onlineForm.clientdetail.dfnsdldpid);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_dpname", onlineForm.clientdetail.dfnsdldpname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_clientid", onlineForm.clientdetail.dfnsdlclientid);
 
-                if (cold.clientdetail.dfbankacno != string.Empty)
+                if (onlineForm.clientdetail.dfbankacno != string.Empty)
                 {
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_acno", cold.clientdetail.dfbankacno);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_name", cold.clientdetail.dfbankname);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_actype", cold.clientdetail.cmbbankactype);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add1", cold.clientdetail.dfbankadd1);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add2", cold.clientdetail.dfbankadd2);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add3", cold.clientdetail.dfbankadd3);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add4", cold.clientdetail.dfbankcity);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_pincode", cold.clientdetail.dfbankpincode);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_micrcode", cold.clientdetail.dfbankmicrcode);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_ifsccode", cold.clientdetail.dfbankifsccode);
-                    GetstatB(cold.clientdetail.dfappno.Trim(), "bank_short_code", cold.clientdetail.dfbankshortcode);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_acno", onlineForm.clientdetail.dfbankacno);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_name", onlineForm.clientdetail.dfbankname);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_actype", onlineForm.clientdetail.cmbbankactype);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add1", onlineForm.clientdetail.dfbankadd1);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add2", onlineForm.clientdetail.dfbankadd2);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add3", onlineForm.clientdetail.dfbankadd3);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add4", onlineForm.clientdetail.dfbankcity);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_pincode", onlineForm.clientdetail.dfbankpincode);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_micrcode", onlineForm.clientdetail.dfbankmicrcode);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_ifsccode", onlineForm.clientdetail.dfbankifsccode);
+                    GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_short_code", onlineForm.clientdetail.dfbankshortcode);
                 }
-                Getstat(cold.clientdetail.dfappno.Trim(), "nominee_req", cold.clientdetail.cmbnomineereq);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_flag", cold.clientdetail.cmbnomineetype);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_firstname", cold.clientdetail.dfnomineefirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_middlename", cold.clientdetail.dfnomineemidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_lastname", cold.clientdetail.dfnomineelastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_fname", cold.clientdetail.dfnomineefathername);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_relation", cold.clientdetail.dfnomineerelation);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_panno", cold.clientdetail.dfnomineepanno);
-                Getstatdate(cold.clientdetail.dfappno.Trim(), "nom_dob", "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add1", cold.clientdetail.dfnomineeadd1);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add2", cold.clientdetail.dfnomineeadd2);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_add3", cold.clientdetail.dfnomineeadd3);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_city", cold.clientdetail.dfnomineecity);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_state", cold.clientdetail.dfnomineestate);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_county", cold.clientdetail.dfnomineecountry);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_pincode", cold.clientdetail.dfnomineepincode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "nom_phno", cold.clientdetail.dfnomineephoneno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_firstname", cold.clientdetail.dfguardianfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_middlename", cold.clientdetail.dfguardianmidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_lastname", cold.clientdetail.dfguardianlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_fname", cold.clientdetail.dfguardianfathername);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_relation", cold.clientdetail.dfguardianrelation);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_panno", cold.clientdetail.dfguardianpanno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add1", cold.clientdetail.dfguardianadd1);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add2", cold.clientdetail.dfguardianadd2);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_add3", cold.clientdetail.dfguardianadd3);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_city", cold.clientdetail.dfguardiancity);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_state", cold.clientdetail.dfguardianstate);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_county", cold.clientdetail.dfguardiancountry);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_pincode", cold.clientdetail.dfguardianpincode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ng_phno", cold.clientdetail.dfguardianphone);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_first_name", cold.clientdetail.dfshfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_mid_name", cold.clientdetail.dfshmidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_last_name", cold.clientdetail.dfshlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_father", cold.clientdetail.dfshfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_panno", cold.clientdetail.dfshpanno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_email", cold.clientdetail.dfshemail);
-                Getstat(cold.clientdetail.dfappno.Trim(), "sh_mobile", cold.clientdetail.dfshmobile);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_first_name", cold.clientdetail.dfthfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_mid_name", cold.clientdetail.dfthsecondname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_last_name", cold.clientdetail.dfthlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_father", cold.clientdetail.dfthfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_panno", cold.clientdetail.dfthpanno);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_email", cold.clientdetail.dfthemail);
-                Getstat(cold.clientdetail.dfappno.Trim(), "th_mobile", cold.clientdetail.dfthmobile);
-                Getstat(cold.clientdetail.dfappno.Trim(), "caddress_type", cold.clientdetail.cmbcAddresstype);
-                Getstat(cold.clientdetail.dfappno.Trim(), "paddress_type", cold.clientdetail.cmbpAddresstype);
-                Getstat(cold.clientdetail.dfappno.Trim(), "appnameprefix", cold.clientdetail.cmbprefixName);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_prefix", cold.clientdetail.cmbprefixfather);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_father_flag", cold.clientdetail.cmbfatherspouse);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fname", cold.clientdetail.dffatherfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_midname", cold.clientdetail.dffathermidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_lastname", cold.clientdetail.dffatherlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fullname", cold.clientdetail.dffathername);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_prefix", cold.clientdetail.cmbprefixMother);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fname", cold.clientdetail.dfMotherfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_midname", cold.clientdetail.dfMothermidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_lastname", cold.clientdetail.dfMotherlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fullname", cold.clientdetail.dfmotherfullname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_prefix", cold.clientdetail.cmbprefixfirstMaiden);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fname", cold.clientdetail.dfMaidenfirstname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_midname", cold.clientdetail.dfMaidenmidname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_lastname", cold.clientdetail.dfMaidenlastname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fullname", cold.clientdetail.dfMaidenfullname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "KYCMODE", cold.clientdetail.dfkycmode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "IPV", cold.clientdetail.dfipvverification);
-                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_NAME", cold.clientdetail.dfipvname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_DESIGNATION", cold.clientdetail.dfipvdesign);
-                Getstat(cold.clientdetail.dfappno.Trim(), "IPV_ORGANIZATION", cold.clientdetail.dforgname);
-                Getstat(cold.clientdetail.dfappno.Trim(), "ckyc_confirm", cold.clientdetail.dfckycconfirm);
-                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_org_code", cold.clientdetail.dforgcode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_verify_branch", cold.clientdetail.dfipvveribranch);
-                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_empcode", cold.clientdetail.dfipvcode);
-                Getstat(cold.clientdetail.dfappno.Trim(), "kyc_place", cold.clientdetail.dfipvplace);
-                Getstat(cold.clientdetail.dfappno.Trim(), " cadd_proof_other", cold.clientdetail.dfcproofrefno);
-                Getstat(cold.clientdetail.dfappno.Trim(), " padd_proof_other", cold.clientdetail.dfpproofrefno);
-                Getstat(cold.clientdetail.dfappno.Trim(), " no_of_doc", cold.clientdetail.dfnoofdoc);
-                Getstat(cold.clientdetail.dfappno.Trim(), " mobile_relation", cold.clientdetail.cmbrelationmobile);
-                Getstat(cold.clientdetail.dfappno.Trim(), " email_relation", cold.clientdetail.cmbrelationemail);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nominee_req", onlineForm.clientdetail.cmbnomineereq);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_flag", onlineForm.clientdetail.cmbnomineetype);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_firstname", onlineForm.clientdetail.dfnomineefirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_middlename", onlineForm.clientdetail.dfnomineemidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_lastname", onlineForm.clientdetail.dfnomineelastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_fname", onlineForm.clientdetail.dfnomineefathername);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_relation", onlineForm.clientdetail.dfnomineerelation);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_panno", onlineForm.clientdetail.dfnomineepanno);
+                Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "nom_dob", "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add1", onlineForm.clientdetail.dfnomineeadd1);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add2", onlineForm.clientdetail.dfnomineeadd2);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add3", onlineForm.clientdetail.dfnomineeadd3);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_city", onlineForm.clientdetail.dfnomineecity);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_state", onlineForm.clientdetail.dfnomineestate);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_county", onlineForm.clientdetail.dfnomineecountry);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_pincode", onlineForm.clientdetail.dfnomineepincode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_phno", onlineForm.clientdetail.dfnomineephoneno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_firstname", onlineForm.clientdetail.dfguardianfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_middlename", onlineForm.clientdetail.dfguardianmidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_lastname", onlineForm.clientdetail.dfguardianlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_fname", onlineForm.clientdetail.dfguardianfathername);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_relation", onlineForm.clientdetail.dfguardianrelation);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_panno", onlineForm.clientdetail.dfguardianpanno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add1", onlineForm.clientdetail.dfguardianadd1);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add2", onlineForm.clientdetail.dfguardianadd2);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add3", onlineForm.clientdetail.dfguardianadd3);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_city", onlineForm.clientdetail.dfguardiancity);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_state", onlineForm.clientdetail.dfguardianstate);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_county", onlineForm.clientdetail.dfguardiancountry);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_pincode", onlineForm.clientdetail.dfguardianpincode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_phno", onlineForm.clientdetail.dfguardianphone);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_first_name", onlineForm.clientdetail.dfshfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_mid_name", onlineForm.clientdetail.dfshmidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_last_name", onlineForm.clientdetail.dfshlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_father", onlineForm.clientdetail.dfshfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_panno", onlineForm.clientdetail.dfshpanno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_email", onlineForm.clientdetail.dfshemail);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_mobile", onlineForm.clientdetail.dfshmobile);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_first_name", onlineForm.clientdetail.dfthfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_mid_name", onlineForm.clientdetail.dfthsecondname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_last_name", onlineForm.clientdetail.dfthlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_father", onlineForm.clientdetail.dfthfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_panno", onlineForm.clientdetail.dfthpanno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_email", onlineForm.clientdetail.dfthemail);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_mobile", onlineForm.clientdetail.dfthmobile);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "caddress_type", onlineForm.clientdetail.cmbcAddresstype);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "paddress_type", onlineForm.clientdetail.cmbpAddresstype);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "appnameprefix", onlineForm.clientdetail.cmbprefixName);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_prefix", onlineForm.clientdetail.cmbprefixfather);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_father_flag", onlineForm.clientdetail.cmbfatherspouse);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_fname", onlineForm.clientdetail.dffatherfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_midname", onlineForm.clientdetail.dffathermidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_lastname", onlineForm.clientdetail.dffatherlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_fullname", onlineForm.clientdetail.dffathername);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_prefix", onlineForm.clientdetail.cmbprefixMother);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_fname", onlineForm.clientdetail.dfMotherfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_midname", onlineForm.clientdetail.dfMothermidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_lastname", onlineForm.clientdetail.dfMotherlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_fullname", onlineForm.clientdetail.dfmotherfullname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_prefix", onlineForm.clientdetail.cmbprefixfirstMaiden);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_fname", onlineForm.clientdetail.dfMaidenfirstname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_midname", onlineForm.clientdetail.dfMaidenmidname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_lastname", onlineForm.clientdetail.dfMaidenlastname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_fullname", onlineForm.clientdetail.dfMaidenfullname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "KYCMODE", onlineForm.clientdetail.dfkycmode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV", onlineForm.clientdetail.dfipvverification);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_NAME", onlineForm.clientdetail.dfipvname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_DESIGNATION", onlineForm.clientdetail.dfipvdesign);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_ORGANIZATION", onlineForm.clientdetail.dforgname);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "ckyc_confirm", onlineForm.clientdetail.dfckycconfirm);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_org_code", onlineForm.clientdetail.dforgcode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_verify_branch", onlineForm.clientdetail.dfipvveribranch);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_empcode", onlineForm.clientdetail.dfipvcode);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_place", onlineForm.clientdetail.dfipvplace);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), " cadd_proof_other", onlineForm.clientdetail.dfcproofrefno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), " padd_proof_other", onlineForm.clientdetail.dfpproofrefno);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), " no_of_doc", onlineForm.clientdetail.dfnoofdoc);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), " mobile_relation", onlineForm.clientdetail.cmbrelationmobile);
+                Getstat(onlineForm.clientdetail.dfappno.Trim(), " email_relation", onlineForm.clientdetail.cmbrelationemail);
                 returnvalue = "Record exist updated";
             }
             ExecuteSql("update master_data set branch=nvl(branch,'HO'),net_worth=nvl(net_worth,0),pol_expo_person=decode(pol_expo_person,'00','NA',pol_expo_person),no_of_doc=decode(nvl(no_of_doc,0),0,2,no_of_doc),entry_user=nvl(entry_user,'GUEST')" +
-                       "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'");
+                       "where app_no = '" + onlineForm.clientdetail.dfappno.Trim() + "'");
 
             
             }
@@ -645,112 +645,112 @@ namespace MELROFEN
             string returnvalue = "SUCCESS";
             char[] segments = "NNNNNNNNNNNNNNNNNNNNNNNNN".ToCharArray();
             char[] segmentsback = "NNNNNNNNN".ToCharArray();
-            XmlSerializer x = new XmlSerializer(typeof(root));
+            XmlSerializer serializer = new XmlSerializer(typeof(root));
             string data = Data.Replace("'", "").Replace(",", " ");
             StringReader sr = new StringReader(data);
             try
             {
 
-                root cold = StripQuotes((root)x.Deserialize(sr));
+                root onlineForm = StripQuotes((root)serializer.Deserialize(sr));
                 
-                File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+                File.WriteAllText(_Path + "/" + onlineForm.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
-                if (data == null && cold == null)
+                if (data == null && onlineForm == null)
                 { returnvalue = "Fail"; }
 
-                if (cold.clientdetail.cmbnsecash == "Y")
+                if (onlineForm.clientdetail.cmbnsecash == "Y")
                 {
                     segments[0] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbnsefo == "Y")
+                if (onlineForm.clientdetail.cmbnsefo == "Y")
                 {
                     segments[1] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbbsecash == "Y")
+                if (onlineForm.clientdetail.cmbbsecash == "Y")
                 {
                     segments[2] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbbsefo == "Y")
+                if (onlineForm.clientdetail.cmbbsefo == "Y")
                 {
                     segments[3] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbnsecd == "Y")
+                if (onlineForm.clientdetail.cmbnsecd == "Y")
                 {
                     segments[5] = 'Y';
                     segmentsback[1] = 'Y';
                 }
-                if (cold.clientdetail.cmbncdex == "Y")
+                if (onlineForm.clientdetail.cmbncdex == "Y")
                 {
                     segments[8] = 'Y';
                     segmentsback[2] = 'Y';
                 }
-                if (cold.clientdetail.cmbmcx == "Y")
+                if (onlineForm.clientdetail.cmbmcx == "Y")
                 {
                     segments[9] = 'Y';
                     segmentsback[2] = 'Y';
                 }
-                if (cold.clientdetail.cmbcdsl == "Y")
+                if (onlineForm.clientdetail.cmbcdsl == "Y")
                 { segments[13] = 'Y'; }
-                if (cold.clientdetail.cmbnsdl == "Y")
+                if (onlineForm.clientdetail.cmbnsdl == "Y")
                 { segments[14] = 'Y'; }
-                if (cold.clientdetail.cmbbsecd == "Y")
+                if (onlineForm.clientdetail.cmbbsecd == "Y")
                 {
                     segments[18] = 'Y';
                     segmentsback[1] = 'Y';
                 }
 
-                string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,brokslabid_cap,CKYC_REGNNO,segments,uci_code,back_off_code,nom_uidno,back_off_trf,source,app_state, onlineformflag)" + "values ('" + cold.clientdetail.dfappno + "'," + "'" + cold.clientdetail.cmbkraname + "'," + "'" + cold.clientdetail.cmbapptype + "'," + "'" + cold.clientdetail.dfbranch + "'," + "'" + cold.clientdetail.dffullname + "'," + "'" + cold.clientdetail.dffathername + "'," + "'" + cold.clientdetail.cmbgender + "'," + "'" + cold.clientdetail.cmbmaritalstatus + "', to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfpanno + "'," + "'" + cold.clientdetail.dfuidno + "'," + "'" + cold.clientdetail.cmbstatus + "'," + "'" + cold.clientdetail.cmbnationality + "'," + "'" + cold.clientdetail.cmbnationalityother + "'," + "'" + cold.clientdetail.cmbidproof + "'," + "'" + cold.clientdetail.dfcadd1 + "'," + "'" + cold.clientdetail.dfcadd2 + "'," + "'" + cold.clientdetail.dfcadd3 + "'," + "'" + cold.clientdetail.dfccity + "'," + "'" + cold.clientdetail.dfcpincode + "'," + "'" + cold.clientdetail.cmbcstate + "'," + "'" + cold.clientdetail.cmbccountry + "'," + "'" + cold.clientdetail.cmbcproof + "'," + "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + cold.clientdetail.dfoffisd + "'," + "'" + cold.clientdetail.dfoffstd + "'," + "'" + cold.clientdetail.dfoffnumber + "'," + "'" + cold.clientdetail.dfresisd + "'," + "'" + cold.clientdetail.dfresstd + "'," + "'" + cold.clientdetail.dfresnumber + "'," + "'" + cold.clientdetail.dfmobisd + "'," + "'" + cold.clientdetail.dfmobnumber + "'," + "'" + cold.clientdetail.dfemail + "'," + "'" + cold.clientdetail.cmbaddsame + "'," + "'" + cold.clientdetail.dfpadd1 + "'," + "'" + cold.clientdetail.dfpadd2 + "'," + "'" + cold.clientdetail.dfpadd3 + "'," + "'" + cold.clientdetail.dfpcity + "'," + "'" + cold.clientdetail.dfppincode + "'," + "'" + cold.clientdetail.cmbpstate + "'," + "'" + cold.clientdetail.cmbpcountry + "'," + "'" + cold.clientdetail.cmbpproof + "'," + "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + cold.clientdetail.cmbannualincome + "'," + "'" + cold.clientdetail.cmbpep + "'," + "'" + cold.clientdetail.cmbocc + "'," + "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + cold.clientdetail.dffirstname + "'," + "'" + cold.clientdetail.dfmidname + "'," + "'" + cold.clientdetail.dflastname + "'," + "'" + cold.clientdetail.dfcdsldpid + "'," + "'" + cold.clientdetail.dfcdsldpname + "'," + "'" + cold.clientdetail.dfcdslclientid + "'," + "'" + cold.clientdetail.dfnsdldpid + "'," + "'" + cold.clientdetail.dfnsdldpname + "'," + "'" + cold.clientdetail.dfnsdlclientid + "'," + "'" + cold.clientdetail.dfbankacno + "'," + "'" + cold.clientdetail.dfbankname + "'," + "'" + cold.clientdetail.cmbbankactype + "'," + "'" + cold.clientdetail.dfbankadd1 + "'," + "'" + cold.clientdetail.dfbankadd2 + "'," + "'" + cold.clientdetail.dfbankadd3 + "'," + "'" + cold.clientdetail.dfbankcity + "'," + "'" + cold.clientdetail.dfbankpincode + "'," + "'" + cold.clientdetail.dfbankmicrcode + "'," + "'" + cold.clientdetail.dfbankifsccode + "'," + "'" + cold.clientdetail.dfbankshortcode + "'," + "'" + cold.clientdetail.cmbnomineereq + "'," + "'" + cold.clientdetail.cmbnomineetype + "'," + "'" + cold.clientdetail.dfnomineefirstname + "'," + "'" + cold.clientdetail.dfnomineemidname + "'," + "'" + cold.clientdetail.dfnomineelastname + "'," + "'" + cold.clientdetail.dfnomineefathername + "'," + "'" + cold.clientdetail.dfnomineerelation + "'," + "'" + cold.clientdetail.dfnomineepanno + "'," + "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfnomineeadd1 + "'," + "'" + cold.clientdetail.dfnomineeadd2 + "'," + "'" + cold.clientdetail.dfnomineeadd3 + "'," + "'" + cold.clientdetail.dfnomineecity + "'," + "'" + cold.clientdetail.dfnomineestate + "'," + "'" + cold.clientdetail.dfnomineecountry + "'," + "'" + cold.clientdetail.dfnomineepincode + "'," + "'" + cold.clientdetail.dfnomineephoneno + "'," + "'" + cold.clientdetail.dfguardianfirstname + "'," + "'" + cold.clientdetail.dfguardianmidname + "'," + "'" + cold.clientdetail.dfguardianlastname + "'," + "'" + cold.clientdetail.dfguardianfathername + "'," + "'" + cold.clientdetail.dfguardianrelation + "'," + "'" + cold.clientdetail.dfguardianpanno + "'," + "'" + cold.clientdetail.dfguardianadd1 + "'," + "'" + cold.clientdetail.dfguardianadd2 + "'," + "'" + cold.clientdetail.dfguardianadd3 + "'," + "'" + cold.clientdetail.dfguardiancity + "'," + "'" + cold.clientdetail.dfguardianstate + "'," + "'" + cold.clientdetail.dfguardiancountry + "'," + "'" + cold.clientdetail.dfguardianpincode + "'," + "'" + cold.clientdetail.dfguardianphone + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshmidname + "'," + "'" + cold.clientdetail.dfshlastname + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshpanno + "'," + "'" + cold.clientdetail.dfshemail + "'," + "'" + cold.clientdetail.dfshmobile + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthsecondname + "'," + "'" + cold.clientdetail.dfthlastname + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthpanno + "'," + "'" + cold.clientdetail.dfthemail + "'," + "'" + cold.clientdetail.dfthmobile + "'," + "'" + cold.clientdetail.cmbtariffplan + "'," + "'" + cold.clientdetail.CKYCno + "'," + "'" + new string(segments) + "'," + "'" + cold.clientdetail.dfucccode + "'," + "'" + cold.clientdetail.dfbackoffcode + "'," + "'" + cold.clientdetail.dffirstnomineeidentificationno + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
+                string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,brokslabid_cap,CKYC_REGNNO,segments,uci_code,back_off_code,nom_uidno,back_off_trf,source,app_state, onlineformflag)" + "values ('" + onlineForm.clientdetail.dfappno + "'," + "'" + onlineForm.clientdetail.cmbkraname + "'," + "'" + onlineForm.clientdetail.cmbapptype + "'," + "'" + onlineForm.clientdetail.dfbranch + "'," + "'" + onlineForm.clientdetail.dffullname + "'," + "'" + onlineForm.clientdetail.dffathername + "'," + "'" + onlineForm.clientdetail.cmbgender + "'," + "'" + onlineForm.clientdetail.cmbmaritalstatus + "', to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfpanno + "'," + "'" + onlineForm.clientdetail.dfuidno + "'," + "'" + onlineForm.clientdetail.cmbstatus + "'," + "'" + onlineForm.clientdetail.cmbnationality + "'," + "'" + onlineForm.clientdetail.cmbnationalityother + "'," + "'" + onlineForm.clientdetail.cmbidproof + "'," + "'" + onlineForm.clientdetail.dfcadd1 + "'," + "'" + onlineForm.clientdetail.dfcadd2 + "'," + "'" + onlineForm.clientdetail.dfcadd3 + "'," + "'" + onlineForm.clientdetail.dfccity + "'," + "'" + onlineForm.clientdetail.dfcpincode + "'," + "'" + onlineForm.clientdetail.cmbcstate + "'," + "'" + onlineForm.clientdetail.cmbccountry + "'," + "'" + onlineForm.clientdetail.cmbcproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dfoffisd + "'," + "'" + onlineForm.clientdetail.dfoffstd + "'," + "'" + onlineForm.clientdetail.dfoffnumber + "'," + "'" + onlineForm.clientdetail.dfresisd + "'," + "'" + onlineForm.clientdetail.dfresstd + "'," + "'" + onlineForm.clientdetail.dfresnumber + "'," + "'" + onlineForm.clientdetail.dfmobisd + "'," + "'" + onlineForm.clientdetail.dfmobnumber + "'," + "'" + onlineForm.clientdetail.dfemail + "'," + "'" + onlineForm.clientdetail.cmbaddsame + "'," + "'" + onlineForm.clientdetail.dfpadd1 + "'," + "'" + onlineForm.clientdetail.dfpadd2 + "'," + "'" + onlineForm.clientdetail.dfpadd3 + "'," + "'" + onlineForm.clientdetail.dfpcity + "'," + "'" + onlineForm.clientdetail.dfppincode + "'," + "'" + onlineForm.clientdetail.cmbpstate + "'," + "'" + onlineForm.clientdetail.cmbpcountry + "'," + "'" + onlineForm.clientdetail.cmbpproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.cmbannualincome + "'," + "'" + onlineForm.clientdetail.cmbpep + "'," + "'" + onlineForm.clientdetail.cmbocc + "'," + "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dffirstname + "'," + "'" + onlineForm.clientdetail.dfmidname + "'," + "'" + onlineForm.clientdetail.dflastname + "'," + "'" + onlineForm.clientdetail.dfcdsldpid + "'," + "'" + onlineForm.clientdetail.dfcdsldpname + "'," + "'" + onlineForm.clientdetail.dfcdslclientid + "'," + "'" + onlineForm.clientdetail.dfnsdldpid + "'," + "'" + onlineForm.clientdetail.dfnsdldpname + "'," + "'" + onlineForm.clientdetail.dfnsdlclientid + "'," + "'" + onlineForm.clientdetail.dfbankacno + "'," + "'" + onlineForm.clientdetail.dfbankname + "'," + "'" + onlineForm.clientdetail.cmbbankactype + "'," + "'" + onlineForm.clientdetail.dfbankadd1 + "'," + "'" + onlineForm.clientdetail.dfbankadd2 + "'," + "'" + onlineForm.clientdetail.dfbankadd3 + "'," + "'" + onlineForm.clientdetail.dfbankcity + "'," + "'" + onlineForm.clientdetail.dfbankpincode + "'," + "'" + onlineForm.clientdetail.dfbankmicrcode + "'," + "'" + onlineForm.clientdetail.dfbankifsccode + "'," + "'" + onlineForm.clientdetail.dfbankshortcode + "'," + "'" + onlineForm.clientdetail.cmbnomineereq + "'," + "'" + onlineForm.clientdetail.cmbnomineetype + "'," + "'" + onlineForm.clientdetail.dfnomineefirstname + "'," + "'" + onlineForm.clientdetail.dfnomineemidname + "'," + "'" + onlineForm.clientdetail.dfnomineelastname + "'," + "'" + onlineForm.clientdetail.dfnomineefathername + "'," + "'" + onlineForm.clientdetail.dfnomineerelation + "'," + "'" + onlineForm.clientdetail.dfnomineepanno + "'," + "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfnomineeadd1 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd2 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd3 + "'," + "'" + onlineForm.clientdetail.dfnomineecity + "'," + "'" + onlineForm.clientdetail.dfnomineestate + "'," + "'" + onlineForm.clientdetail.dfnomineecountry + "'," + "'" + onlineForm.clientdetail.dfnomineepincode + "'," + "'" + onlineForm.clientdetail.dfnomineephoneno + "'," + "'" + onlineForm.clientdetail.dfguardianfirstname + "'," + "'" + onlineForm.clientdetail.dfguardianmidname + "'," + "'" + onlineForm.clientdetail.dfguardianlastname + "'," + "'" + onlineForm.clientdetail.dfguardianfathername + "'," + "'" + onlineForm.clientdetail.dfguardianrelation + "'," + "'" + onlineForm.clientdetail.dfguardianpanno + "'," + "'" + onlineForm.clientdetail.dfguardianadd1 + "'," + "'" + onlineForm.clientdetail.dfguardianadd2 + "'," + "'" + onlineForm.clientdetail.dfguardianadd3 + "'," + "'" + onlineForm.clientdetail.dfguardiancity + "'," + "'" + onlineForm.clientdetail.dfguardianstate + "'," + "'" + onlineForm.clientdetail.dfguardiancountry + "'," + "'" + onlineForm.clientdetail.dfguardianpincode + "'," + "'" + onlineForm.clientdetail.dfguardianphone + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshmidname + "'," + "'" + onlineForm.clientdetail.dfshlastname + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshpanno + "'," + "'" + onlineForm.clientdetail.dfshemail + "'," + "'" + onlineForm.clientdetail.dfshmobile + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthsecondname + "'," + "'" + onlineForm.clientdetail.dfthlastname + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthpanno + "'," + "'" + onlineForm.clientdetail.dfthemail + "'," + "'" + onlineForm.clientdetail.dfthmobile + "'," + "'" + onlineForm.clientdetail.cmbtariffplan + "'," + "'" + onlineForm.clientdetail.CKYCno + "'," + "'" + new string(segments) + "'," + "'" + onlineForm.clientdetail.dfucccode + "'," + "'" + onlineForm.clientdetail.dfbackoffcode + "'," + "'" + onlineForm.clientdetail.dffirstnomineeidentificationno + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
 
-                if (!Exists("select app_no data from master_Data where app_no='" + cold.clientdetail.dfpanno.Trim() + "'"))
+                if (!Exists("select app_no data from master_Data where app_no='" + onlineForm.clientdetail.dfpanno.Trim() + "'"))
                 {
-                    if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
+                    if (!Exists("select back_off_code data from master_data where back_off_code='" + onlineForm.clientdetail.dfbackoffcode.Trim() + "'"))
                     {
 
                         if (!ExecuteSql(sql_app))
                             returnvalue = "FAIL";
-                        sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
-                            "',appnameprefix='" + cold.clientdetail.cmbprefixName +
-                                "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
-                                "',app_spouse_father_flag='" + cold.clientdetail.cmbfatherspouse +
-                                "',app_spouse_fname='" + cold.clientdetail.dffatherfirstname +
-                                "',app_spouse_midname='" + cold.clientdetail.dffathermidname +
-                                "',app_spouse_lastname='" + cold.clientdetail.dffatherlastname +
-                                "',app_spouse_fullname='" + cold.clientdetail.dffathername +
-                                "',app_mother_prefix='" + cold.clientdetail.cmbprefixMother +
-                                "',app_mother_fname='" + cold.clientdetail.dfMotherfirstname +
-                                "',app_mother_midname='" + cold.clientdetail.dfMothermidname +
-                                "',app_mother_lastname='" + cold.clientdetail.dfMotherlastname +
-                                "',app_mother_fullname='" + cold.clientdetail.dfmotherfullname +
-                                "',app_maiden_prefix='" + cold.clientdetail.cmbprefixfirstMaiden +
-                                "',app_maiden_fname='" + cold.clientdetail.dfMaidenfirstname +
-                                "',app_maiden_midname='" + cold.clientdetail.dfMaidenmidname +
-                                "',app_maiden_lastname='" + cold.clientdetail.dfMaidenlastname +
-                                "',app_maiden_fullname='" + cold.clientdetail.dfMaidenfullname +
-                                "',KYCMODE='" + cold.clientdetail.dfkycmode +
-                                "',IPV='" + cold.clientdetail.dfipvverification +
-                                "',IPV_NAME='" + cold.clientdetail.dfipvname +
-                                "',IPV_DESIGNATION='" + cold.clientdetail.dfipvdesign +
-                                "',IPV_ORGANIZATION='" + cold.clientdetail.dforgname +
-                                "',ckyc_confirm='" + cold.clientdetail.dfckycconfirm +
-                                "',kyc_org_code='" + cold.clientdetail.dforgcode +
-                                "',kyc_verify_branch='" + cold.clientdetail.dfipvveribranch +
-                                "',kyc_empcode='" + cold.clientdetail.dfipvcode +
-                                "', kyc_place='" + cold.clientdetail.dfipvplace +
-                                "', cadd_proof_other='" + cold.clientdetail.dfcproofrefno +
-                                "', padd_proof_other='" + cold.clientdetail.dfpproofrefno +
-                                "', mobile_relation='" + cold.clientdetail.cmbrelationmobile +
-                                "', email_relation='" + cold.clientdetail.cmbrelationemail +
-                                 "', no_of_doc='" + cold.clientdetail.dfnoofdoc +
-                                "', brokslabid_cap='" + cold.clientdetail.cmbtariffplan +
-                                "', CKYC_REGNNO='" + cold.clientdetail.CKYCno +
+                        sql_app = "update master_data set caddress_type='" + onlineForm.clientdetail.cmbcAddresstype + "',paddress_type='" + onlineForm.clientdetail.cmbpAddresstype +
+                            "',appnameprefix='" + onlineForm.clientdetail.cmbprefixName +
+                                "',app_spouse_prefix='" + onlineForm.clientdetail.cmbprefixfather +
+                                "',app_spouse_father_flag='" + onlineForm.clientdetail.cmbfatherspouse +
+                                "',app_spouse_fname='" + onlineForm.clientdetail.dffatherfirstname +
+                                "',app_spouse_midname='" + onlineForm.clientdetail.dffathermidname +
+                                "',app_spouse_lastname='" + onlineForm.clientdetail.dffatherlastname +
+                                "',app_spouse_fullname='" + onlineForm.clientdetail.dffathername +
+                                "',app_mother_prefix='" + onlineForm.clientdetail.cmbprefixMother +
+                                "',app_mother_fname='" + onlineForm.clientdetail.dfMotherfirstname +
+                                "',app_mother_midname='" + onlineForm.clientdetail.dfMothermidname +
+                                "',app_mother_lastname='" + onlineForm.clientdetail.dfMotherlastname +
+                                "',app_mother_fullname='" + onlineForm.clientdetail.dfmotherfullname +
+                                "',app_maiden_prefix='" + onlineForm.clientdetail.cmbprefixfirstMaiden +
+                                "',app_maiden_fname='" + onlineForm.clientdetail.dfMaidenfirstname +
+                                "',app_maiden_midname='" + onlineForm.clientdetail.dfMaidenmidname +
+                                "',app_maiden_lastname='" + onlineForm.clientdetail.dfMaidenlastname +
+                                "',app_maiden_fullname='" + onlineForm.clientdetail.dfMaidenfullname +
+                                "',KYCMODE='" + onlineForm.clientdetail.dfkycmode +
+                                "',IPV='" + onlineForm.clientdetail.dfipvverification +
+                                "',IPV_NAME='" + onlineForm.clientdetail.dfipvname +
+                                "',IPV_DESIGNATION='" + onlineForm.clientdetail.dfipvdesign +
+                                "',IPV_ORGANIZATION='" + onlineForm.clientdetail.dforgname +
+                                "',ckyc_confirm='" + onlineForm.clientdetail.dfckycconfirm +
+                                "',kyc_org_code='" + onlineForm.clientdetail.dforgcode +
+                                "',kyc_verify_branch='" + onlineForm.clientdetail.dfipvveribranch +
+                                "',kyc_empcode='" + onlineForm.clientdetail.dfipvcode +
+                                "', kyc_place='" + onlineForm.clientdetail.dfipvplace +
+                                "', cadd_proof_other='" + onlineForm.clientdetail.dfcproofrefno +
+                                "', padd_proof_other='" + onlineForm.clientdetail.dfpproofrefno +
+                                "', mobile_relation='" + onlineForm.clientdetail.cmbrelationmobile +
+                                "', email_relation='" + onlineForm.clientdetail.cmbrelationemail +
+                                 "', no_of_doc='" + onlineForm.clientdetail.dfnoofdoc +
+                                "', brokslabid_cap='" + onlineForm.clientdetail.cmbtariffplan +
+                                "', CKYC_REGNNO='" + onlineForm.clientdetail.CKYCno +
                                 "',ANNUAL_INCOME_DATE=sysdate" +
                        ",CKRA_IDTYPE=(select code " +
-                       " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + cold.clientdetail.dfIdentityType + "') " +
-                                "where app_no = '" + cold.clientdetail.dfpanno.Trim() + "'";
+                       " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + onlineForm.clientdetail.dfIdentityType + "') " +
+                                "where app_no = '" + onlineForm.clientdetail.dfpanno.Trim() + "'";
                         ExecuteSql(sql_app);
                     }
                     else
@@ -761,163 +761,163 @@ namespace MELROFEN
                 else
                 {
 
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "kra_name", cold.clientdetail.cmbkraname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_type", cold.clientdetail.cmbapptype);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "branch", cold.clientdetail.dfbranch);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "name", cold.clientdetail.dffullname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "father", cold.clientdetail.dffathername);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "gender", cold.clientdetail.cmbgender);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "marid_status", cold.clientdetail.cmbmaritalstatus);
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "dob", "to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "panno", cold.clientdetail.dfpanno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "uidno", cold.clientdetail.dfuidno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "status", cold.clientdetail.cmbstatus);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nationality", cold.clientdetail.cmbnationality);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nationality_other", cold.clientdetail.cmbnationalityother);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "proof_id", cold.clientdetail.cmbidproof);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line1", cold.clientdetail.dfcadd1);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line2", cold.clientdetail.dfcadd2);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_line3", cold.clientdetail.dfcadd3);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_city", cold.clientdetail.dfccity);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_pin_code", cold.clientdetail.dfcpincode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_state_code", cold.clientdetail.cmbcstate);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_country", cold.clientdetail.cmbccountry);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cadd_proof", cold.clientdetail.cmbcproof);
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "cadd_ref_date", "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off_isd", cold.clientdetail.dfoffisd);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off_std", cold.clientdetail.dfoffstd);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_off", cold.clientdetail.dfoffnumber);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res_isd", cold.clientdetail.dfresisd);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res_std", cold.clientdetail.dfresstd);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "phone_res", cold.clientdetail.dfresnumber);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "mobile_isd", cold.clientdetail.dfmobisd);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "mobile_no", cold.clientdetail.dfmobnumber);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "email", cold.clientdetail.dfemail);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "add_flag", cold.clientdetail.cmbaddsame);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line1", cold.clientdetail.dfpadd1);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line2", cold.clientdetail.dfpadd2);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_line3", cold.clientdetail.dfpadd3);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_city", cold.clientdetail.dfpcity);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_pin_code", cold.clientdetail.dfppincode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_state_code", cold.clientdetail.cmbpstate);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_country", cold.clientdetail.cmbpcountry);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "padd_proof", cold.clientdetail.cmbpproof);
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "padd_ref_date", "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "annual_income", cold.clientdetail.cmbannualincome);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "pol_expo_person", cold.clientdetail.cmbpep);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "occ_code", cold.clientdetail.cmbocc);
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "entry_date", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "ANNUAL_INCOME_DATE", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "first_name", cold.clientdetail.dffirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "mid_name", cold.clientdetail.dfmidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "last_name", cold.clientdetail.dflastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "kra_name", onlineForm.clientdetail.cmbkraname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_type", onlineForm.clientdetail.cmbapptype);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "branch", onlineForm.clientdetail.dfbranch);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "name", onlineForm.clientdetail.dffullname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "father", onlineForm.clientdetail.dffathername);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "gender", onlineForm.clientdetail.cmbgender);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "marid_status", onlineForm.clientdetail.cmbmaritalstatus);
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "dob", "to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "panno", onlineForm.clientdetail.dfpanno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "uidno", onlineForm.clientdetail.dfuidno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "status", onlineForm.clientdetail.cmbstatus);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nationality", onlineForm.clientdetail.cmbnationality);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nationality_other", onlineForm.clientdetail.cmbnationalityother);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "proof_id", onlineForm.clientdetail.cmbidproof);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_line1", onlineForm.clientdetail.dfcadd1);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_line2", onlineForm.clientdetail.dfcadd2);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_line3", onlineForm.clientdetail.dfcadd3);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_city", onlineForm.clientdetail.dfccity);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_pin_code", onlineForm.clientdetail.dfcpincode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_state_code", onlineForm.clientdetail.cmbcstate);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_country", onlineForm.clientdetail.cmbccountry);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cadd_proof", onlineForm.clientdetail.cmbcproof);
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "cadd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_off_isd", onlineForm.clientdetail.dfoffisd);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_off_std", onlineForm.clientdetail.dfoffstd);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_off", onlineForm.clientdetail.dfoffnumber);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_res_isd", onlineForm.clientdetail.dfresisd);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_res_std", onlineForm.clientdetail.dfresstd);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "phone_res", onlineForm.clientdetail.dfresnumber);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "mobile_isd", onlineForm.clientdetail.dfmobisd);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "mobile_no", onlineForm.clientdetail.dfmobnumber);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "email", onlineForm.clientdetail.dfemail);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "add_flag", onlineForm.clientdetail.cmbaddsame);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_line1", onlineForm.clientdetail.dfpadd1);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_line2", onlineForm.clientdetail.dfpadd2);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_line3", onlineForm.clientdetail.dfpadd3);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_city", onlineForm.clientdetail.dfpcity);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_pin_code", onlineForm.clientdetail.dfppincode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_state_code", onlineForm.clientdetail.cmbpstate);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_country", onlineForm.clientdetail.cmbpcountry);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "padd_proof", onlineForm.clientdetail.cmbpproof);
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "padd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "annual_income", onlineForm.clientdetail.cmbannualincome);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "pol_expo_person", onlineForm.clientdetail.cmbpep);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "occ_code", onlineForm.clientdetail.cmbocc);
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "entry_date", "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "ANNUAL_INCOME_DATE", "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "first_name", onlineForm.clientdetail.dffirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "mid_name", onlineForm.clientdetail.dfmidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "last_name", onlineForm.clientdetail.dflastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cdsl_dpid", onlineForm.clientdetail.dfcdsldpid);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cdsl_dpname", onlineForm.clientdetail.dfcdsldpname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "cdsl_clientid", onlineForm.clientdetail.dfcdslclientid);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nsdl_dpid", onlineForm.clientdetail.dfnsdldpid);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nsdl_dpname", onlineForm.clientdetail.dfnsdldpname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nsdl_clientid", onlineForm.clientdetail.dfnsdlclientid);
 
-                    if (cold.clientdetail.dfbankacno != string.Empty)
+                    if (onlineForm.clientdetail.dfbankacno != string.Empty)
                     {
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_acno", cold.clientdetail.dfbankacno);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_name", cold.clientdetail.dfbankname);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_actype", cold.clientdetail.cmbbankactype);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add1", cold.clientdetail.dfbankadd1);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add2", cold.clientdetail.dfbankadd2);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add3", cold.clientdetail.dfbankadd3);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_add4", cold.clientdetail.dfbankcity);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_pincode", cold.clientdetail.dfbankpincode);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_micrcode", cold.clientdetail.dfbankmicrcode);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_ifsccode", cold.clientdetail.dfbankifsccode);
-                        GetstatB(cold.clientdetail.dfpanno.Trim(), "bank_short_code", cold.clientdetail.dfbankshortcode);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_acno", onlineForm.clientdetail.dfbankacno);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_name", onlineForm.clientdetail.dfbankname);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_actype", onlineForm.clientdetail.cmbbankactype);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_add1", onlineForm.clientdetail.dfbankadd1);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_add2", onlineForm.clientdetail.dfbankadd2);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_add3", onlineForm.clientdetail.dfbankadd3);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_add4", onlineForm.clientdetail.dfbankcity);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_pincode", onlineForm.clientdetail.dfbankpincode);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_micrcode", onlineForm.clientdetail.dfbankmicrcode);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_ifsccode", onlineForm.clientdetail.dfbankifsccode);
+                        GetstatB(onlineForm.clientdetail.dfpanno.Trim(), "bank_short_code", onlineForm.clientdetail.dfbankshortcode);
                     }
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nominee_req", cold.clientdetail.cmbnomineereq);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_flag", cold.clientdetail.cmbnomineetype);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_firstname", cold.clientdetail.dfnomineefirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_middlename", cold.clientdetail.dfnomineemidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_lastname", cold.clientdetail.dfnomineelastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_fname", cold.clientdetail.dfnomineefathername);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_relation", cold.clientdetail.dfnomineerelation);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_panno", cold.clientdetail.dfnomineepanno);
-                    Getstatdate(cold.clientdetail.dfpanno.Trim(), "nom_dob", "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add1", cold.clientdetail.dfnomineeadd1);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add2", cold.clientdetail.dfnomineeadd2);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_add3", cold.clientdetail.dfnomineeadd3);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_city", cold.clientdetail.dfnomineecity);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_state", cold.clientdetail.dfnomineestate);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_county", cold.clientdetail.dfnomineecountry);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_pincode", cold.clientdetail.dfnomineepincode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "nom_phno", cold.clientdetail.dfnomineephoneno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_firstname", cold.clientdetail.dfguardianfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_middlename", cold.clientdetail.dfguardianmidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_lastname", cold.clientdetail.dfguardianlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_fname", cold.clientdetail.dfguardianfathername);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_relation", cold.clientdetail.dfguardianrelation);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_panno", cold.clientdetail.dfguardianpanno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add1", cold.clientdetail.dfguardianadd1);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add2", cold.clientdetail.dfguardianadd2);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_add3", cold.clientdetail.dfguardianadd3);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_city", cold.clientdetail.dfguardiancity);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_state", cold.clientdetail.dfguardianstate);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_county", cold.clientdetail.dfguardiancountry);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_pincode", cold.clientdetail.dfguardianpincode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ng_phno", cold.clientdetail.dfguardianphone);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_first_name", cold.clientdetail.dfshfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_mid_name", cold.clientdetail.dfshmidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_last_name", cold.clientdetail.dfshlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_father", cold.clientdetail.dfshfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_panno", cold.clientdetail.dfshpanno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_email", cold.clientdetail.dfshemail);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "sh_mobile", cold.clientdetail.dfshmobile);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_first_name", cold.clientdetail.dfthfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_mid_name", cold.clientdetail.dfthsecondname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_last_name", cold.clientdetail.dfthlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_father", cold.clientdetail.dfthfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_panno", cold.clientdetail.dfthpanno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_email", cold.clientdetail.dfthemail);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "th_mobile", cold.clientdetail.dfthmobile);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "caddress_type", cold.clientdetail.cmbcAddresstype);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "paddress_type", cold.clientdetail.cmbpAddresstype);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "appnameprefix", cold.clientdetail.cmbprefixName);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_prefix", cold.clientdetail.cmbprefixfather);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_father_flag", cold.clientdetail.cmbfatherspouse);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_fname", cold.clientdetail.dffatherfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_midname", cold.clientdetail.dffathermidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_lastname", cold.clientdetail.dffatherlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_spouse_fullname", cold.clientdetail.dffathername);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_prefix", cold.clientdetail.cmbprefixMother);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_fname", cold.clientdetail.dfMotherfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_midname", cold.clientdetail.dfMothermidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_lastname", cold.clientdetail.dfMotherlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_mother_fullname", cold.clientdetail.dfmotherfullname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_prefix", cold.clientdetail.cmbprefixfirstMaiden);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_fname", cold.clientdetail.dfMaidenfirstname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_midname", cold.clientdetail.dfMaidenmidname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_lastname", cold.clientdetail.dfMaidenlastname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "app_maiden_fullname", cold.clientdetail.dfMaidenfullname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "KYCMODE", cold.clientdetail.dfkycmode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "IPV", cold.clientdetail.dfipvverification);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_NAME", cold.clientdetail.dfipvname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_DESIGNATION", cold.clientdetail.dfipvdesign);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "IPV_ORGANIZATION", cold.clientdetail.dforgname);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "ckyc_confirm", cold.clientdetail.dfckycconfirm);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_org_code", cold.clientdetail.dforgcode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_verify_branch", cold.clientdetail.dfipvveribranch);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_empcode", cold.clientdetail.dfipvcode);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), "kyc_place", cold.clientdetail.dfipvplace);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " cadd_proof_other", cold.clientdetail.dfcproofrefno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " padd_proof_other", cold.clientdetail.dfpproofrefno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " no_of_doc", cold.clientdetail.dfnoofdoc);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " mobile_relation", cold.clientdetail.cmbrelationmobile);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " email_relation", cold.clientdetail.cmbrelationemail);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " brokslabid_cap", cold.clientdetail.cmbtariffplan);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " CKYC_REGNNO", cold.clientdetail.CKYCno);
-                    Getstat(cold.clientdetail.dfpanno.Trim(), " nom_uidno", cold.clientdetail.dffirstnomineeidentificationno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nominee_req", onlineForm.clientdetail.cmbnomineereq);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_flag", onlineForm.clientdetail.cmbnomineetype);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_firstname", onlineForm.clientdetail.dfnomineefirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_middlename", onlineForm.clientdetail.dfnomineemidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_lastname", onlineForm.clientdetail.dfnomineelastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_fname", onlineForm.clientdetail.dfnomineefathername);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_relation", onlineForm.clientdetail.dfnomineerelation);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_panno", onlineForm.clientdetail.dfnomineepanno);
+                    Getstatdate(onlineForm.clientdetail.dfpanno.Trim(), "nom_dob", "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_add1", onlineForm.clientdetail.dfnomineeadd1);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_add2", onlineForm.clientdetail.dfnomineeadd2);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_add3", onlineForm.clientdetail.dfnomineeadd3);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_city", onlineForm.clientdetail.dfnomineecity);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_state", onlineForm.clientdetail.dfnomineestate);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_county", onlineForm.clientdetail.dfnomineecountry);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_pincode", onlineForm.clientdetail.dfnomineepincode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "nom_phno", onlineForm.clientdetail.dfnomineephoneno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_firstname", onlineForm.clientdetail.dfguardianfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_middlename", onlineForm.clientdetail.dfguardianmidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_lastname", onlineForm.clientdetail.dfguardianlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_fname", onlineForm.clientdetail.dfguardianfathername);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_relation", onlineForm.clientdetail.dfguardianrelation);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_panno", onlineForm.clientdetail.dfguardianpanno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_add1", onlineForm.clientdetail.dfguardianadd1);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_add2", onlineForm.clientdetail.dfguardianadd2);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_add3", onlineForm.clientdetail.dfguardianadd3);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_city", onlineForm.clientdetail.dfguardiancity);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_state", onlineForm.clientdetail.dfguardianstate);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_county", onlineForm.clientdetail.dfguardiancountry);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_pincode", onlineForm.clientdetail.dfguardianpincode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ng_phno", onlineForm.clientdetail.dfguardianphone);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_first_name", onlineForm.clientdetail.dfshfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_mid_name", onlineForm.clientdetail.dfshmidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_last_name", onlineForm.clientdetail.dfshlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_father", onlineForm.clientdetail.dfshfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_panno", onlineForm.clientdetail.dfshpanno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_email", onlineForm.clientdetail.dfshemail);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "sh_mobile", onlineForm.clientdetail.dfshmobile);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_first_name", onlineForm.clientdetail.dfthfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_mid_name", onlineForm.clientdetail.dfthsecondname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_last_name", onlineForm.clientdetail.dfthlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_father", onlineForm.clientdetail.dfthfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_panno", onlineForm.clientdetail.dfthpanno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_email", onlineForm.clientdetail.dfthemail);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "th_mobile", onlineForm.clientdetail.dfthmobile);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "caddress_type", onlineForm.clientdetail.cmbcAddresstype);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "paddress_type", onlineForm.clientdetail.cmbpAddresstype);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "appnameprefix", onlineForm.clientdetail.cmbprefixName);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_prefix", onlineForm.clientdetail.cmbprefixfather);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_father_flag", onlineForm.clientdetail.cmbfatherspouse);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_fname", onlineForm.clientdetail.dffatherfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_midname", onlineForm.clientdetail.dffathermidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_lastname", onlineForm.clientdetail.dffatherlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_spouse_fullname", onlineForm.clientdetail.dffathername);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_mother_prefix", onlineForm.clientdetail.cmbprefixMother);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_mother_fname", onlineForm.clientdetail.dfMotherfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_mother_midname", onlineForm.clientdetail.dfMothermidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_mother_lastname", onlineForm.clientdetail.dfMotherlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_mother_fullname", onlineForm.clientdetail.dfmotherfullname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_maiden_prefix", onlineForm.clientdetail.cmbprefixfirstMaiden);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_maiden_fname", onlineForm.clientdetail.dfMaidenfirstname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_maiden_midname", onlineForm.clientdetail.dfMaidenmidname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_maiden_lastname", onlineForm.clientdetail.dfMaidenlastname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "app_maiden_fullname", onlineForm.clientdetail.dfMaidenfullname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "KYCMODE", onlineForm.clientdetail.dfkycmode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "IPV", onlineForm.clientdetail.dfipvverification);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "IPV_NAME", onlineForm.clientdetail.dfipvname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "IPV_DESIGNATION", onlineForm.clientdetail.dfipvdesign);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "IPV_ORGANIZATION", onlineForm.clientdetail.dforgname);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "ckyc_confirm", onlineForm.clientdetail.dfckycconfirm);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "kyc_org_code", onlineForm.clientdetail.dforgcode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "kyc_verify_branch", onlineForm.clientdetail.dfipvveribranch);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "kyc_empcode", onlineForm.clientdetail.dfipvcode);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), "kyc_place", onlineForm.clientdetail.dfipvplace);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " cadd_proof_other", onlineForm.clientdetail.dfcproofrefno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " padd_proof_other", onlineForm.clientdetail.dfpproofrefno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " no_of_doc", onlineForm.clientdetail.dfnoofdoc);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " mobile_relation", onlineForm.clientdetail.cmbrelationmobile);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " email_relation", onlineForm.clientdetail.cmbrelationemail);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " brokslabid_cap", onlineForm.clientdetail.cmbtariffplan);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " CKYC_REGNNO", onlineForm.clientdetail.CKYCno);
+                    Getstat(onlineForm.clientdetail.dfpanno.Trim(), " nom_uidno", onlineForm.clientdetail.dffirstnomineeidentificationno);
                     returnvalue = "Record exist updated";
                 }
                 ExecuteSql("update master_data set branch=nvl(branch,'HO'),net_worth=nvl(net_worth,0),pol_expo_person=decode(pol_expo_person,'00','NA',pol_expo_person),no_of_doc='2',segments='" + new string(segments) + "',entry_user=nvl(entry_user,'GUEST')" +
-                           "where app_no = '" + cold.clientdetail.dfpanno.Trim() + "'");
+                           "where app_no = '" + onlineForm.clientdetail.dfpanno.Trim() + "'");
 
             
             }
@@ -934,112 +934,112 @@ namespace MELROFEN
             string returnvalue = "SUCCESS";
             char[] segments = "NNNNNNNNNNNNNNNNNNNNNNNNN".ToCharArray();
             char[] segmentsback = "NNNNNNNNN".ToCharArray();
-            XmlSerializer x = new XmlSerializer(typeof(root));
+            XmlSerializer serializer = new XmlSerializer(typeof(root));
             string data = Data.Replace("'", "").Replace(",", " ");
             StringReader sr = new StringReader(data);
             try
             {
 
-                root cold = StripQuotes((root)x.Deserialize(sr));
+                root onlineForm = StripQuotes((root)serializer.Deserialize(sr));
                 
-                File.WriteAllText(_Path + "/" + cold.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
+                File.WriteAllText(_Path + "/" + onlineForm.clientdetail.dfappno + "_" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".xml", Data);
 
-                if (data == null && cold == null)
+                if (data == null && onlineForm == null)
                 { returnvalue = "Fail"; }
 
-                if (cold.clientdetail.cmbnsecash == "Y")
+                if (onlineForm.clientdetail.cmbnsecash == "Y")
                 {
                     segments[0] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbnsefo == "Y")
+                if (onlineForm.clientdetail.cmbnsefo == "Y")
                 {
                     segments[1] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbbsecash == "Y")
+                if (onlineForm.clientdetail.cmbbsecash == "Y")
                 {
                     segments[2] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbbsefo == "Y")
+                if (onlineForm.clientdetail.cmbbsefo == "Y")
                 {
                     segments[3] = 'Y';
                     segmentsback[0] = 'Y';
                 }
-                if (cold.clientdetail.cmbnsecd == "Y")
+                if (onlineForm.clientdetail.cmbnsecd == "Y")
                 {
                     segments[5] = 'Y';
                     segmentsback[1] = 'Y';
                 }
-                if (cold.clientdetail.cmbncdex == "Y")
+                if (onlineForm.clientdetail.cmbncdex == "Y")
                 {
                     segments[8] = 'Y';
                     segmentsback[2] = 'Y';
                 }
-                if (cold.clientdetail.cmbmcx == "Y")
+                if (onlineForm.clientdetail.cmbmcx == "Y")
                 {
                     segments[9] = 'Y';
                     segmentsback[2] = 'Y';
                 }
-                if (cold.clientdetail.cmbcdsl == "Y")
+                if (onlineForm.clientdetail.cmbcdsl == "Y")
                 { segments[13] = 'Y'; }
-                if (cold.clientdetail.cmbnsdl == "Y")
+                if (onlineForm.clientdetail.cmbnsdl == "Y")
                 { segments[14] = 'Y'; }
-                if (cold.clientdetail.cmbbsecd == "Y")
+                if (onlineForm.clientdetail.cmbbsecd == "Y")
                 {
                     segments[18] = 'Y';
                     segmentsback[1] = 'Y';
                 }
 
-                string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,brokslabid_cap,CKYC_REGNNO,segments,uci_code,back_off_code,nom_uidno,back_off_trf,source,app_state, onlineformflag)" + "values ('" + cold.clientdetail.dfappno + "'," + "'" + cold.clientdetail.cmbkraname + "'," + "'" + cold.clientdetail.cmbapptype + "'," + "'" + cold.clientdetail.dfbranch + "'," + "'" + cold.clientdetail.dffullname + "'," + "'" + cold.clientdetail.dffathername + "'," + "'" + cold.clientdetail.cmbgender + "'," + "'" + cold.clientdetail.cmbmaritalstatus + "', to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfpanno + "'," + "'" + cold.clientdetail.dfuidno + "'," + "'" + cold.clientdetail.cmbstatus + "'," + "'" + cold.clientdetail.cmbnationality + "'," + "'" + cold.clientdetail.cmbnationalityother + "'," + "'" + cold.clientdetail.cmbidproof + "'," + "'" + cold.clientdetail.dfcadd1 + "'," + "'" + cold.clientdetail.dfcadd2 + "'," + "'" + cold.clientdetail.dfcadd3 + "'," + "'" + cold.clientdetail.dfccity + "'," + "'" + cold.clientdetail.dfcpincode + "'," + "'" + cold.clientdetail.cmbcstate + "'," + "'" + cold.clientdetail.cmbccountry + "'," + "'" + cold.clientdetail.cmbcproof + "'," + "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + cold.clientdetail.dfoffisd + "'," + "'" + cold.clientdetail.dfoffstd + "'," + "'" + cold.clientdetail.dfoffnumber + "'," + "'" + cold.clientdetail.dfresisd + "'," + "'" + cold.clientdetail.dfresstd + "'," + "'" + cold.clientdetail.dfresnumber + "'," + "'" + cold.clientdetail.dfmobisd + "'," + "'" + cold.clientdetail.dfmobnumber + "'," + "'" + cold.clientdetail.dfemail + "'," + "'" + cold.clientdetail.cmbaddsame + "'," + "'" + cold.clientdetail.dfpadd1 + "'," + "'" + cold.clientdetail.dfpadd2 + "'," + "'" + cold.clientdetail.dfpadd3 + "'," + "'" + cold.clientdetail.dfpcity + "'," + "'" + cold.clientdetail.dfppincode + "'," + "'" + cold.clientdetail.cmbpstate + "'," + "'" + cold.clientdetail.cmbpcountry + "'," + "'" + cold.clientdetail.cmbpproof + "'," + "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + cold.clientdetail.cmbannualincome + "'," + "'" + cold.clientdetail.cmbpep + "'," + "'" + cold.clientdetail.cmbocc + "'," + "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + cold.clientdetail.dffirstname + "'," + "'" + cold.clientdetail.dfmidname + "'," + "'" + cold.clientdetail.dflastname + "'," + "'" + cold.clientdetail.dfcdsldpid + "'," + "'" + cold.clientdetail.dfcdsldpname + "'," + "'" + cold.clientdetail.dfcdslclientid + "'," + "'" + cold.clientdetail.dfnsdldpid + "'," + "'" + cold.clientdetail.dfnsdldpname + "'," + "'" + cold.clientdetail.dfnsdlclientid + "'," + "'" + cold.clientdetail.dfbankacno + "'," + "'" + cold.clientdetail.dfbankname + "'," + "'" + cold.clientdetail.cmbbankactype + "'," + "'" + cold.clientdetail.dfbankadd1 + "'," + "'" + cold.clientdetail.dfbankadd2 + "'," + "'" + cold.clientdetail.dfbankadd3 + "'," + "'" + cold.clientdetail.dfbankcity + "'," + "'" + cold.clientdetail.dfbankpincode + "'," + "'" + cold.clientdetail.dfbankmicrcode + "'," + "'" + cold.clientdetail.dfbankifsccode + "'," + "'" + cold.clientdetail.dfbankshortcode + "'," + "'" + cold.clientdetail.cmbnomineereq + "'," + "'" + cold.clientdetail.cmbnomineetype + "'," + "'" + cold.clientdetail.dfnomineefirstname + "'," + "'" + cold.clientdetail.dfnomineemidname + "'," + "'" + cold.clientdetail.dfnomineelastname + "'," + "'" + cold.clientdetail.dfnomineefathername + "'," + "'" + cold.clientdetail.dfnomineerelation + "'," + "'" + cold.clientdetail.dfnomineepanno + "'," + "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + cold.clientdetail.dfnomineeadd1 + "'," + "'" + cold.clientdetail.dfnomineeadd2 + "'," + "'" + cold.clientdetail.dfnomineeadd3 + "'," + "'" + cold.clientdetail.dfnomineecity + "'," + "'" + cold.clientdetail.dfnomineestate + "'," + "'" + cold.clientdetail.dfnomineecountry + "'," + "'" + cold.clientdetail.dfnomineepincode + "'," + "'" + cold.clientdetail.dfnomineephoneno + "'," + "'" + cold.clientdetail.dfguardianfirstname + "'," + "'" + cold.clientdetail.dfguardianmidname + "'," + "'" + cold.clientdetail.dfguardianlastname + "'," + "'" + cold.clientdetail.dfguardianfathername + "'," + "'" + cold.clientdetail.dfguardianrelation + "'," + "'" + cold.clientdetail.dfguardianpanno + "'," + "'" + cold.clientdetail.dfguardianadd1 + "'," + "'" + cold.clientdetail.dfguardianadd2 + "'," + "'" + cold.clientdetail.dfguardianadd3 + "'," + "'" + cold.clientdetail.dfguardiancity + "'," + "'" + cold.clientdetail.dfguardianstate + "'," + "'" + cold.clientdetail.dfguardiancountry + "'," + "'" + cold.clientdetail.dfguardianpincode + "'," + "'" + cold.clientdetail.dfguardianphone + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshmidname + "'," + "'" + cold.clientdetail.dfshlastname + "'," + "'" + cold.clientdetail.dfshfirstname + "'," + "'" + cold.clientdetail.dfshpanno + "'," + "'" + cold.clientdetail.dfshemail + "'," + "'" + cold.clientdetail.dfshmobile + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthsecondname + "'," + "'" + cold.clientdetail.dfthlastname + "'," + "'" + cold.clientdetail.dfthfirstname + "'," + "'" + cold.clientdetail.dfthpanno + "'," + "'" + cold.clientdetail.dfthemail + "'," + "'" + cold.clientdetail.dfthmobile + "'," + "'" + cold.clientdetail.cmbtariffplan + "'," + "'" + cold.clientdetail.CKYCno + "'," + "'" + new string(segments) + "'," + "'" + cold.clientdetail.dfucccode + "'," + "'" + cold.clientdetail.dfbackoffcode + "'," + "'" + cold.clientdetail.dffirstnomineeidentificationno + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
+                string sql_app = @"insert into master_data ( app_no,kra_name,app_type,branch,name,father, gender,marid_status,dob,panno,uidno,status,nationality,nationality_other,proof_id,cadd_line1,cadd_line2,cadd_line3,cadd_city,cadd_pin_code,cadd_state_code,cadd_country,cadd_proof,cadd_ref_date,phone_off_isd,phone_off_std,phone_off,phone_res_isd,phone_res_std,phone_res,mobile_isd,mobile_no,email,add_flag,padd_line1,padd_line2,padd_line3,padd_city,padd_pin_code,padd_state_code,padd_country,padd_proof,padd_ref_date,annual_income,pol_expo_person,occ_code,entry_date,first_name,mid_name,last_name,cdsl_dpid,cdsl_dpname,cdsl_clientid,nsdl_dpid,nsdl_dpname,nsdl_clientid, bank_acno,bank_name,bank_actype,bank_add1,bank_add2,bank_add3,bank_add4,bank_pincode,bank_micrcode,bank_ifsccode,bank_short_code,nominee_req,ng_flag,nom_firstname,nom_middlename,nom_lastname,nom_fname,nom_relation,nom_panno,nom_dob,nom_add1,nom_add2,nom_add3,nom_city,nom_state,nom_county,nom_pincode,nom_phno,ng_firstname,ng_middlename,ng_lastname,ng_fname,ng_relation,ng_panno,ng_add1,ng_add2,ng_add3,ng_city,ng_state,ng_county,ng_pincode,ng_phno, sh_first_name,sh_mid_name,sh_last_name,sh_father,sh_panno,sh_email,sh_mobile,th_first_name,th_mid_name,th_last_name,th_father,th_panno,th_email,th_mobile,brokslabid_cap,CKYC_REGNNO,segments,uci_code,back_off_code,nom_uidno,back_off_trf,source,app_state, onlineformflag)" + "values ('" + onlineForm.clientdetail.dfappno + "'," + "'" + onlineForm.clientdetail.cmbkraname + "'," + "'" + onlineForm.clientdetail.cmbapptype + "'," + "'" + onlineForm.clientdetail.dfbranch + "'," + "'" + onlineForm.clientdetail.dffullname + "'," + "'" + onlineForm.clientdetail.dffathername + "'," + "'" + onlineForm.clientdetail.cmbgender + "'," + "'" + onlineForm.clientdetail.cmbmaritalstatus + "', to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfpanno + "'," + "'" + onlineForm.clientdetail.dfuidno + "'," + "'" + onlineForm.clientdetail.cmbstatus + "'," + "'" + onlineForm.clientdetail.cmbnationality + "'," + "'" + onlineForm.clientdetail.cmbnationalityother + "'," + "'" + onlineForm.clientdetail.cmbidproof + "'," + "'" + onlineForm.clientdetail.dfcadd1 + "'," + "'" + onlineForm.clientdetail.dfcadd2 + "'," + "'" + onlineForm.clientdetail.dfcadd3 + "'," + "'" + onlineForm.clientdetail.dfccity + "'," + "'" + onlineForm.clientdetail.dfcpincode + "'," + "'" + onlineForm.clientdetail.cmbcstate + "'," + "'" + onlineForm.clientdetail.cmbccountry + "'," + "'" + onlineForm.clientdetail.cmbcproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dfoffisd + "'," + "'" + onlineForm.clientdetail.dfoffstd + "'," + "'" + onlineForm.clientdetail.dfoffnumber + "'," + "'" + onlineForm.clientdetail.dfresisd + "'," + "'" + onlineForm.clientdetail.dfresstd + "'," + "'" + onlineForm.clientdetail.dfresnumber + "'," + "'" + onlineForm.clientdetail.dfmobisd + "'," + "'" + onlineForm.clientdetail.dfmobnumber + "'," + "'" + onlineForm.clientdetail.dfemail + "'," + "'" + onlineForm.clientdetail.cmbaddsame + "'," + "'" + onlineForm.clientdetail.dfpadd1 + "'," + "'" + onlineForm.clientdetail.dfpadd2 + "'," + "'" + onlineForm.clientdetail.dfpadd3 + "'," + "'" + onlineForm.clientdetail.dfpcity + "'," + "'" + onlineForm.clientdetail.dfppincode + "'," + "'" + onlineForm.clientdetail.cmbpstate + "'," + "'" + onlineForm.clientdetail.cmbpcountry + "'," + "'" + onlineForm.clientdetail.cmbpproof + "'," + "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.cmbannualincome + "'," + "'" + onlineForm.clientdetail.cmbpep + "'," + "'" + onlineForm.clientdetail.cmbocc + "'," + "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy'),'" + onlineForm.clientdetail.dffirstname + "'," + "'" + onlineForm.clientdetail.dfmidname + "'," + "'" + onlineForm.clientdetail.dflastname + "'," + "'" + onlineForm.clientdetail.dfcdsldpid + "'," + "'" + onlineForm.clientdetail.dfcdsldpname + "'," + "'" + onlineForm.clientdetail.dfcdslclientid + "'," + "'" + onlineForm.clientdetail.dfnsdldpid + "'," + "'" + onlineForm.clientdetail.dfnsdldpname + "'," + "'" + onlineForm.clientdetail.dfnsdlclientid + "'," + "'" + onlineForm.clientdetail.dfbankacno + "'," + "'" + onlineForm.clientdetail.dfbankname + "'," + "'" + onlineForm.clientdetail.cmbbankactype + "'," + "'" + onlineForm.clientdetail.dfbankadd1 + "'," + "'" + onlineForm.clientdetail.dfbankadd2 + "'," + "'" + onlineForm.clientdetail.dfbankadd3 + "'," + "'" + onlineForm.clientdetail.dfbankcity + "'," + "'" + onlineForm.clientdetail.dfbankpincode + "'," + "'" + onlineForm.clientdetail.dfbankmicrcode + "'," + "'" + onlineForm.clientdetail.dfbankifsccode + "'," + "'" + onlineForm.clientdetail.dfbankshortcode + "'," + "'" + onlineForm.clientdetail.cmbnomineereq + "'," + "'" + onlineForm.clientdetail.cmbnomineetype + "'," + "'" + onlineForm.clientdetail.dfnomineefirstname + "'," + "'" + onlineForm.clientdetail.dfnomineemidname + "'," + "'" + onlineForm.clientdetail.dfnomineelastname + "'," + "'" + onlineForm.clientdetail.dfnomineefathername + "'," + "'" + onlineForm.clientdetail.dfnomineerelation + "'," + "'" + onlineForm.clientdetail.dfnomineepanno + "'," + "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')," + "'" + onlineForm.clientdetail.dfnomineeadd1 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd2 + "'," + "'" + onlineForm.clientdetail.dfnomineeadd3 + "'," + "'" + onlineForm.clientdetail.dfnomineecity + "'," + "'" + onlineForm.clientdetail.dfnomineestate + "'," + "'" + onlineForm.clientdetail.dfnomineecountry + "'," + "'" + onlineForm.clientdetail.dfnomineepincode + "'," + "'" + onlineForm.clientdetail.dfnomineephoneno + "'," + "'" + onlineForm.clientdetail.dfguardianfirstname + "'," + "'" + onlineForm.clientdetail.dfguardianmidname + "'," + "'" + onlineForm.clientdetail.dfguardianlastname + "'," + "'" + onlineForm.clientdetail.dfguardianfathername + "'," + "'" + onlineForm.clientdetail.dfguardianrelation + "'," + "'" + onlineForm.clientdetail.dfguardianpanno + "'," + "'" + onlineForm.clientdetail.dfguardianadd1 + "'," + "'" + onlineForm.clientdetail.dfguardianadd2 + "'," + "'" + onlineForm.clientdetail.dfguardianadd3 + "'," + "'" + onlineForm.clientdetail.dfguardiancity + "'," + "'" + onlineForm.clientdetail.dfguardianstate + "'," + "'" + onlineForm.clientdetail.dfguardiancountry + "'," + "'" + onlineForm.clientdetail.dfguardianpincode + "'," + "'" + onlineForm.clientdetail.dfguardianphone + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshmidname + "'," + "'" + onlineForm.clientdetail.dfshlastname + "'," + "'" + onlineForm.clientdetail.dfshfirstname + "'," + "'" + onlineForm.clientdetail.dfshpanno + "'," + "'" + onlineForm.clientdetail.dfshemail + "'," + "'" + onlineForm.clientdetail.dfshmobile + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthsecondname + "'," + "'" + onlineForm.clientdetail.dfthlastname + "'," + "'" + onlineForm.clientdetail.dfthfirstname + "'," + "'" + onlineForm.clientdetail.dfthpanno + "'," + "'" + onlineForm.clientdetail.dfthemail + "'," + "'" + onlineForm.clientdetail.dfthmobile + "'," + "'" + onlineForm.clientdetail.cmbtariffplan + "'," + "'" + onlineForm.clientdetail.CKYCno + "'," + "'" + new string(segments) + "'," + "'" + onlineForm.clientdetail.dfucccode + "'," + "'" + onlineForm.clientdetail.dfbackoffcode + "'," + "'" + onlineForm.clientdetail.dffirstnomineeidentificationno + "'," + "'" + new string(segmentsback) + "'," + "'WEB', '01', 'Y')";
 
-                if (!Exists("select app_no data from master_Data where app_no='" + cold.clientdetail.dfappno.Trim() + "'"))
+                if (!Exists("select app_no data from master_Data where app_no='" + onlineForm.clientdetail.dfappno.Trim() + "'"))
                 {
-                    if (!Exists("select back_off_code data from master_data where back_off_code='" + cold.clientdetail.dfbackoffcode.Trim() + "'"))
+                    if (!Exists("select back_off_code data from master_data where back_off_code='" + onlineForm.clientdetail.dfbackoffcode.Trim() + "'"))
                     {
 
                         if (!ExecuteSql(sql_app))
                             returnvalue = "FAIL";
-                        sql_app = "update master_data set caddress_type='" + cold.clientdetail.cmbcAddresstype + "',paddress_type='" + cold.clientdetail.cmbpAddresstype +
-                            "',appnameprefix='" + cold.clientdetail.cmbprefixName +
-                                "',app_spouse_prefix='" + cold.clientdetail.cmbprefixfather +
-                                "',app_spouse_father_flag='" + cold.clientdetail.cmbfatherspouse +
-                                "',app_spouse_fname='" + cold.clientdetail.dffatherfirstname +
-                                "',app_spouse_midname='" + cold.clientdetail.dffathermidname +
-                                "',app_spouse_lastname='" + cold.clientdetail.dffatherlastname +
-                                "',app_spouse_fullname='" + cold.clientdetail.dffathername +
-                                "',app_mother_prefix='" + cold.clientdetail.cmbprefixMother +
-                                "',app_mother_fname='" + cold.clientdetail.dfMotherfirstname +
-                                "',app_mother_midname='" + cold.clientdetail.dfMothermidname +
-                                "',app_mother_lastname='" + cold.clientdetail.dfMotherlastname +
-                                "',app_mother_fullname='" + cold.clientdetail.dfmotherfullname +
-                                "',app_maiden_prefix='" + cold.clientdetail.cmbprefixfirstMaiden +
-                                "',app_maiden_fname='" + cold.clientdetail.dfMaidenfirstname +
-                                "',app_maiden_midname='" + cold.clientdetail.dfMaidenmidname +
-                                "',app_maiden_lastname='" + cold.clientdetail.dfMaidenlastname +
-                                "',app_maiden_fullname='" + cold.clientdetail.dfMaidenfullname +
-                                "',KYCMODE='" + cold.clientdetail.dfkycmode +
-                                "',IPV='" + cold.clientdetail.dfipvverification +
-                                "',IPV_NAME='" + cold.clientdetail.dfipvname +
-                                "',IPV_DESIGNATION='" + cold.clientdetail.dfipvdesign +
-                                "',IPV_ORGANIZATION='" + cold.clientdetail.dforgname +
-                                "',ckyc_confirm='" + cold.clientdetail.dfckycconfirm +
-                                "',kyc_org_code='" + cold.clientdetail.dforgcode +
-                                "',kyc_verify_branch='" + cold.clientdetail.dfipvveribranch +
-                                "',kyc_empcode='" + cold.clientdetail.dfipvcode +
-                                "', kyc_place='" + cold.clientdetail.dfipvplace +
-                                "', cadd_proof_other='" + cold.clientdetail.dfcproofrefno +
-                                "', padd_proof_other='" + cold.clientdetail.dfpproofrefno +
-                                "', mobile_relation='" + cold.clientdetail.cmbrelationmobile +
-                                "', email_relation='" + cold.clientdetail.cmbrelationemail +
-                                 "', no_of_doc='" + cold.clientdetail.dfnoofdoc +
-                                "', brokslabid_cap='" + cold.clientdetail.cmbtariffplan +
-                                "', CKYC_REGNNO='" + cold.clientdetail.CKYCno +
+                        sql_app = "update master_data set caddress_type='" + onlineForm.clientdetail.cmbcAddresstype + "',paddress_type='" + onlineForm.clientdetail.cmbpAddresstype +
+                            "',appnameprefix='" + onlineForm.clientdetail.cmbprefixName +
+                                "',app_spouse_prefix='" + onlineForm.clientdetail.cmbprefixfather +
+                                "',app_spouse_father_flag='" + onlineForm.clientdetail.cmbfatherspouse +
+                                "',app_spouse_fname='" + onlineForm.clientdetail.dffatherfirstname +
+                                "',app_spouse_midname='" + onlineForm.clientdetail.dffathermidname +
+                                "',app_spouse_lastname='" + onlineForm.clientdetail.dffatherlastname +
+                                "',app_spouse_fullname='" + onlineForm.clientdetail.dffathername +
+                                "',app_mother_prefix='" + onlineForm.clientdetail.cmbprefixMother +
+                                "',app_mother_fname='" + onlineForm.clientdetail.dfMotherfirstname +
+                                "',app_mother_midname='" + onlineForm.clientdetail.dfMothermidname +
+                                "',app_mother_lastname='" + onlineForm.clientdetail.dfMotherlastname +
+                                "',app_mother_fullname='" + onlineForm.clientdetail.dfmotherfullname +
+                                "',app_maiden_prefix='" + onlineForm.clientdetail.cmbprefixfirstMaiden +
+                                "',app_maiden_fname='" + onlineForm.clientdetail.dfMaidenfirstname +
+                                "',app_maiden_midname='" + onlineForm.clientdetail.dfMaidenmidname +
+                                "',app_maiden_lastname='" + onlineForm.clientdetail.dfMaidenlastname +
+                                "',app_maiden_fullname='" + onlineForm.clientdetail.dfMaidenfullname +
+                                "',KYCMODE='" + onlineForm.clientdetail.dfkycmode +
+                                "',IPV='" + onlineForm.clientdetail.dfipvverification +
+                                "',IPV_NAME='" + onlineForm.clientdetail.dfipvname +
+                                "',IPV_DESIGNATION='" + onlineForm.clientdetail.dfipvdesign +
+                                "',IPV_ORGANIZATION='" + onlineForm.clientdetail.dforgname +
+                                "',ckyc_confirm='" + onlineForm.clientdetail.dfckycconfirm +
+                                "',kyc_org_code='" + onlineForm.clientdetail.dforgcode +
+                                "',kyc_verify_branch='" + onlineForm.clientdetail.dfipvveribranch +
+                                "',kyc_empcode='" + onlineForm.clientdetail.dfipvcode +
+                                "', kyc_place='" + onlineForm.clientdetail.dfipvplace +
+                                "', cadd_proof_other='" + onlineForm.clientdetail.dfcproofrefno +
+                                "', padd_proof_other='" + onlineForm.clientdetail.dfpproofrefno +
+                                "', mobile_relation='" + onlineForm.clientdetail.cmbrelationmobile +
+                                "', email_relation='" + onlineForm.clientdetail.cmbrelationemail +
+                                 "', no_of_doc='" + onlineForm.clientdetail.dfnoofdoc +
+                                "', brokslabid_cap='" + onlineForm.clientdetail.cmbtariffplan +
+                                "', CKYC_REGNNO='" + onlineForm.clientdetail.CKYCno +
                                 "',ANNUAL_INCOME_DATE=sysdate" +
                        ",CKRA_IDTYPE=(select code " +
-                       " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + cold.clientdetail.dfIdentityType + "') " +
-                                "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'";
+                       " from ckyc_codemaster where type='155' AND rownum=1 and substr(des,1,150)='" + onlineForm.clientdetail.dfIdentityType + "') " +
+                                "where app_no = '" + onlineForm.clientdetail.dfappno.Trim() + "'";
                         ExecuteSql(sql_app);
                     }
                     else
@@ -1050,163 +1050,163 @@ namespace MELROFEN
                 else
                 {
 
-                    Getstat(cold.clientdetail.dfappno.Trim(), "kra_name", cold.clientdetail.cmbkraname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_type", cold.clientdetail.cmbapptype);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "branch", cold.clientdetail.dfbranch);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "name", cold.clientdetail.dffullname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "father", cold.clientdetail.dffathername);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "gender", cold.clientdetail.cmbgender);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "marid_status", cold.clientdetail.cmbmaritalstatus);
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "dob", "to_date('" + cold.clientdetail.dfdatedob + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfappno.Trim(), "panno", cold.clientdetail.dfpanno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "uidno", cold.clientdetail.dfuidno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "status", cold.clientdetail.cmbstatus);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nationality", cold.clientdetail.cmbnationality);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nationality_other", cold.clientdetail.cmbnationalityother);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "proof_id", cold.clientdetail.cmbidproof);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line1", cold.clientdetail.dfcadd1);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line2", cold.clientdetail.dfcadd2);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_line3", cold.clientdetail.dfcadd3);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_city", cold.clientdetail.dfccity);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_pin_code", cold.clientdetail.dfcpincode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_state_code", cold.clientdetail.cmbcstate);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_country", cold.clientdetail.cmbccountry);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cadd_proof", cold.clientdetail.cmbcproof);
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "cadd_ref_date", "to_date('" + cold.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_isd", cold.clientdetail.dfoffisd);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_off_std", cold.clientdetail.dfoffstd);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_off", cold.clientdetail.dfoffnumber);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_isd", cold.clientdetail.dfresisd);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_res_std", cold.clientdetail.dfresstd);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "phone_res", cold.clientdetail.dfresnumber);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "mobile_isd", cold.clientdetail.dfmobisd);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "mobile_no", cold.clientdetail.dfmobnumber);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "email", cold.clientdetail.dfemail);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "add_flag", cold.clientdetail.cmbaddsame);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_line1", cold.clientdetail.dfpadd1);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_line2", cold.clientdetail.dfpadd2);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_line3", cold.clientdetail.dfpadd3);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_city", cold.clientdetail.dfpcity);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_pin_code", cold.clientdetail.dfppincode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_state_code", cold.clientdetail.cmbpstate);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_country", cold.clientdetail.cmbpcountry);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "padd_proof", cold.clientdetail.cmbpproof);
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "padd_ref_date", "to_date('" + cold.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfappno.Trim(), "annual_income", cold.clientdetail.cmbannualincome);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "pol_expo_person", cold.clientdetail.cmbpep);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "occ_code", cold.clientdetail.cmbocc);
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "entry_date", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "ANNUAL_INCOME_DATE", "to_date('" + cold.clientdetail.dfdateentry + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfappno.Trim(), "first_name", cold.clientdetail.dffirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "mid_name", cold.clientdetail.dfmidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "last_name", cold.clientdetail.dflastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpid", cold.clientdetail.dfcdsldpid);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_dpname", cold.clientdetail.dfcdsldpname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "cdsl_clientid", cold.clientdetail.dfcdslclientid);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpid", cold.clientdetail.dfnsdldpid);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_dpname", cold.clientdetail.dfnsdldpname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nsdl_clientid", cold.clientdetail.dfnsdlclientid);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "kra_name", onlineForm.clientdetail.cmbkraname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_type", onlineForm.clientdetail.cmbapptype);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "branch", onlineForm.clientdetail.dfbranch);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "name", onlineForm.clientdetail.dffullname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "father", onlineForm.clientdetail.dffathername);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "gender", onlineForm.clientdetail.cmbgender);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "marid_status", onlineForm.clientdetail.cmbmaritalstatus);
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "dob", "to_date('" + onlineForm.clientdetail.dfdatedob + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "panno", onlineForm.clientdetail.dfpanno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "uidno", onlineForm.clientdetail.dfuidno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "status", onlineForm.clientdetail.cmbstatus);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nationality", onlineForm.clientdetail.cmbnationality);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nationality_other", onlineForm.clientdetail.cmbnationalityother);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "proof_id", onlineForm.clientdetail.cmbidproof);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line1", onlineForm.clientdetail.dfcadd1);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line2", onlineForm.clientdetail.dfcadd2);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_line3", onlineForm.clientdetail.dfcadd3);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_city", onlineForm.clientdetail.dfccity);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_pin_code", onlineForm.clientdetail.dfcpincode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_state_code", onlineForm.clientdetail.cmbcstate);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_country", onlineForm.clientdetail.cmbccountry);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cadd_proof", onlineForm.clientdetail.cmbcproof);
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "cadd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatecaddrefno + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off_isd", onlineForm.clientdetail.dfoffisd);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off_std", onlineForm.clientdetail.dfoffstd);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_off", onlineForm.clientdetail.dfoffnumber);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res_isd", onlineForm.clientdetail.dfresisd);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res_std", onlineForm.clientdetail.dfresstd);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "phone_res", onlineForm.clientdetail.dfresnumber);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "mobile_isd", onlineForm.clientdetail.dfmobisd);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "mobile_no", onlineForm.clientdetail.dfmobnumber);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "email", onlineForm.clientdetail.dfemail);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "add_flag", onlineForm.clientdetail.cmbaddsame);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line1", onlineForm.clientdetail.dfpadd1);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line2", onlineForm.clientdetail.dfpadd2);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_line3", onlineForm.clientdetail.dfpadd3);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_city", onlineForm.clientdetail.dfpcity);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_pin_code", onlineForm.clientdetail.dfppincode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_state_code", onlineForm.clientdetail.cmbpstate);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_country", onlineForm.clientdetail.cmbpcountry);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "padd_proof", onlineForm.clientdetail.cmbpproof);
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "padd_ref_date", "to_date('" + onlineForm.clientdetail.dfdatepaddrefno + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "annual_income", onlineForm.clientdetail.cmbannualincome);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "pol_expo_person", onlineForm.clientdetail.cmbpep);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "occ_code", onlineForm.clientdetail.cmbocc);
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "entry_date", "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "ANNUAL_INCOME_DATE", "to_date('" + onlineForm.clientdetail.dfdateentry + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "first_name", onlineForm.clientdetail.dffirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "mid_name", onlineForm.clientdetail.dfmidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "last_name", onlineForm.clientdetail.dflastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_dpid", onlineForm.clientdetail.dfcdsldpid);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_dpname", onlineForm.clientdetail.dfcdsldpname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "cdsl_clientid", onlineForm.clientdetail.dfcdslclientid);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_dpid", onlineForm.clientdetail.dfnsdldpid);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_dpname", onlineForm.clientdetail.dfnsdldpname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nsdl_clientid", onlineForm.clientdetail.dfnsdlclientid);
 
-                    if (cold.clientdetail.dfbankacno != string.Empty)
+                    if (onlineForm.clientdetail.dfbankacno != string.Empty)
                     {
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_acno", cold.clientdetail.dfbankacno);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_name", cold.clientdetail.dfbankname);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_actype", cold.clientdetail.cmbbankactype);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add1", cold.clientdetail.dfbankadd1);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add2", cold.clientdetail.dfbankadd2);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add3", cold.clientdetail.dfbankadd3);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_add4", cold.clientdetail.dfbankcity);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_pincode", cold.clientdetail.dfbankpincode);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_micrcode", cold.clientdetail.dfbankmicrcode);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_ifsccode", cold.clientdetail.dfbankifsccode);
-                        GetstatB(cold.clientdetail.dfappno.Trim(), "bank_short_code", cold.clientdetail.dfbankshortcode);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_acno", onlineForm.clientdetail.dfbankacno);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_name", onlineForm.clientdetail.dfbankname);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_actype", onlineForm.clientdetail.cmbbankactype);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add1", onlineForm.clientdetail.dfbankadd1);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add2", onlineForm.clientdetail.dfbankadd2);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add3", onlineForm.clientdetail.dfbankadd3);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_add4", onlineForm.clientdetail.dfbankcity);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_pincode", onlineForm.clientdetail.dfbankpincode);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_micrcode", onlineForm.clientdetail.dfbankmicrcode);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_ifsccode", onlineForm.clientdetail.dfbankifsccode);
+                        GetstatB(onlineForm.clientdetail.dfappno.Trim(), "bank_short_code", onlineForm.clientdetail.dfbankshortcode);
                     }
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nominee_req", cold.clientdetail.cmbnomineereq);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_flag", cold.clientdetail.cmbnomineetype);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_firstname", cold.clientdetail.dfnomineefirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_middlename", cold.clientdetail.dfnomineemidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_lastname", cold.clientdetail.dfnomineelastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_fname", cold.clientdetail.dfnomineefathername);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_relation", cold.clientdetail.dfnomineerelation);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_panno", cold.clientdetail.dfnomineepanno);
-                    Getstatdate(cold.clientdetail.dfappno.Trim(), "nom_dob", "to_date('" + cold.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_add1", cold.clientdetail.dfnomineeadd1);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_add2", cold.clientdetail.dfnomineeadd2);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_add3", cold.clientdetail.dfnomineeadd3);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_city", cold.clientdetail.dfnomineecity);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_state", cold.clientdetail.dfnomineestate);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_county", cold.clientdetail.dfnomineecountry);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_pincode", cold.clientdetail.dfnomineepincode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "nom_phno", cold.clientdetail.dfnomineephoneno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_firstname", cold.clientdetail.dfguardianfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_middlename", cold.clientdetail.dfguardianmidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_lastname", cold.clientdetail.dfguardianlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_fname", cold.clientdetail.dfguardianfathername);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_relation", cold.clientdetail.dfguardianrelation);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_panno", cold.clientdetail.dfguardianpanno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_add1", cold.clientdetail.dfguardianadd1);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_add2", cold.clientdetail.dfguardianadd2);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_add3", cold.clientdetail.dfguardianadd3);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_city", cold.clientdetail.dfguardiancity);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_state", cold.clientdetail.dfguardianstate);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_county", cold.clientdetail.dfguardiancountry);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_pincode", cold.clientdetail.dfguardianpincode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ng_phno", cold.clientdetail.dfguardianphone);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_first_name", cold.clientdetail.dfshfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_mid_name", cold.clientdetail.dfshmidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_last_name", cold.clientdetail.dfshlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_father", cold.clientdetail.dfshfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_panno", cold.clientdetail.dfshpanno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_email", cold.clientdetail.dfshemail);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "sh_mobile", cold.clientdetail.dfshmobile);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_first_name", cold.clientdetail.dfthfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_mid_name", cold.clientdetail.dfthsecondname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_last_name", cold.clientdetail.dfthlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_father", cold.clientdetail.dfthfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_panno", cold.clientdetail.dfthpanno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_email", cold.clientdetail.dfthemail);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "th_mobile", cold.clientdetail.dfthmobile);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "caddress_type", cold.clientdetail.cmbcAddresstype);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "paddress_type", cold.clientdetail.cmbpAddresstype);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "appnameprefix", cold.clientdetail.cmbprefixName);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_prefix", cold.clientdetail.cmbprefixfather);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_father_flag", cold.clientdetail.cmbfatherspouse);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fname", cold.clientdetail.dffatherfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_midname", cold.clientdetail.dffathermidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_lastname", cold.clientdetail.dffatherlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_spouse_fullname", cold.clientdetail.dffathername);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_prefix", cold.clientdetail.cmbprefixMother);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fname", cold.clientdetail.dfMotherfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_midname", cold.clientdetail.dfMothermidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_lastname", cold.clientdetail.dfMotherlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_mother_fullname", cold.clientdetail.dfmotherfullname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_prefix", cold.clientdetail.cmbprefixfirstMaiden);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fname", cold.clientdetail.dfMaidenfirstname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_midname", cold.clientdetail.dfMaidenmidname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_lastname", cold.clientdetail.dfMaidenlastname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "app_maiden_fullname", cold.clientdetail.dfMaidenfullname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "KYCMODE", cold.clientdetail.dfkycmode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "IPV", cold.clientdetail.dfipvverification);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "IPV_NAME", cold.clientdetail.dfipvname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "IPV_DESIGNATION", cold.clientdetail.dfipvdesign);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "IPV_ORGANIZATION", cold.clientdetail.dforgname);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "ckyc_confirm", cold.clientdetail.dfckycconfirm);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "kyc_org_code", cold.clientdetail.dforgcode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "kyc_verify_branch", cold.clientdetail.dfipvveribranch);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "kyc_empcode", cold.clientdetail.dfipvcode);
-                    Getstat(cold.clientdetail.dfappno.Trim(), "kyc_place", cold.clientdetail.dfipvplace);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " cadd_proof_other", cold.clientdetail.dfcproofrefno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " padd_proof_other", cold.clientdetail.dfpproofrefno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " no_of_doc", cold.clientdetail.dfnoofdoc);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " mobile_relation", cold.clientdetail.cmbrelationmobile);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " email_relation", cold.clientdetail.cmbrelationemail);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " brokslabid_cap", cold.clientdetail.cmbtariffplan);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " CKYC_REGNNO", cold.clientdetail.CKYCno);
-                    Getstat(cold.clientdetail.dfappno.Trim(), " nom_uidno", cold.clientdetail.dffirstnomineeidentificationno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nominee_req", onlineForm.clientdetail.cmbnomineereq);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_flag", onlineForm.clientdetail.cmbnomineetype);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_firstname", onlineForm.clientdetail.dfnomineefirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_middlename", onlineForm.clientdetail.dfnomineemidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_lastname", onlineForm.clientdetail.dfnomineelastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_fname", onlineForm.clientdetail.dfnomineefathername);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_relation", onlineForm.clientdetail.dfnomineerelation);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_panno", onlineForm.clientdetail.dfnomineepanno);
+                    Getstatdate(onlineForm.clientdetail.dfappno.Trim(), "nom_dob", "to_date('" + onlineForm.clientdetail.dfdatenomineedob + "','dd-MM-yyyy')");
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add1", onlineForm.clientdetail.dfnomineeadd1);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add2", onlineForm.clientdetail.dfnomineeadd2);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_add3", onlineForm.clientdetail.dfnomineeadd3);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_city", onlineForm.clientdetail.dfnomineecity);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_state", onlineForm.clientdetail.dfnomineestate);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_county", onlineForm.clientdetail.dfnomineecountry);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_pincode", onlineForm.clientdetail.dfnomineepincode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "nom_phno", onlineForm.clientdetail.dfnomineephoneno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_firstname", onlineForm.clientdetail.dfguardianfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_middlename", onlineForm.clientdetail.dfguardianmidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_lastname", onlineForm.clientdetail.dfguardianlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_fname", onlineForm.clientdetail.dfguardianfathername);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_relation", onlineForm.clientdetail.dfguardianrelation);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_panno", onlineForm.clientdetail.dfguardianpanno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add1", onlineForm.clientdetail.dfguardianadd1);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add2", onlineForm.clientdetail.dfguardianadd2);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_add3", onlineForm.clientdetail.dfguardianadd3);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_city", onlineForm.clientdetail.dfguardiancity);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_state", onlineForm.clientdetail.dfguardianstate);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_county", onlineForm.clientdetail.dfguardiancountry);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_pincode", onlineForm.clientdetail.dfguardianpincode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ng_phno", onlineForm.clientdetail.dfguardianphone);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_first_name", onlineForm.clientdetail.dfshfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_mid_name", onlineForm.clientdetail.dfshmidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_last_name", onlineForm.clientdetail.dfshlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_father", onlineForm.clientdetail.dfshfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_panno", onlineForm.clientdetail.dfshpanno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_email", onlineForm.clientdetail.dfshemail);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "sh_mobile", onlineForm.clientdetail.dfshmobile);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_first_name", onlineForm.clientdetail.dfthfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_mid_name", onlineForm.clientdetail.dfthsecondname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_last_name", onlineForm.clientdetail.dfthlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_father", onlineForm.clientdetail.dfthfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_panno", onlineForm.clientdetail.dfthpanno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_email", onlineForm.clientdetail.dfthemail);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "th_mobile", onlineForm.clientdetail.dfthmobile);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "caddress_type", onlineForm.clientdetail.cmbcAddresstype);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "paddress_type", onlineForm.clientdetail.cmbpAddresstype);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "appnameprefix", onlineForm.clientdetail.cmbprefixName);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_prefix", onlineForm.clientdetail.cmbprefixfather);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_father_flag", onlineForm.clientdetail.cmbfatherspouse);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_fname", onlineForm.clientdetail.dffatherfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_midname", onlineForm.clientdetail.dffathermidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_lastname", onlineForm.clientdetail.dffatherlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_spouse_fullname", onlineForm.clientdetail.dffathername);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_prefix", onlineForm.clientdetail.cmbprefixMother);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_fname", onlineForm.clientdetail.dfMotherfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_midname", onlineForm.clientdetail.dfMothermidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_lastname", onlineForm.clientdetail.dfMotherlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_mother_fullname", onlineForm.clientdetail.dfmotherfullname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_prefix", onlineForm.clientdetail.cmbprefixfirstMaiden);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_fname", onlineForm.clientdetail.dfMaidenfirstname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_midname", onlineForm.clientdetail.dfMaidenmidname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_lastname", onlineForm.clientdetail.dfMaidenlastname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "app_maiden_fullname", onlineForm.clientdetail.dfMaidenfullname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "KYCMODE", onlineForm.clientdetail.dfkycmode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV", onlineForm.clientdetail.dfipvverification);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_NAME", onlineForm.clientdetail.dfipvname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_DESIGNATION", onlineForm.clientdetail.dfipvdesign);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "IPV_ORGANIZATION", onlineForm.clientdetail.dforgname);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "ckyc_confirm", onlineForm.clientdetail.dfckycconfirm);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_org_code", onlineForm.clientdetail.dforgcode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_verify_branch", onlineForm.clientdetail.dfipvveribranch);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_empcode", onlineForm.clientdetail.dfipvcode);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), "kyc_place", onlineForm.clientdetail.dfipvplace);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " cadd_proof_other", onlineForm.clientdetail.dfcproofrefno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " padd_proof_other", onlineForm.clientdetail.dfpproofrefno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " no_of_doc", onlineForm.clientdetail.dfnoofdoc);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " mobile_relation", onlineForm.clientdetail.cmbrelationmobile);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " email_relation", onlineForm.clientdetail.cmbrelationemail);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " brokslabid_cap", onlineForm.clientdetail.cmbtariffplan);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " CKYC_REGNNO", onlineForm.clientdetail.CKYCno);
+                    Getstat(onlineForm.clientdetail.dfappno.Trim(), " nom_uidno", onlineForm.clientdetail.dffirstnomineeidentificationno);
                     returnvalue = "Record exist updated";
                 }
                 ExecuteSql("update master_data set branch=nvl(branch,'HO'),net_worth=nvl(net_worth,0),pol_expo_person=decode(pol_expo_person,'00','NA',pol_expo_person),no_of_doc='2',segments='" + new string(segments) + "',entry_user=nvl(entry_user,'GUEST')" +
-                           "where app_no = '" + cold.clientdetail.dfappno.Trim() + "'");
+                           "where app_no = '" + onlineForm.clientdetail.dfappno.Trim() + "'");
 
             
             }
@@ -1511,115 +1511,115 @@ namespace MELROFEN
         #region file or xml functions
         public static string insertrecord(string vFile)
         {
-            XmlSerializer x = new XmlSerializer(typeof(CLIENTDATA));
-            CLIENTDATA cold;
+            XmlSerializer serializer = new XmlSerializer(typeof(CLIENTDATA));
+            CLIENTDATA clientData;
             char[] segments = "NNNNNNNNNNNNNNNNNNNNNNNNN".ToCharArray();
             char[] segmentsback = "NNNNNNNNN".ToCharArray();
             string panno=string.Empty;
             string primcode = string.Empty;
             Stream reader = null;
-            Dictionary<string, Brok> bd = new Dictionary<string, Brok>();
+            Dictionary<string, Brok> broks = new Dictionary<string, Brok>();
             File.WriteAllText(vFile, File.ReadAllText(vFile).Replace("'", ""));
             try
             {
                 reader = new FileStream(vFile, FileMode.Open);
                 if (reader.CanRead)
                 {
-                    cold = StripQuotes((CLIENTDATA)x.Deserialize(reader));
-                    foreach (CLIENTDATAFORMROW custOld in cold.FORM.ROW)
+                    clientData = StripQuotes((CLIENTDATA)serializer.Deserialize(reader));
+                    foreach (CLIENTDATAFORMROW formRow in clientData.FORM.ROW)
                     {
-                        CLIENTDATAFORMROWKYC kycnew = custOld.KYC;
-                        CLIENTDATAFORMROWTRADINGMAIN tradingold = custOld.TRADING.MAIN;
+                        CLIENTDATAFORMROWKYC kyc = formRow.KYC;
+                        CLIENTDATAFORMROWTRADINGMAIN trading = formRow.TRADING.MAIN;
                         string branchcode = string.Empty;
-                        if (!Exists("select app_no data from master_Data where app_no='" + cold.FORM.CODE.Trim() + "'") && !Exists("select back_off_code data from master_data where back_off_code='" + cold.FORM.CODE.Trim() + "'"))
+                        if (!Exists("select app_no data from master_Data where app_no='" + clientData.FORM.CODE.Trim() + "'") && !Exists("select back_off_code data from master_data where back_off_code='" + clientData.FORM.CODE.Trim() + "'"))
                         {
-                            string fullname = kycnew.CLIENT_FIRST_NAME + ' ' + kycnew.CLIENT_MIDDLE_NAME + ' ' + kycnew.CLIENT_LAST_NAME;
+                            string fullname = kyc.CLIENT_FIRST_NAME + ' ' + kyc.CLIENT_MIDDLE_NAME + ' ' + kyc.CLIENT_LAST_NAME;
                             ExecuteSql(@"insert into master_data(LEADREFNO,ENTRY_USER,KRA_NAME,app_no, panno,NAME, first_name, mid_name, last_name,CADD_LINE1,CADD_LINE2,CADD_LINE3,CADD_CITY,CADD_PIN_CODE,CADD_STATE_OTHER,CADD_REF_DATE,CADD_PROOF,CADDRESS_TYPE,back_off_code) " +
-            "values ('" + cold.FORM.CODE.Trim() + "','ONLINE'" + ",'CVL','" + cold.FORM.CODE.Trim() + "','" + kycnew.PAN + "'" +
-            ",'" + fullname + "'" + ",substr('" + kycnew.CLIENT_FIRST_NAME + "'" +
-            ",1,20),substr('" + kycnew.CLIENT_MIDDLE_NAME + "',1,20),substr('" + kycnew.CLIENT_LAST_NAME +
-            "',1,20),substr('" + kycnew.CORR_ADDRESS_LINE1 +
-            "',1,36),substr('" + kycnew.CORR_ADDRESS_LINE2 +
-            "',1,36),substr('" + kycnew.CORR_ADDRESS_LINE3 + "',1,36),substr('" + kycnew.CORR_ADDRESS_CITY + "',1,36),'" + kycnew.CORR_PIN +
-            "','" + kycnew.CORR_STATE_OTHER + "',to_date('" + kycnew.CORR_ADDRESS_PROOF_DT + "','dd/MM/yyyy'),'" + kycnew.CORR_ADDRESS_PROOF + "','" + kycnew.CORR_ADDRESS_TYPE + "','" + cold.FORM.CODE.Trim() + "')");
+            "values ('" + clientData.FORM.CODE.Trim() + "','ONLINE'" + ",'CVL','" + clientData.FORM.CODE.Trim() + "','" + kyc.PAN + "'" +
+            ",'" + fullname + "'" + ",substr('" + kyc.CLIENT_FIRST_NAME + "'" +
+            ",1,20),substr('" + kyc.CLIENT_MIDDLE_NAME + "',1,20),substr('" + kyc.CLIENT_LAST_NAME +
+            "',1,20),substr('" + kyc.CORR_ADDRESS_LINE1 +
+            "',1,36),substr('" + kyc.CORR_ADDRESS_LINE2 +
+            "',1,36),substr('" + kyc.CORR_ADDRESS_LINE3 + "',1,36),substr('" + kyc.CORR_ADDRESS_CITY + "',1,36),'" + kyc.CORR_PIN +
+            "','" + kyc.CORR_STATE_OTHER + "',to_date('" + kyc.CORR_ADDRESS_PROOF_DT + "','dd/MM/yyyy'),'" + kyc.CORR_ADDRESS_PROOF + "','" + kyc.CORR_ADDRESS_TYPE + "','" + clientData.FORM.CODE.Trim() + "')");
 
                         }
                         #region proddetails
-                        ExecuteSql("update master_data set CADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kycnew.CORR_STATE + "')),source='WEB' where app_no='" + cold.FORM.CODE.Trim() + "'");
-                        ExecuteSql("update master_data set CADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kycnew.CORR_COUNTRY + "')),source='WEB' where app_no='" + cold.FORM.CODE.Trim() + "'");
-                        ExecuteSql("update master_data set pADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kycnew.PFR_STATE + "')),source='WEB' where app_no='" + cold.FORM.CODE.Trim() + "'");
-                        ExecuteSql("update master_data set PADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kycnew.PFR_COUNTRY + "')),source='WEB' where app_no='" + cold.FORM.CODE.Trim() + "'");
-                        ExecuteSql("update master_data set statecode=(select CODE from statemst where UPPER(STATEname)=upper('" + kycnew.PFR_STATE + "')) ,source='WEB' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                        ExecuteSql("update master_data set CADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kyc.CORR_STATE + "')),source='WEB' where app_no='" + clientData.FORM.CODE.Trim() + "'");
+                        ExecuteSql("update master_data set CADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kyc.CORR_COUNTRY + "')),source='WEB' where app_no='" + clientData.FORM.CODE.Trim() + "'");
+                        ExecuteSql("update master_data set pADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kyc.PFR_STATE + "')),source='WEB' where app_no='" + clientData.FORM.CODE.Trim() + "'");
+                        ExecuteSql("update master_data set PADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kyc.PFR_COUNTRY + "')),source='WEB' where app_no='" + clientData.FORM.CODE.Trim() + "'");
+                        ExecuteSql("update master_data set statecode=(select CODE from statemst where UPPER(STATEname)=upper('" + kyc.PFR_STATE + "')) ,source='WEB' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                         ExecuteSql("commit");
                         #endregion
-                        ExecuteSql(@"update master_data set EMAIL='" + kycnew.EMAIL_ID + "', add_flag='" + kycnew.SAMEASCORRADDFLAG + "', " +
-   "PADD_LINE1=substr('" + kycnew.PFR_ADDRESS_LINE1 + "',1,36), " +
-   "PADD_LINE2=substr('" + kycnew.PFR_ADDRESS_LINE2 + "',1,36), " +
-    "PADD_LINE3=substr('" + kycnew.PFR_ADDRESS_LINE3 + "',1,36), " +
- "PADD_CITY=substr('" + kycnew.PFRADDRESS_CITY + "',1,36), " +
-    "PADD_PIN_CODE='" + kycnew.PFR_PIN + "', " +
-      "PADD_STATE_OTHER='" + kycnew.PFR_STATE_OTHER + "', " +
-        "PADD_PROOF='" + kycnew.PFR_ADDRESS_PROOF + "', " +
-        "BRANCH='" + custOld.PRIMARYINFO.BRANCH + "', " +
-           "PADD_REF_DATE=to_date('" + kycnew.PFR_ADDRESS_PROOF_DT + "','dd/MM/yyyy'), " +
-        "PADDRESS_TYPE='" + kycnew.PER_ADDRESS_TYPE + "' " +
-   "where app_no='" + cold.FORM.CODE.Trim() + "'");
+                        ExecuteSql(@"update master_data set EMAIL='" + kyc.EMAIL_ID + "', add_flag='" + kyc.SAMEASCORRADDFLAG + "', " +
+   "PADD_LINE1=substr('" + kyc.PFR_ADDRESS_LINE1 + "',1,36), " +
+   "PADD_LINE2=substr('" + kyc.PFR_ADDRESS_LINE2 + "',1,36), " +
+    "PADD_LINE3=substr('" + kyc.PFR_ADDRESS_LINE3 + "',1,36), " +
+ "PADD_CITY=substr('" + kyc.PFRADDRESS_CITY + "',1,36), " +
+    "PADD_PIN_CODE='" + kyc.PFR_PIN + "', " +
+      "PADD_STATE_OTHER='" + kyc.PFR_STATE_OTHER + "', " +
+        "PADD_PROOF='" + kyc.PFR_ADDRESS_PROOF + "', " +
+        "BRANCH='" + formRow.PRIMARYINFO.BRANCH + "', " +
+           "PADD_REF_DATE=to_date('" + kyc.PFR_ADDRESS_PROOF_DT + "','dd/MM/yyyy'), " +
+        "PADDRESS_TYPE='" + kyc.PER_ADDRESS_TYPE + "' " +
+   "where app_no='" + clientData.FORM.CODE.Trim() + "'");
                         ExecuteSql("commit");
-                        ExecuteSql(@"update master_data set FAX_NO='" + kycnew.CORR_FAX_NO + "', MOBILE_NO='" + kycnew.CORR_MOBILE_NO + "', PHONE_OFF='" + kycnew.CORR_TELEPHONE + "', PHONE_RES='" + kycnew.CORR_RESIDENCE_NO + "', " +
-   "ANNUAL_INCOME='" + kycnew.ANNUAL_INCOME + "', NET_WORTH='" + kycnew.NETWORTH + "', NET_WORTH_ASONDATE=to_date('" + kycnew.NETWORTH_DT + "','dd/MM/yyyy'), POL_EXPO_PERSON='" + kycnew.POLITICAL_CONN + "', IPV='" + kycnew.IPV_FLAG + "', " +
-   "IPV_NAME='" + kycnew.NAME_OF_PERSON_DOING_IPV + "', IPV_DESIGNATION='" + kycnew.DESIGNATION_OF_PERSON_DOING_IPV + "', IPV_ORGANIZATION='" + kycnew.ORGANIZATION_OF_PERSON_DOING_IPV + "', IPV_DATE=to_date('" + kycnew.IPV_DATE + "','dd/MM/yyyy'), " +
-"PAN_EXEMPTION='" + kycnew.PAN_EXMT_CAT + "',PAN_EXEMPT_EVIDENCE='" + kycnew.PAN_EXMT_ID_PROOF + "', ACTIVE_DATE=to_date('" + kycnew.CLIENT_ACTIVATION_DT + "','dd/MM/yyyy') where app_no='" + cold.FORM.CODE.Trim() + "'"); ExecuteSql("commit");
+                        ExecuteSql(@"update master_data set FAX_NO='" + kyc.CORR_FAX_NO + "', MOBILE_NO='" + kyc.CORR_MOBILE_NO + "', PHONE_OFF='" + kyc.CORR_TELEPHONE + "', PHONE_RES='" + kyc.CORR_RESIDENCE_NO + "', " +
+   "ANNUAL_INCOME='" + kyc.ANNUAL_INCOME + "', NET_WORTH='" + kyc.NETWORTH + "', NET_WORTH_ASONDATE=to_date('" + kyc.NETWORTH_DT + "','dd/MM/yyyy'), POL_EXPO_PERSON='" + kyc.POLITICAL_CONN + "', IPV='" + kyc.IPV_FLAG + "', " +
+   "IPV_NAME='" + kyc.NAME_OF_PERSON_DOING_IPV + "', IPV_DESIGNATION='" + kyc.DESIGNATION_OF_PERSON_DOING_IPV + "', IPV_ORGANIZATION='" + kyc.ORGANIZATION_OF_PERSON_DOING_IPV + "', IPV_DATE=to_date('" + kyc.IPV_DATE + "','dd/MM/yyyy'), " +
+"PAN_EXEMPTION='" + kyc.PAN_EXMT_CAT + "',PAN_EXEMPT_EVIDENCE='" + kyc.PAN_EXMT_ID_PROOF + "', ACTIVE_DATE=to_date('" + kyc.CLIENT_ACTIVATION_DT + "','dd/MM/yyyy') where app_no='" + clientData.FORM.CODE.Trim() + "'"); ExecuteSql("commit");
                         ExecuteSql(@"update master_data set " +
-                             "KYC_EMPCODE='" + kycnew.IPV_EMPCODE +
-                             "',KYC_ORG_CODE='" + kycnew.IPV_BRANCH +
-                             "',DOD=to_date('" + kycnew.DECLARATION_DATE +
-                             "','dd/MM/yyyy'),entry_date=to_date('" + kycnew.CLIENT_ACTIVATION_DT +
-                             "','dd/MM/yyyy'),KYC_PLACE='" + kycnew.DECLARATION_PLACE +
-                             "',MOBILE_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kycnew.MOBILE_NO_RELATION == null ? "1"
-                                 : kycnew.MOBILE_NO_RELATION.Replace(' ', '_'))) +
-                             "',EMAIL_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kycnew.EMAIL_ID_RELATION == null ? "1"
-                                 : kycnew.EMAIL_ID_RELATION.Replace(' ', '_'))) +
-                             "',PHONE_OFF_STD='" + kycnew.STD_CODE +
-                             "',PHONE_RES_STD='" + kycnew.STD_CODE +
-                             "',FAX_STD='" + kycnew.STD_CODE +
-                             "',RISKCATG='" + kycnew.RISK_CATEGORY +
-                             "',UCI_CODE='" + tradingold.CLIENT_CODE.Trim() +
-                             "',back_off_code= '" + cold.FORM.CODE.Trim() +
-                           "',CONTRACT='" + tradingold.CONTRACT_NOTE +
-                         "',I_TRADING='" + tradingold.INTERNET_TRD_CLIENT +
-                         "',RM_CODE='" + tradingold.RMCODE +
-                             "',SMS_FLAG='" + custOld.DPDETAILS.SMS_FLAG_I_HOLDER +
-                             "',POA_FLAG='" + custOld.DPDETAILS.POA_FLAG +
-                             "',SH_SMS='" + custOld.DPDETAILS.SMS_FLAG_II_HOLDER +
-                             "',TH_SMS='" + custOld.DPDETAILS.SMS_FLAG_III_HOLDER +
+                             "KYC_EMPCODE='" + kyc.IPV_EMPCODE +
+                             "',KYC_ORG_CODE='" + kyc.IPV_BRANCH +
+                             "',DOD=to_date('" + kyc.DECLARATION_DATE +
+                             "','dd/MM/yyyy'),entry_date=to_date('" + kyc.CLIENT_ACTIVATION_DT +
+                             "','dd/MM/yyyy'),KYC_PLACE='" + kyc.DECLARATION_PLACE +
+                             "',MOBILE_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.MOBILE_NO_RELATION == null ? "1"
+                                 : kyc.MOBILE_NO_RELATION.Replace(' ', '_'))) +
+                             "',EMAIL_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.EMAIL_ID_RELATION == null ? "1"
+                                 : kyc.EMAIL_ID_RELATION.Replace(' ', '_'))) +
+                             "',PHONE_OFF_STD='" + kyc.STD_CODE +
+                             "',PHONE_RES_STD='" + kyc.STD_CODE +
+                             "',FAX_STD='" + kyc.STD_CODE +
+                             "',RISKCATG='" + kyc.RISK_CATEGORY +
+                             "',UCI_CODE='" + trading.CLIENT_CODE.Trim() +
+                             "',back_off_code= '" + clientData.FORM.CODE.Trim() +
+                           "',CONTRACT='" + trading.CONTRACT_NOTE +
+                         "',I_TRADING='" + trading.INTERNET_TRD_CLIENT +
+                         "',RM_CODE='" + trading.RMCODE +
+                             "',SMS_FLAG='" + formRow.DPDETAILS.SMS_FLAG_I_HOLDER +
+                             "',POA_FLAG='" + formRow.DPDETAILS.POA_FLAG +
+                             "',SH_SMS='" + formRow.DPDETAILS.SMS_FLAG_II_HOLDER +
+                             "',TH_SMS='" + formRow.DPDETAILS.SMS_FLAG_III_HOLDER +
                              "' " +
-                          "where app_no='" + cold.FORM.CODE.Trim() + "'");
+                          "where app_no='" + clientData.FORM.CODE.Trim() + "'");
                         ExecuteSql("commit");
                         bool singleBank = false;
-                        if (custOld.TRADING.BANK_DETAILS.Count() > 0)
+                        if (formRow.TRADING.BANK_DETAILS.Count() > 0)
                         {
                             ExecuteSql(@"update master_data set " +
-                      " BANK_ACNO='" + custOld.TRADING.BANK_DETAILS[0].BANK_AC_NO +
-                       "', BANK_NAME='" + custOld.TRADING.BANK_DETAILS[0].BANK_NAME +
-                       "', BANK_ACTYPE=decode('" + custOld.TRADING.BANK_DETAILS[0].BANK_AC_TYPEnt + "','1','10','2','11','12')" +
-                       ", BANK_ADD1='" + custOld.TRADING.BANK_DETAILS[0].BRANCH_NAME +
-                       "', BANK_ADD2='" + custOld.TRADING.BANK_DETAILS[0].BANK_BRANCH_ADDRESS +
-                       "', BANK_IFSCCODE='" + custOld.TRADING.BANK_DETAILS[0].IFSC_CODE +
-                       "', BANK_MICRCODE='" + custOld.TRADING.BANK_DETAILS[0].BANK_MICR +
-                      "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                      " BANK_ACNO='" + formRow.TRADING.BANK_DETAILS[0].BANK_AC_NO +
+                       "', BANK_NAME='" + formRow.TRADING.BANK_DETAILS[0].BANK_NAME +
+                       "', BANK_ACTYPE=decode('" + formRow.TRADING.BANK_DETAILS[0].BANK_AC_TYPEnt + "','1','10','2','11','12')" +
+                       ", BANK_ADD1='" + formRow.TRADING.BANK_DETAILS[0].BRANCH_NAME +
+                       "', BANK_ADD2='" + formRow.TRADING.BANK_DETAILS[0].BANK_BRANCH_ADDRESS +
+                       "', BANK_IFSCCODE='" + formRow.TRADING.BANK_DETAILS[0].IFSC_CODE +
+                       "', BANK_MICRCODE='" + formRow.TRADING.BANK_DETAILS[0].BANK_MICR +
+                      "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                             ExecuteSql("commit"); singleBank = true;
                         }
-                        if (custOld.TRADING.BANK_DETAILS.Count() > 1)
+                        if (formRow.TRADING.BANK_DETAILS.Count() > 1)
                         {
-                            foreach (CLIENTDATAFORMROWTRADINGROWBANKDETAIL bank in custOld.TRADING.BANK_DETAILS)
+                            foreach (CLIENTDATAFORMROWTRADINGROWBANKDETAIL bank in formRow.TRADING.BANK_DETAILS)
                             {
                                 if (!singleBank)
                                 {
-                                    if (!Exists("select app_no data from kra_bankdetails where app_no='" + cold.FORM.CODE.Trim() + "' and bank_acno='" +
+                                    if (!Exists("select app_no data from kra_bankdetails where app_no='" + clientData.FORM.CODE.Trim() + "' and bank_acno='" +
                                         bank.BANK_AC_NO + "'"))
                                     {
                                         ExecuteSql("insert into kra_bankdetails(app_no, BANK_ACNO, BANK_NAME, BANK_ACTYPE, BANK_ADD1, BANK_MICRCODE, bank_ifsccode) values('" +
-                                            cold.FORM.CODE + "','" + bank.BANK_AC_NO + "','" + bank.BANK_NAME + "',decode('" + bank.BANK_AC_TYPEnt + "','1','10','2','11','12'),'" + bank.BRANCH_CODE + "','" + bank.BANK_MICR + "','" + bank.IFSC_CODE + "')");
+                                            clientData.FORM.CODE + "','" + bank.BANK_AC_NO + "','" + bank.BANK_NAME + "',decode('" + bank.BANK_AC_TYPEnt + "','1','10','2','11','12'),'" + bank.BRANCH_CODE + "','" + bank.BANK_MICR + "','" + bank.IFSC_CODE + "')");
                                     }
                                 }
                                 else
@@ -1631,183 +1631,183 @@ namespace MELROFEN
                                          "', BANK_ADD1='" + bank.BRANCH_CODE +
                                          "', bank_ifsccode='" + bank.IFSC_CODE +
                                          "', BANK_MICRCODE='" + bank.BANK_MICR +
-                                        "' where app_no='" + cold.FORM.CODE.Trim() + "' and BANK_ACNO='" +
+                                        "' where app_no='" + clientData.FORM.CODE.Trim() + "' and BANK_ACNO='" +
                                         bank.BANK_AC_NO + "'");
                                     singleBank = false;
                                 }
                             }
                             ExecuteSql("commit");
                         }
-                        if (custOld.TRADING.DP_DETAILS.Count() > 0)
+                        if (formRow.TRADING.DP_DETAILS.Count() > 0)
                         {
-                            if (custOld.TRADING.DP_DETAILS[0].DP_CODE != string.Empty && custOld.TRADING.DP_DETAILS[0].DP_CODE.Substring(0, 2) == "IN")
+                            if (formRow.TRADING.DP_DETAILS[0].DP_CODE != string.Empty && formRow.TRADING.DP_DETAILS[0].DP_CODE.Substring(0, 2) == "IN")
                             {
                                 ExecuteSql(@"update master_data set " +
-                           " NSDL_DPID = '" + custOld.TRADING.DP_DETAILS[0].DP_CODE +
-                            "', NSDL_DPNAME = '" + custOld.TRADING.DP_DETAILS[0].DEPOSITORY_NAME +
-                            "', NSDL_CLIENTID = '" + custOld.TRADING.DP_DETAILS[0].BO_ID +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                           " NSDL_DPID = '" + formRow.TRADING.DP_DETAILS[0].DP_CODE +
+                            "', NSDL_DPNAME = '" + formRow.TRADING.DP_DETAILS[0].DEPOSITORY_NAME +
+                            "', NSDL_CLIENTID = '" + formRow.TRADING.DP_DETAILS[0].BO_ID +
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                             }
                             else
                             {
                                 ExecuteSql(@"update master_data set " +
-                           " CDSL_DPID = '" + custOld.TRADING.DP_DETAILS[0].DP_CODE +
-                            "', CDSL_DPNAME = '" + custOld.TRADING.DP_DETAILS[0].DEPOSITORY_NAME +
-                            "', CDSL_CLIENTID = '" + custOld.TRADING.DP_DETAILS[0].BO_ID +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                           " CDSL_DPID = '" + formRow.TRADING.DP_DETAILS[0].DP_CODE +
+                            "', CDSL_DPNAME = '" + formRow.TRADING.DP_DETAILS[0].DEPOSITORY_NAME +
+                            "', CDSL_CLIENTID = '" + formRow.TRADING.DP_DETAILS[0].BO_ID +
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                             }
                             ExecuteSql("commit");
                         }
-                        else if (custOld.PRIMARYINFO.AC_TYPE == "3")
+                        else if (formRow.PRIMARYINFO.AC_TYPE == "3")
                         {
                             string sqt = @"update master_data set " +
                            " CDSL_DPID = '" + cdsldpid +
                             "', CDSL_DPNAME = '" + cdsldpname +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'";
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'";
                             segments[13] = 'Y';//CDSL
                             ExecuteSql(sqt);
                             
                         }
-                        else if (custOld.PRIMARYINFO.AC_TYPE == "5")
+                        else if (formRow.PRIMARYINFO.AC_TYPE == "5")
                         {
                             string sqt = @"update master_data set " +
                            " NSDL_DPID = '" + nsdldpid +
                             "', NSDL_DPNAME = '" + nsdldpname +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'";
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'";
                             segments[14] = 'Y';//NSDL
                             ExecuteSql(sqt);
                            
                         }
-                        if (custOld.TRADING.DP_DETAILS.Count() > 1)
+                        if (formRow.TRADING.DP_DETAILS.Count() > 1)
                         {
-                            if (custOld.TRADING.DP_DETAILS[1].DP_CODE != string.Empty && custOld.TRADING.DP_DETAILS[1].DP_CODE.Substring(0,2) == "IN")
+                            if (formRow.TRADING.DP_DETAILS[1].DP_CODE != string.Empty && formRow.TRADING.DP_DETAILS[1].DP_CODE.Substring(0,2) == "IN")
                             {
                                 ExecuteSql(@"update master_data set " +
-                           " NSDL_DPID = '" + custOld.TRADING.DP_DETAILS[1].DP_CODE +
-                            "', NSDL_DPNAME = '" + custOld.TRADING.DP_DETAILS[1].DEPOSITORY_NAME +
-                            "', NSDL_CLIENTID = '" + custOld.TRADING.DP_DETAILS[1].BO_ID +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                           " NSDL_DPID = '" + formRow.TRADING.DP_DETAILS[1].DP_CODE +
+                            "', NSDL_DPNAME = '" + formRow.TRADING.DP_DETAILS[1].DEPOSITORY_NAME +
+                            "', NSDL_CLIENTID = '" + formRow.TRADING.DP_DETAILS[1].BO_ID +
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                             }
                             else
                             {
                                 ExecuteSql(@"update master_data set " +
-                           " CDSL_DPID = '" + custOld.TRADING.DP_DETAILS[1].DP_CODE +
-                            "', CDSL_DPNAME = '" + custOld.TRADING.DP_DETAILS[1].DEPOSITORY_NAME +
-                            "', CDSL_CLIENTID = '" + custOld.TRADING.DP_DETAILS[1].BO_ID +
-                           "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                           " CDSL_DPID = '" + formRow.TRADING.DP_DETAILS[1].DP_CODE +
+                            "', CDSL_DPNAME = '" + formRow.TRADING.DP_DETAILS[1].DEPOSITORY_NAME +
+                            "', CDSL_CLIENTID = '" + formRow.TRADING.DP_DETAILS[1].BO_ID +
+                           "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                             }
                             ExecuteSql("commit");
                         }
-                        if (custOld.NOMINEE_GUARDIAN.Count() > 0)
+                        if (formRow.NOMINEE_GUARDIAN.Count() > 0)
                         {
-                            if (custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR != null && custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR.Length <= 10)
+                            if (formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR != null && formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR.Length <= 10)
                             {
-                                panno = " NOM_PANNO = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR + "',";
+                                panno = " NOM_PANNO = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR + "',";
                             }
                             else
                             {
-                                panno = " NOM_UIDNO = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR + "',";
+                                panno = " NOM_UIDNO = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_PAN_AADHAAR + "',";
                             }
-                            if (custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR == "N")
+                            if (formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR == "N")
                             {
                                 ExecuteSql(@"update master_data set " +
-                            " NG_FLAG = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR +
-                            "', NOM_DOB = TO_DATE('" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_DOB +
-                            "','dd/MM/yyyy'), NOM_FIRSTNAME = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_NAME.Trim() +
-                            "', NOM_ADD1 = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR1.Trim() +
-                            "', NOM_ADD2 = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR2.Trim() +
-                            "', NOM_ADD3 = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR3.Trim() +
-                            "', NOM_CITY = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_CITY.Trim() +
-                            "', NOM_STATE = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_STATE +
-                            "', NOM_COUNTY = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_COUNTRY +
-                            "', NOM_PINCODE = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_PIN +
-                            "', NOM_PHNO = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_RES_NO +
-                            "', NOM_MOBILENO = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_MOBILE_NO +
-                            "', NOM_EMAILID = '" + custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_EMAIL_ID +
+                            " NG_FLAG = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR +
+                            "', NOM_DOB = TO_DATE('" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_DOB +
+                            "','dd/MM/yyyy'), NOM_FIRSTNAME = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_NAME.Trim() +
+                            "', NOM_ADD1 = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR1.Trim() +
+                            "', NOM_ADD2 = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR2.Trim() +
+                            "', NOM_ADD3 = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_ADDR3.Trim() +
+                            "', NOM_CITY = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_CITY.Trim() +
+                            "', NOM_STATE = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_STATE +
+                            "', NOM_COUNTY = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_COUNTRY +
+                            "', NOM_PINCODE = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_PIN +
+                            "', NOM_PHNO = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_RES_NO +
+                            "', NOM_MOBILENO = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_MOBILE_NO +
+                            "', NOM_EMAILID = '" + formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_EMAIL_ID +
                             "'," +
                             panno +
-                            " nominee_req = 'Y', NOM_RELATION = '" + Getrelationship(custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_RELATIONSHIP.ToUpper()) +
-                            "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                            " nominee_req = 'Y', NOM_RELATION = '" + Getrelationship(formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_RELATIONSHIP.ToUpper()) +
+                            "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                                 ExecuteSql("commit");
                             }
-                            else if (custOld.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR == "G")
+                            else if (formRow.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR == "G")
                             {
                                 ExecuteSql(@"update master_data set " +
-                            " NG_FIRSTNAME = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_NAME +
-                             "', NG_ADD1 = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD1 +
-                             "', NG_ADD2 = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD2 +
-                             "', NG_ADD3 = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD3 +
-                             "', NG_CITY = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_CITY +
-                             "', NG_STATE = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_STATE +
-                             "', NG_COUNTY = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY +
-                             "', NG_PINCODE = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PIN +
-                             "', NG_PHNO = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_RES_NO +
-                             "', NG_PANNO = '" + custOld.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PAN +
-                             "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                            " NG_FIRSTNAME = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_NAME +
+                             "', NG_ADD1 = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD1 +
+                             "', NG_ADD2 = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD2 +
+                             "', NG_ADD3 = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD3 +
+                             "', NG_CITY = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_CITY +
+                             "', NG_STATE = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_STATE +
+                             "', NG_COUNTY = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY +
+                             "', NG_PINCODE = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PIN +
+                             "', NG_PHNO = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_RES_NO +
+                             "', NG_PANNO = '" + formRow.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PAN +
+                             "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                                 ExecuteSql("commit");
                             }
-                            if (custOld.NOMINEE_GUARDIAN.Count() > 1 && custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_INDICATOR == "N")
+                            if (formRow.NOMINEE_GUARDIAN.Count() > 1 && formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_INDICATOR == "N")
                             {
-                                if (custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR != null && custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR.Length <= 10)
+                                if (formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR != null && formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR.Length <= 10)
                                 {
-                                    panno = " NOMPANNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR + "',";
+                                    panno = " NOMPANNO_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR + "',";
                                 }
                                 else
                                 {
-                                    panno = " nmuidno_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR + "',";
+                                    panno = " nmuidno_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_PAN_AADHAAR + "',";
                                 }
                                 ExecuteSql(@"update master_data set " +
-                            " NDOB_2 = TO_DATE('" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_DOB +
-                            "','dd/MM/yyyy'), NNAME_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_NAME +
-                            "', NADD1_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR1 +
-                            "', NADD2_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR2 +
-                            "', NADD3_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR3 +
-                            "', NADD4_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_CITY +
-                            "', NSTATE_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_STATE +
-                            "', NCOUNTRY_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_COUNTRY +
-                            "', NPINCODE_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_PIN +
-                            "', NOMPHNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_RES_NO +
-                            "', NOMMOBNO_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_MOBILE_NO +
-                            "', NOMEMAILID_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_EMAIL_ID +
-                            "', SHAREPERCENT_2 = '" + custOld.NOMINEE_GUARDIAN[1].NOMINEE_SHARE +
+                            " NDOB_2 = TO_DATE('" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_DOB +
+                            "','dd/MM/yyyy'), NNAME_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_NAME +
+                            "', NADD1_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR1 +
+                            "', NADD2_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR2 +
+                            "', NADD3_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_ADDR3 +
+                            "', NADD4_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_CITY +
+                            "', NSTATE_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_STATE +
+                            "', NCOUNTRY_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_COUNTRY +
+                            "', NPINCODE_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_PIN +
+                            "', NOMPHNO_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_RES_NO +
+                            "', NOMMOBNO_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_MOBILE_NO +
+                            "', NOMEMAILID_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_EMAIL_ID +
+                            "', SHAREPERCENT_2 = '" + formRow.NOMINEE_GUARDIAN[1].NOMINEE_SHARE +
                             "'," +
                             panno +
-                            " RELATIONSHIP_2 = '" + Getrelationship(custOld.NOMINEE_GUARDIAN[1].NOM_GUAR_RELATIONSHIP.ToUpper()) +
-                            "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                            " RELATIONSHIP_2 = '" + Getrelationship(formRow.NOMINEE_GUARDIAN[1].NOM_GUAR_RELATIONSHIP.ToUpper()) +
+                            "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                                 ExecuteSql("commit");
                             }
-                            if (custOld.NOMINEE_GUARDIAN.Count() > 2 && custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_INDICATOR == "N")
+                            if (formRow.NOMINEE_GUARDIAN.Count() > 2 && formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_INDICATOR == "N")
                             {
-                                if (custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR != null && custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR.Length <= 10)
+                                if (formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR != null && formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR.Length <= 10)
                                 {
-                                    panno = " NOMPANNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR + "',";
+                                    panno = " NOMPANNO_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR + "',";
                                 }
                                 else
                                 {
-                                    panno = " nmuidno_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR + "',";
+                                    panno = " nmuidno_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_PAN_AADHAAR + "',";
                                 }
                                 ExecuteSql(@"update master_data set " +
-                            " NDOB_3 = TO_DATE('" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_DOB +
-                            "','dd/MM/yyyy'), NNAME_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_NAME +
-                            "', NADD1_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR1 +
-                            "', NADD2_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR2 +
-                            "', NADD3_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR3 +
-                            "', NADD4_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_CITY +
-                            "', NSTATE_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_STATE +
-                            "', NCOUNTRY_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_COUNTRY +
-                            "', NPINCODE_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_PIN +
-                            "', NOMPHNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_RES_NO +
-                            "', NOMMOBNO_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_MOBILE_NO +
-                            "', NOMEMAILID_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_EMAIL_ID +
-                            "', SHAREPERCENT_3 = '" + custOld.NOMINEE_GUARDIAN[2].NOMINEE_SHARE +
+                            " NDOB_3 = TO_DATE('" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_DOB +
+                            "','dd/MM/yyyy'), NNAME_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_NAME +
+                            "', NADD1_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR1 +
+                            "', NADD2_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR2 +
+                            "', NADD3_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_ADDR3 +
+                            "', NADD4_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_CITY +
+                            "', NSTATE_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_STATE +
+                            "', NCOUNTRY_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_COUNTRY +
+                            "', NPINCODE_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_PIN +
+                            "', NOMPHNO_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_RES_NO +
+                            "', NOMMOBNO_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_MOBILE_NO +
+                            "', NOMEMAILID_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_EMAIL_ID +
+                            "', SHAREPERCENT_3 = '" + formRow.NOMINEE_GUARDIAN[2].NOMINEE_SHARE +
                             "'," +
                             panno +
-                            " RELATIONSHIP_3 = '" + Getrelationship(custOld.NOMINEE_GUARDIAN[2].NOM_GUAR_RELATIONSHIP.ToUpper()) +
-                            "' where app_no='" + cold.FORM.CODE.Trim() + "'");
+                            " RELATIONSHIP_3 = '" + Getrelationship(formRow.NOMINEE_GUARDIAN[2].NOM_GUAR_RELATIONSHIP.ToUpper()) +
+                            "' where app_no='" + clientData.FORM.CODE.Trim() + "'");
                                 ExecuteSql("commit");
                             }
                         }
-                        CLIENTDATAFORMROWINDIVIDUALKYC indivi = custOld.INDIVIDUAL.KYC;
+                        CLIENTDATAFORMROWINDIVIDUALKYC indivi = formRow.INDIVIDUAL.KYC;
                         ExecuteSql(@"update master_data set " +
                               " APP_SPOUSE_FATHER_FLAG = decode('" + indivi.FATHER_SPOUSE_FLAG + "','01','Father','Spouse')" +
                                 ", GENDER = '" + indivi.GENDER + "', MARID_STATUS = decode('" + indivi.MARITAL_STATUS +
@@ -1823,21 +1823,21 @@ namespace MELROFEN
                                "', APP_MAIDEN_PREFIX = '" + indivi.MAIDEN_NAME_PREFIX.Trim() +
                                "', APPNAMEPREFIX = '" + indivi.APPLICANT_NAME_PREFIX.Trim() +
                                "', APP_MOTHER_PREFIX = 'MRS'" +
-                              " where app_no='" + cold.FORM.CODE.Trim() + "'");
+                              " where app_no='" + clientData.FORM.CODE.Trim() + "'");
 
                         ExecuteSql("commit");
                         if (SEG == "N")
                         {
-                            if (custOld.PRIMARYINFO.AC_TYPE == "3")
+                            if (formRow.PRIMARYINFO.AC_TYPE == "3")
                             {
                                 segments[13] = 'Y';
                             }
-                            else if (custOld.PRIMARYINFO.AC_TYPE == "5")
+                            else if (formRow.PRIMARYINFO.AC_TYPE == "5")
                             {
                                 segments[14] = 'Y';
 
                             }
-                            foreach (CLIENTDATAFORMROWTRADINGROWSEGMENT seg in custOld.TRADING.SEGMENT)
+                            foreach (CLIENTDATAFORMROWTRADINGROWSEGMENT seg in formRow.TRADING.SEGMENT)
                             {
                                 if (seg.SEGMENT_ACTIVATED.TrimStart().TrimEnd() == "EQUITY CASH")
                                 {
@@ -1869,21 +1869,21 @@ namespace MELROFEN
                         }
                         else
                         {
-                            if (custOld.PRIMARYINFO.AC_TYPE == "3")
+                            if (formRow.PRIMARYINFO.AC_TYPE == "3")
                             {
                                 if (SEG.Contains("CDSL"))
                                 {
                                     segments[13] = 'Y';
                                 }
                             }
-                            else if (custOld.PRIMARYINFO.AC_TYPE == "5")
+                            else if (formRow.PRIMARYINFO.AC_TYPE == "5")
                             {
                                 if (SEG.Contains("NSDL"))
                                 {
                                     segments[14] = 'Y';
                                 }
                             }
-                            foreach (CLIENTDATAFORMROWTRADINGROWSEGMENT seg in custOld.TRADING.SEGMENT)
+                            foreach (CLIENTDATAFORMROWTRADINGROWSEGMENT seg in formRow.TRADING.SEGMENT)
                             {
                                 if (seg.SEGMENT_ACTIVATED.TrimStart().TrimEnd() == "EQUITY CASH")
                                 {
@@ -1965,29 +1965,29 @@ namespace MELROFEN
                             }
                         }
                         ExecuteSql(@"update master_data set ckyc_confirm='Y' ,no_of_doc='2', onlineformflag='Y', segments='" + new string(segments) + "', back_off_trf='" +
-                            new string(segmentsback) + "'" + " where app_no='" + cold.FORM.CODE.Trim() + "'");
+                            new string(segmentsback) + "'" + " where app_no='" + clientData.FORM.CODE.Trim() + "'");
                         ExecuteSql("commit");
-                        foreach (CLIENTDATAFORMROWTRADINGROWBROKDETAIL brok in custOld.TRADING.BROK_DETAILS)
+                        foreach (CLIENTDATAFORMROWTRADINGROWBROKDETAIL brok in formRow.TRADING.BROK_DETAILS)
                         {
-                            if (bd.ContainsKey(brok.EXCHCODE))
+                            if (broks.ContainsKey(brok.EXCHCODE))
                             {
                                 if (brok.GROUPCODE.TrimStart().TrimEnd() == "Delivery" || brok.GROUPCODE.TrimStart().TrimEnd() == "Option")
                                 {
-                                    bd[brok.EXCHCODE].delv = brok.BROKCODE;
-                                    bd[brok.EXCHCODE].delvmin = brok.BROKCODE;
+                                    broks[brok.EXCHCODE].delv = brok.BROKCODE;
+                                    broks[brok.EXCHCODE].delvmin = brok.BROKCODE;
 
                                 }
                                 else if (brok.GROUPCODE.TrimStart().TrimEnd() == "Intraday" || brok.GROUPCODE.TrimStart().TrimEnd() == "Future")
                                 {
-                                    bd[brok.EXCHCODE].Job = brok.BROKCODE;
-                                    bd[brok.EXCHCODE].jobmin = brok.BROKCODE;
+                                    broks[brok.EXCHCODE].Job = brok.BROKCODE;
+                                    broks[brok.EXCHCODE].jobmin = brok.BROKCODE;
 
                                 }
                             }
                             else
                             {
                                 Brok bk = new Brok();
-                                bk.code = tradingold.CLIENT_CODE.Trim() + cold.FORM.CODE.Trim();
+                                bk.code = trading.CLIENT_CODE.Trim() + clientData.FORM.CODE.Trim();
                                 bk.segment = brok.EXCHCODE;
                                 bk.Date = DateTime.Now.ToString("dd-MMM-yyyy");
                                 if (brok.GROUPCODE.TrimStart().TrimEnd() == "Delivery" || brok.GROUPCODE.TrimStart().TrimEnd() == "Option")
@@ -2001,36 +2001,36 @@ namespace MELROFEN
                                     bk.Job = brok.BROKCODE;
                                     bk.jobmin = brok.BROKCODE;
                                 }
-                                bd.Add(brok.EXCHCODE, bk);
+                                broks.Add(brok.EXCHCODE, bk);
                             }
                         }
-                        bi = new brokinsert(bd);
-                        foreach (string s in bi.stmt.Select(x => x.segment).Distinct())
+                        brokerage = new brokinsert(broks);
+                        foreach (string s in brokerage.stmt.Select(x => x.segment).Distinct())
                         {
                             if (s == "Equity Cash")
                             {
-                                ExecuteSql("delete from slabmast where slb_clientcd='" + bi.client + "'");
+                                ExecuteSql("delete from slabmast where slb_clientcd='" + brokerage.client + "'");
                             }
                             else if (s == "Future and Option")
                             {
-                                ExecuteSql("delete from fobrokslab where slb_clientcd='" + bi.client + "'");
+                                ExecuteSql("delete from fobrokslab where slb_clientcd='" + brokerage.client + "'");
                             }
                             else if (s == "Commodity")
                             {
-                                ExecuteSql("delete from cobrokslab where slb_clientcd='" + bi.client + "'");
+                                ExecuteSql("delete from cobrokslab where slb_clientcd='" + brokerage.client + "'");
                             }
                             else if (s == "Currency")
                             {
-                                ExecuteSql("delete from fxbrokslab where slb_clientcd='" + bi.client + "'");
+                                ExecuteSql("delete from fxbrokslab where slb_clientcd='" + brokerage.client + "'");
                             }
                         }
-                        foreach (stmts s in bi.stmt)
+                        foreach (stmts s in brokerage.stmt)
                         {
                             ExecuteSql(s.Statment);
                             ExecuteSql("commit");
                         }
                         ExecuteSql("commit");
-                        panno = kycnew.PAN.TrimStart().TrimEnd();
+                        panno = kyc.PAN.TrimStart().TrimEnd();
                     }
                 }
                 reader.Close();
@@ -2052,9 +2052,9 @@ namespace MELROFEN
         public static string insertupdaterekyc_old(string vFile)
         {
             string returnValue = string.Empty;
-            ZALROLIX.CLIENTDATA datanew;
+            ZALROLIX.CLIENTDATA clientData;
             #region Variables
-            XmlSerializer x = new XmlSerializer(typeof(ZALROLIX.CLIENTDATA));
+            XmlSerializer serializer = new XmlSerializer(typeof(ZALROLIX.CLIENTDATA));
             Stream reader = null;
             #endregion
             File.WriteAllText(vFile, File.ReadAllText(vFile).Replace("'", ""));
@@ -2064,109 +2064,108 @@ namespace MELROFEN
                 reader = new FileStream(vFile, FileMode.Open);
                 if (reader.CanRead)
                 {
-                    datanew = StripQuotes((ZALROLIX.CLIENTDATA)x.Deserialize(reader));
+                    clientData = StripQuotes((ZALROLIX.CLIENTDATA)serializer.Deserialize(reader));
                     #region rekydown veriables
-                    ZALROLIX.CLIENTDATAFORMROWKYC kycold = datanew.FORM.ROW.KYC;
-                    ZALROLIX.CLIENTDATAFORMROWDPDETAILSROW DpNew = datanew.FORM.ROW.DPDETAILS.ROW;
-                    ZALROLIX.CLIENTDATAFORMROWBANK_DETAILSROW bankold = datanew.FORM.ROW.BANK_DETAILS.ROW;
+                    ZALROLIX.CLIENTDATAFORMROWKYC kyc = clientData.FORM.ROW.KYC;
+                    ZALROLIX.CLIENTDATAFORMROWDPDETAILSROW dp = clientData.FORM.ROW.DPDETAILS.ROW;
+                    ZALROLIX.CLIENTDATAFORMROWBANK_DETAILSROW bank = clientData.FORM.ROW.BANK_DETAILS.ROW;
                     #endregion
-                    string address = string.Empty;
-                    if (datanew.FORM.ROW.KYC.PAN != string.Empty)
+                    if (clientData.FORM.ROW.KYC.PAN != string.Empty)
                     {
-                        if (!Exists("select panno data from master_Data where panno='" + datanew.FORM.ROW.KYC.PAN.Trim() + "'"))
+                        if (!Exists("select panno data from master_Data where panno='" + clientData.FORM.ROW.KYC.PAN.Trim() + "'"))
                         {
-                            ExecuteSql(@"insert into master_data(app_no,panno,back_off_code) values('" + datanew.FORM.ROW.KYC.PAN.Trim() + "','" + datanew.FORM.ROW.KYC.PAN.Trim() + "','" + datanew.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim() + "')");
+                            ExecuteSql(@"insert into master_data(app_no,panno,back_off_code) values('" + clientData.FORM.ROW.KYC.PAN.Trim() + "','" + clientData.FORM.ROW.KYC.PAN.Trim() + "','" + clientData.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim() + "')");
                         }
-                        if (kycold.ANNUAL_INCOME != string.Empty)
+                        if (kyc.ANNUAL_INCOME != string.Empty)
                         {
-                            ExecuteSql(Getstatment("ANNUAL_INCOME='0" + kycold.ANNUAL_INCOME + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("ANNUAL_INCOME='0" + kyc.ANNUAL_INCOME + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.CLIENT_FIRST_NAME != string.Empty)
+                        if (kyc.CLIENT_FIRST_NAME != string.Empty)
                         {
-                            ExecuteSql(Getstatment("first_name='" + kycold.CLIENT_FIRST_NAME + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("first_name='" + kyc.CLIENT_FIRST_NAME + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.CLIENT_MIDDLE_NAME != string.Empty)
+                        if (kyc.CLIENT_MIDDLE_NAME != string.Empty)
                         {
-                            ExecuteSql(Getstatment("mid_name='" + kycold.CLIENT_MIDDLE_NAME + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("mid_name='" + kyc.CLIENT_MIDDLE_NAME + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.CLIENT_LAST_NAME != string.Empty)
+                        if (kyc.CLIENT_LAST_NAME != string.Empty)
                         {
-                            ExecuteSql(Getstatment("last_name='" + kycold.CLIENT_LAST_NAME + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("last_name='" + kyc.CLIENT_LAST_NAME + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.CLIENT_FULL_NAME != string.Empty)
+                        if (kyc.CLIENT_FULL_NAME != string.Empty)
                         {
-                            ExecuteSql(Getstatment("name='" + kycold.CLIENT_FULL_NAME + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("name='" + kyc.CLIENT_FULL_NAME + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.CORR_ADDRESS_LINE1 != string.Empty)
+                        if (kyc.CORR_ADDRESS_LINE1 != string.Empty)
                         {
-                            ExecuteSql(Getstatment("CADD_LINE1=substr('" + kycold.CORR_ADDRESS_LINE1 +
-                              "',1,36),CADD_LINE2=substr('" + kycold.CORR_ADDRESS_LINE2 +
-                              "',1,36),CADD_LINE3=substr('" + kycold.CORR_ADDRESS_LINE3 +
-                              "',1,36),CADD_CITY='" + kycold.CORR_ADDRESS_CITY.Trim().Replace(",", "") +
-                              "',CADD_PIN_CODE='" + kycold.CORR_PIN.Trim().Replace(",", "") +
-                              "',CADD_STATE_OTHER='" + kycold.CORR_STATE_OTHER.Trim().Replace(",", "") + "'"
-                               , datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("CADD_LINE1=substr('" + kyc.CORR_ADDRESS_LINE1 +
+                              "',1,36),CADD_LINE2=substr('" + kyc.CORR_ADDRESS_LINE2 +
+                              "',1,36),CADD_LINE3=substr('" + kyc.CORR_ADDRESS_LINE3 +
+                              "',1,36),CADD_CITY='" + kyc.CORR_ADDRESS_CITY.Trim().Replace(",", "") +
+                              "',CADD_PIN_CODE='" + kyc.CORR_PIN.Trim().Replace(",", "") +
+                              "',CADD_STATE_OTHER='" + kyc.CORR_STATE_OTHER.Trim().Replace(",", "") + "'"
+                               , clientData.FORM.ROW.KYC.PAN.Trim()));
 
-                            ExecuteSql("update master_data set CADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kycold.CORR_STATE + "')),source='WEB' where app_no='" + kycold.PAN.Trim() + "'");
-                            ExecuteSql("update master_data set CADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kycold.CORR_COUNTRY + "')),source='WEB' where app_no='" + kycold.PAN.Trim() + "'");
+                            ExecuteSql("update master_data set CADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kyc.CORR_STATE + "')),source='WEB' where app_no='" + kyc.PAN.Trim() + "'");
+                            ExecuteSql("update master_data set CADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kyc.CORR_COUNTRY + "')),source='WEB' where app_no='" + kyc.PAN.Trim() + "'");
                             ExecuteSql("commit");
                         }
 
-                        if (kycold.EMAIL_ID != string.Empty)
+                        if (kyc.EMAIL_ID != string.Empty)
                         {
-                            ExecuteSql(Getstatment("EMAIL='" + kycold.EMAIL_ID + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment("EMAIL='" + kyc.EMAIL_ID + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.PFR_ADDRESS_LINE1 != string.Empty)
+                        if (kyc.PFR_ADDRESS_LINE1 != string.Empty)
                         {
-                            ExecuteSql(Getstatment(" PADD_LINE1=substr('" + kycold.PFR_ADDRESS_LINE1 +
-                             "',1,36), PADD_LINE2=substr('" + kycold.PFR_ADDRESS_LINE2 +
-                             "',1,36), PADD_LINE3=substr('" + kycold.PFR_ADDRESS_LINE3 +
-                             "',1,36), PADD_CITY=substr('" + kycold.PFRADDRESS_CITY +
-                             "',1,36), PADD_PIN_CODE='" + kycold.PFR_PIN + "', PADD_STATE_OTHER='" + kycold.PFR_STATE_OTHER + "'" + ""
-                         , datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment(" PADD_LINE1=substr('" + kyc.PFR_ADDRESS_LINE1 +
+                             "',1,36), PADD_LINE2=substr('" + kyc.PFR_ADDRESS_LINE2 +
+                             "',1,36), PADD_LINE3=substr('" + kyc.PFR_ADDRESS_LINE3 +
+                             "',1,36), PADD_CITY=substr('" + kyc.PFRADDRESS_CITY +
+                             "',1,36), PADD_PIN_CODE='" + kyc.PFR_PIN + "', PADD_STATE_OTHER='" + kyc.PFR_STATE_OTHER + "'" + ""
+                         , clientData.FORM.ROW.KYC.PAN.Trim()));
 
-                            ExecuteSql("update master_data set pADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kycold.PFR_STATE + "')),source='WEB' where app_no='" + kycold.PAN.Trim() + "'");
-                            ExecuteSql("update master_data set PADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kycold.PFR_COUNTRY + "')),source='WEB' where app_no='" + kycold.PAN.Trim() + "'");
-                            ExecuteSql("update master_data set statecode=(select CODE from statemst where UPPER(STATEname)=upper('" + kycold.PFR_STATE + "')) ,source='WEB' where app_no='" + kycold.PAN.Trim() + "'");
+                            ExecuteSql("update master_data set pADD_STATE_CODE=(select code from codemaster where type  = '75' and upper(des)=upper('" + kyc.PFR_STATE + "')),source='WEB' where app_no='" + kyc.PAN.Trim() + "'");
+                            ExecuteSql("update master_data set PADD_COUNTRY=(select code from codemaster where type  = '76' and upper(des)=upper('" + kyc.PFR_COUNTRY + "')),source='WEB' where app_no='" + kyc.PAN.Trim() + "'");
+                            ExecuteSql("update master_data set statecode=(select CODE from statemst where UPPER(STATEname)=upper('" + kyc.PFR_STATE + "')) ,source='WEB' where app_no='" + kyc.PAN.Trim() + "'");
 
                             ExecuteSql("commit");
                         }
-                        if (kycold.CORR_MOBILE_NO != string.Empty)
+                        if (kyc.CORR_MOBILE_NO != string.Empty)
                         {
-                            ExecuteSql(Getstatment(" MOBILE_NO = '" + kycold.CORR_MOBILE_NO + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment(" MOBILE_NO = '" + kyc.CORR_MOBILE_NO + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.NETWORTH != string.Empty)
+                        if (kyc.NETWORTH != string.Empty)
                         {
-                            ExecuteSql(Getstatment(" NET_WORTH = '" + kycold.NETWORTH + "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                            ExecuteSql(Getstatment(" NET_WORTH = '" + kyc.NETWORTH + "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                         }
-                        if (kycold.NATIONALITY != string.Empty)
-                        { ExecuteSql(Getstatment(" NATIONALITY = '" + kycold.NATIONALITY + "'", datanew.FORM.ROW.KYC.PAN.Trim())); }
-                        if (bankold != null && bankold.BANK_AC_NO != string.Empty)
+                        if (kyc.NATIONALITY != string.Empty)
+                        { ExecuteSql(Getstatment(" NATIONALITY = '" + kyc.NATIONALITY + "'", clientData.FORM.ROW.KYC.PAN.Trim())); }
+                        if (bank != null && bank.BANK_AC_NO != string.Empty)
                         {
-                            ExecuteSql(Getstatment(" BANK_ACNO='" + bankold.BANK_AC_NO +
-                               "', BANK_NAME='" + bankold.BANK_NAME +
-                               "', BANK_ACTYPE=decode('" + bankold.BANK_AC_TYPE + "','Saving','10','Curent','11','12')" +
-                               ", BANK_IFSCCODE='" + bankold.IFSC_CODE +
-                               "', BANK_MICRCODE='" + bankold.MICR_CODE +
-                            "'", datanew.FORM.ROW.KYC.PAN.Trim()
+                            ExecuteSql(Getstatment(" BANK_ACNO='" + bank.BANK_AC_NO +
+                               "', BANK_NAME='" + bank.BANK_NAME +
+                               "', BANK_ACTYPE=decode('" + bank.BANK_AC_TYPE + "','Saving','10','Curent','11','12')" +
+                               ", BANK_IFSCCODE='" + bank.IFSC_CODE +
+                               "', BANK_MICRCODE='" + bank.MICR_CODE +
+                            "'", clientData.FORM.ROW.KYC.PAN.Trim()
                            ));
                             ExecuteSql("commit");
                         }
-                        if (DpNew != null && DpNew.BO_ID != string.Empty)
+                        if (dp != null && dp.BO_ID != string.Empty)
                         {
-                            if (DpNew.DP_ID != string.Empty && DpNew.DP_ID.Substring(0, 2) == "IN")
+                            if (dp.DP_ID != string.Empty && dp.DP_ID.Substring(0, 2) == "IN")
                             {
-                                ExecuteSql(Getstatment(" NSDL_DPID = '" + DpNew.DP_ID +
-                                 "', NSDL_DPNAME = '" + DpNew.DP_Name +
-                                 "', NSDL_CLIENTID = substr('" + DpNew.BO_ID + "',8,8)"
-                               , datanew.FORM.ROW.KYC.PAN.Trim()));
+                                ExecuteSql(Getstatment(" NSDL_DPID = '" + dp.DP_ID +
+                                 "', NSDL_DPNAME = '" + dp.DP_Name +
+                                 "', NSDL_CLIENTID = substr('" + dp.BO_ID + "',8,8)"
+                               , clientData.FORM.ROW.KYC.PAN.Trim()));
                             }
                             else
                             {
-                                ExecuteSql(Getstatment(" CDSL_DPID = '" + DpNew.DP_ID +
-                                 "', CDSL_DPNAME = '" + DpNew.DP_Name +
-                                 "', CDSL_CLIENTID = '" + DpNew.BO_ID +
-                                "'", datanew.FORM.ROW.KYC.PAN.Trim()));
+                                ExecuteSql(Getstatment(" CDSL_DPID = '" + dp.DP_ID +
+                                 "', CDSL_DPNAME = '" + dp.DP_Name +
+                                 "', CDSL_CLIENTID = '" + dp.BO_ID +
+                                "'", clientData.FORM.ROW.KYC.PAN.Trim()));
                             }
 
                             ExecuteSql("commit");
@@ -2188,9 +2187,9 @@ namespace MELROFEN
         public static string insertupdaterekyc(string vFile)
         {
             string returnValue = string.Empty;
-            ZALROLIX.CLIENTDATA datanew;
+            ZALROLIX.CLIENTDATA clientData;
             #region Variables
-            XmlSerializer x = new XmlSerializer(typeof(ZALROLIX.CLIENTDATA));
+            XmlSerializer serializer = new XmlSerializer(typeof(ZALROLIX.CLIENTDATA));
             Stream reader = null;
             #endregion
             File.WriteAllText(vFile, File.ReadAllText(vFile).Replace("'", ""));
@@ -2200,42 +2199,42 @@ namespace MELROFEN
                 reader = new FileStream(vFile, FileMode.Open);
                 if (reader.CanRead)
                 {
-                    datanew = StripQuotes((ZALROLIX.CLIENTDATA)x.Deserialize(reader));
+                    clientData = StripQuotes((ZALROLIX.CLIENTDATA)serializer.Deserialize(reader));
                     #region rekydown veriables
-                    ZALROLIX.CLIENTDATAFORMROWKYC kycold = datanew.FORM.ROW.KYC;
-                    ZALROLIX.CLIENTDATAFORMROWDPDETAILSROW DpNew = datanew.FORM.ROW.DPDETAILS.ROW;
-                    ZALROLIX.CLIENTDATAFORMROWBANK_DETAILSROW bankold = datanew.FORM.ROW.BANK_DETAILS.ROW;
+                    ZALROLIX.CLIENTDATAFORMROWKYC kyc = clientData.FORM.ROW.KYC;
+                    ZALROLIX.CLIENTDATAFORMROWDPDETAILSROW dp = clientData.FORM.ROW.DPDETAILS.ROW;
+                    ZALROLIX.CLIENTDATAFORMROWBANK_DETAILSROW bank = clientData.FORM.ROW.BANK_DETAILS.ROW;
                     #endregion
-                    string address = string.Empty;
-                    if (datanew.FORM.ROW.KYC.PAN != string.Empty)
+                    string sql = string.Empty;
+                    if (clientData.FORM.ROW.KYC.PAN != string.Empty)
                     {
-                        address = "insert into CUSTOMER_MODIFICATION(PAR_CODE, mobileno, emailno,"+
+                        sql = "insert into CUSTOMER_MODIFICATION(PAR_CODE, mobileno, emailno,"+
                             "par_add1, par_add2, par_add3, par_add4, pin_code, state,"+
                             "bankacno1, bankname, bank_ac_type, ifccode, micrcode, entry_datetime,"+
-                            "ANNUAL_INCOME,networth,dptype,dpid,boid,process_datetime,REQSOURCE) values('"+datanew.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"','" + kycold.CORR_MOBILE_NO + "','" +kycold.EMAIL_ID+
-                                 "','"+ kycold.CORR_ADDRESS_LINE1 + "','" + kycold.CORR_ADDRESS_LINE2+ "','" + kycold.CORR_ADDRESS_LINE3 + "','" + kycold.CORR_ADDRESS_CITY + "','" + kycold.CORR_PIN + "','"+ kycold.CORR_STATE + "','";
+                            "ANNUAL_INCOME,networth,dptype,dpid,boid,process_datetime,REQSOURCE) values('"+clientData.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"','" + kyc.CORR_MOBILE_NO + "','" +kyc.EMAIL_ID+
+                                 "','"+ kyc.CORR_ADDRESS_LINE1 + "','" + kyc.CORR_ADDRESS_LINE2+ "','" + kyc.CORR_ADDRESS_LINE3 + "','" + kyc.CORR_ADDRESS_CITY + "','" + kyc.CORR_PIN + "','"+ kyc.CORR_STATE + "','";
                                  
-                        if (bankold != null && bankold.BANK_AC_NO != string.Empty)
+                        if (bank != null && bank.BANK_AC_NO != string.Empty)
                         {
-                            address = address + bankold.BANK_AC_NO+ "','" + bankold.BANK_NAME + "','" + bankold.BANK_AC_TYPE + "','" + bankold.IFSC_CODE + "','" + bankold.MICR_CODE+ "',sysdate,'";
+                            sql = sql + bank.BANK_AC_NO+ "','" + bank.BANK_NAME + "','" + bank.BANK_AC_TYPE + "','" + bank.IFSC_CODE + "','" + bank.MICR_CODE+ "',sysdate,'";
                             
                         }
                         else
                         {
-                            address += "','','','','',sysdate,'";
+                            sql += "','','','','',sysdate,'";
                         }
-                        address = address +"0"+ kycold.ANNUAL_INCOME + "','"+kycold.NETWORTH +"','";
-                        if (DpNew != null && DpNew.BO_ID != string.Empty)
+                        sql = sql +"0"+ kyc.ANNUAL_INCOME + "','"+kyc.NETWORTH +"','";
+                        if (dp != null && dp.BO_ID != string.Empty)
                         {
-                            address = address + DpNew.DP_Name  + "','"+DpNew.DP_ID+"','"+DpNew.BO_ID + "',sysdate,'MELROFEN')";
+                            sql = sql + dp.DP_Name  + "','"+dp.DP_ID+"','"+dp.BO_ID + "',sysdate,'MELROFEN')";
                         }
                         else
                         {
-                            address += "','','',sysdate,'MELROFEN')";
+                            sql += "','','',sysdate,'MELROFEN')";
                         }
-                        ExecuteSql(address);
-                        address = "UPDATE CUSTOMER_MODIFICATION M SET M.PAR_NAME=(SELECT PAR_NAME FROM PARTYMST P WHERE P.PAR_CODE=M.PAR_CODE),requestno=(SELECT COUNT(*)+1 FROM CUSTOMER_MODIFICATION) WHERE M.PAR_CODE='"+datanew.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"' AND M.REQUESTNO IS NULL";
-                        ExecuteSql(address);
+                        ExecuteSql(sql);
+                        sql = "UPDATE CUSTOMER_MODIFICATION M SET M.PAR_NAME=(SELECT PAR_NAME FROM PARTYMST P WHERE P.PAR_CODE=M.PAR_CODE),requestno=(SELECT COUNT(*)+1 FROM CUSTOMER_MODIFICATION) WHERE M.PAR_CODE='"+clientData.FORM.ROW.PRIMARYINFO.CLIENT_CODE.Trim()+"' AND M.REQUESTNO IS NULL";
+                        ExecuteSql(sql);
 
                     }
                 }
@@ -2293,9 +2292,9 @@ namespace MELROFEN
         }
         public static void savedocument(string vFile)
         {
-            XmlSerializer x = new XmlSerializer(typeof(TELRIRO.CLIENTDATA));
-            TELRIRO.CLIENTDATA datanew;
-            int pancopy=0;
+            XmlSerializer serializer = new XmlSerializer(typeof(TELRIRO.CLIENTDATA));
+            TELRIRO.CLIENTDATA clientData;
+            int aadhaarCount=0;
             Stream reader = null;
             try
             {
@@ -2303,29 +2302,29 @@ namespace MELROFEN
                 reader = new FileStream(vFile, FileMode.Open);
                 if (reader.CanRead)
                 {
-                    datanew = StripQuotes((TELRIRO.CLIENTDATA)x.Deserialize(reader));
+                    clientData = StripQuotes((TELRIRO.CLIENTDATA)serializer.Deserialize(reader));
 
-                    foreach (TELRIRO.CLIENTDATAFORMRow row in datanew.FORM.DOCUMENTS)
+                    foreach (TELRIRO.CLIENTDATAFORMRow row in clientData.FORM.DOCUMENTS)
                     {
-                        if (!Directory.Exists(_Pathdoc + "/" + datanew.FORM.CODE.ToString()))
+                        if (!Directory.Exists(_Pathdoc + "/" + clientData.FORM.CODE.ToString()))
                         {
-                            Directory.CreateDirectory(_Pathdoc + "/" + datanew.FORM.CODE.ToString());
+                            Directory.CreateDirectory(_Pathdoc + "/" + clientData.FORM.CODE.ToString());
                         }
-                        byte[] Imagename = Convert.FromBase64String(row.DOCUMENTIMAGES);
+                        byte[] image = Convert.FromBase64String(row.DOCUMENTIMAGES);
                         if (row.DOCUMENT == "PDF")
                         {
-                            File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE, Imagename);
+                            File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE, image);
                             if (DOCS.ContainsKey("-EQ-"))
                             {
                                 string docid = DOCS["-EQ-"].ToString();
-                                if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'"))
+                                if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
                                 {
                                     upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" +
-                                    datanew.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".pdf','" + row.DOCUMENTTYPE + ".pdf','N',:BlobParameter)", Imagename);
+                                    clientData.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".pdf','" + row.DOCUMENTTYPE + ".pdf','N',:BlobParameter)", image);
                                 }
                                 else
                                 {
-                                    upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'", Imagename);
+                                    upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'", image);
                                 }
                             }
                         }
@@ -2336,52 +2335,52 @@ namespace MELROFEN
                                 if (DOCS.ContainsKey(row.DOCUMENTTYPE.ToUpper()))
                                 {
 
-                                    pancopy++;
-                                    if (pancopy == 2)
+                                    aadhaarCount++;
+                                    if (aadhaarCount == 2)
                                     {
-                                        File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + "_back.jpeg", Imagename);
-                                        if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='98'"))
+                                        File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + "_back.jpeg", image);
+                                        if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='98'"))
                                         {
                                             upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" +
-                                            datanew.FORM.CODE + "','98','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + "_back.jpeg','" + row.DOCUMENTTYPE + "_back.jpeg','N',:BlobParameter)", Imagename);
+                                            clientData.FORM.CODE + "','98','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + "_back.jpeg','" + row.DOCUMENTTYPE + "_back.jpeg','N',:BlobParameter)", image);
                                         }
                                         else
                                         {
-                                            upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + datanew.FORM.CODE + "' and docid='98'", Imagename);
+                                            upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + clientData.FORM.CODE + "' and docid='98'", image);
                                         }
                                     }
-                                    else if (pancopy == 1)
+                                    else if (aadhaarCount == 1)
                                     {
                                         string docid = DOCS[row.DOCUMENTTYPE.ToUpper()].ToString();
-                                        File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", Imagename);
+                                        File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", image);
 
-                                        if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'"))
+                                        if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
                                         {
                                             upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,docdata) values('" +
-                                            datanew.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".jpeg','" + row.DOCUMENTTYPE + ".jpeg',:BlobParameter)", Imagename);
+                                            clientData.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".jpeg','" + row.DOCUMENTTYPE + ".jpeg',:BlobParameter)", image);
                                         }
                                         else
                                         {
-                                            upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'", Imagename);
+                                            upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'", image);
                                         }
                                     }
                                 }
                             }
                             else
                             {
-                                File.WriteAllBytes(_Pathdoc + "/" + datanew.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", Imagename);
+                                File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", image);
 
                                 if (DOCS.ContainsKey(row.DOCUMENTTYPE.ToUpper()))
                                 {
                                     string docid = DOCS[row.DOCUMENTTYPE.ToUpper()].ToString();
-                                    if (!Exists("select appno data from ckyc_docmaster where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'"))
+                                    if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
                                     {
                                         upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,docdata) values('" +
-                                        datanew.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".jpeg','" + row.DOCUMENTTYPE + ".jpeg',:BlobParameter)", Imagename);
+                                        clientData.FORM.CODE + "','" + docid + "','" + DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + row.DOCUMENTTYPE + ".jpeg','" + row.DOCUMENTTYPE + ".jpeg',:BlobParameter)", image);
                                     }
                                     else
                                     {
-                                        upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + datanew.FORM.CODE + "' and docid='" + docid + "'", Imagename);
+                                        upimage("update ckyc_docmaster set docdata=:BlobParameter where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'", image);
                                     }
                                 }
                             }
