@@ -109,8 +109,7 @@ namespace MELROFEN
                 System.IO.Directory.CreateDirectory(_RePath);
             }
             DOCS = new Dictionary<string, string>();
-            DOCS.Clear();
-            foreach (string dc in System.Configuration.ConfigurationManager.AppSettings["DOC"].ToString().Split('#'))
+            foreach (string dc in System.Configuration.ConfigurationManager.AppSettings["DOC"].Split('#'))
             {
                 DOCS.Add(dc.Split('~')[1].ToUpper(), dc.Split('~')[0].ToUpper());
 
@@ -122,7 +121,7 @@ namespace MELROFEN
         {
             string returnstr = "OTHERS";
             if (ngrelation1.ContainsKey(rel))
-                returnstr = ngrelation1[rel].ToString();
+                returnstr = ngrelation1[rel];
             return returnstr;
         }
 
@@ -297,7 +296,6 @@ namespace MELROFEN
                         clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE1 = d["add1"].ToString();
                         clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE2 = d["add2"].ToString();
                         clientData.FORM.ROW.KYC.CORR_ADDRESS_LINE3 = d["add3"].ToString();
-                        clientData.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
                         clientData.FORM.ROW.KYC.CORR_ADDRESS_CITY = d["city"].ToString();
                         clientData.FORM.ROW.KYC.CORR_PIN = d["pincode"].ToString();
                         clientData.FORM.ROW.KYC.CORR_STATE = d["gststatename"].ToString();
@@ -1218,22 +1216,22 @@ namespace MELROFEN
             return returnvalue;
 
         }
-        public static void Getstat(string pan, string fields, string fvalue)
+        public static void Getstat(string appno, string field, string fvalue)
         {
             if (fvalue != string.Empty)
             {
-                ExecuteSql("update master_data set " + fields + "='" + fvalue + "' where app_no = '" + pan + "'");
+                ExecuteSql("update master_data set " + field + "='" + fvalue + "' where app_no = '" + appno + "'");
             }
         }
-        public static void GetstatB(string pan, string fields, string fvalue)
+        public static void GetstatB(string appno, string field, string fvalue)
         {
-            ExecuteSql("update master_data set " + fields + "='" + fvalue + "' where app_no = '" + pan + "'");
+            ExecuteSql("update master_data set " + field + "='" + fvalue + "' where app_no = '" + appno + "'");
         }
-        public static void Getstatdate(string pan, string fields, string fvalue)
+        public static void Getstatdate(string appno, string field, string fvalue)
         {
             if (fvalue != string.Empty)
             {
-                ExecuteSql("update master_data set " + fields + "=" + fvalue + " where app_no = '" + pan + "'");
+                ExecuteSql("update master_data set " + field + "=" + fvalue + " where app_no = '" + appno + "'");
             }
         }
         private static T StripQuotes<T>(T item)
@@ -1575,9 +1573,9 @@ namespace MELROFEN
                              "',DOD=to_date('" + kyc.DECLARATION_DATE +
                              "','dd/MM/yyyy'),entry_date=to_date('" + kyc.CLIENT_ACTIVATION_DT +
                              "','dd/MM/yyyy'),KYC_PLACE='" + kyc.DECLARATION_PLACE +
-                             "',MOBILE_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.MOBILE_NO_RELATION == null ? "1"
+                             "',MOBILE_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.MOBILE_NO_RELATION == null ? nameof(Relation_to.SELF)
                                  : kyc.MOBILE_NO_RELATION.Replace(' ', '_'))) +
-                             "',EMAIL_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.EMAIL_ID_RELATION == null ? "1"
+                             "',EMAIL_RELATION='" + ((int)Enum.Parse(typeof(Relation_to), kyc.EMAIL_ID_RELATION == null ? nameof(Relation_to.SELF)
                                  : kyc.EMAIL_ID_RELATION.Replace(' ', '_'))) +
                              "',PHONE_OFF_STD='" + kyc.STD_CODE +
                              "',PHONE_RES_STD='" + kyc.STD_CODE +
@@ -2316,7 +2314,7 @@ namespace MELROFEN
                             File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE, image);
                             if (DOCS.ContainsKey("-EQ-"))
                             {
-                                string docid = DOCS["-EQ-"].ToString();
+                                string docid = DOCS["-EQ-"];
                                 if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
                                 {
                                     upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" +
@@ -2351,7 +2349,7 @@ namespace MELROFEN
                                     }
                                     else if (aadhaarCount == 1)
                                     {
-                                        string docid = DOCS[row.DOCUMENTTYPE.ToUpper()].ToString();
+                                        string docid = DOCS[row.DOCUMENTTYPE.ToUpper()];
                                         File.WriteAllBytes(_Pathdoc + "/" + clientData.FORM.CODE.ToString() + "/" + row.DOCUMENTTYPE + ".jpeg", image);
 
                                         if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
@@ -2372,7 +2370,7 @@ namespace MELROFEN
 
                                 if (DOCS.ContainsKey(row.DOCUMENTTYPE.ToUpper()))
                                 {
-                                    string docid = DOCS[row.DOCUMENTTYPE.ToUpper()].ToString();
+                                    string docid = DOCS[row.DOCUMENTTYPE.ToUpper()];
                                     if (!Exists("select appno data from ckyc_docmaster where appno='" + clientData.FORM.CODE + "' and docid='" + docid + "'"))
                                     {
                                         upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,docdata) values('" +
@@ -2400,7 +2398,7 @@ namespace MELROFEN
         #endregion
         public static string Decrypt(string aBuffer, string encryptionoption)
         {
-            string strCipherString = "";
+            string plainText = "";
             if (encryptionoption == null)
             {
                 encryptionoption = DataMelrofen.Encryption;
@@ -2414,15 +2412,15 @@ namespace MELROFEN
             {
                 try
                 {
-                    byte[] toEncryptArray = Convert.FromBase64String(aBuffer);
-                    System.Security.Cryptography.AesManaged tdes = new System.Security.Cryptography.AesManaged();
-                    tdes.Key = Convert.FromBase64String(DataMelrofen.EncryptionKey);
-                    tdes.Mode = System.Security.Cryptography.CipherMode.ECB;
-                    tdes.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
+                    byte[] cipherArray = Convert.FromBase64String(aBuffer);
+                    System.Security.Cryptography.AesManaged aes = new System.Security.Cryptography.AesManaged();
+                    aes.Key = Convert.FromBase64String(DataMelrofen.EncryptionKey);
+                    aes.Mode = System.Security.Cryptography.CipherMode.ECB;
+                    aes.Padding = System.Security.Cryptography.PaddingMode.PKCS7;
 
-                    System.Security.Cryptography.ICryptoTransform cTransform = tdes.CreateDecryptor();
-                    byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
-                    strCipherString = System.Text.Encoding.UTF8.GetString(resultArray);
+                    System.Security.Cryptography.ICryptoTransform cTransform = aes.CreateDecryptor();
+                    byte[] resultArray = cTransform.TransformFinalBlock(cipherArray, 0, cipherArray.Length);
+                    plainText = System.Text.Encoding.UTF8.GetString(resultArray);
                 }
                 catch (Exception ex)
                 {
@@ -2433,13 +2431,13 @@ namespace MELROFEN
             else if (encryptionoption.Equals(Constants.strBase64Encryption))
             {
                 byte[] bytes = Convert.FromBase64String(aBuffer);
-                strCipherString = new System.Text.ASCIIEncoding().GetString(bytes, 0, bytes.Length);
+                plainText = new System.Text.ASCIIEncoding().GetString(bytes, 0, bytes.Length);
             }
             else if (encryptionoption.Equals(Constants.strWithoutEncryption))
             {
-                strCipherString = aBuffer;
+                plainText = aBuffer;
             }
-            return strCipherString;
+            return plainText;
         }
     }
 }
