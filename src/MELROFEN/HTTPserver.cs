@@ -170,7 +170,7 @@ namespace MELROFEN
         }
         public void Start(string UrlBase, string port)
         {
-            if (IsStarted == true)
+            if (IsStarted)
                 return;
             if (Listener == null)
                 Listener = new System.Net.HttpListener();
@@ -199,8 +199,7 @@ namespace MELROFEN
         {
             try
             {
-                var uriValidate = new Uri(uri);
-             
+                new Uri(uri);
                 return true;
             }
             catch
@@ -223,13 +222,13 @@ namespace MELROFEN
             {
                 if (Listener == null)
                     return;
-                var eventclass = Listener.EndGetContext(result);
+                var context = Listener.EndGetContext(result);
                 Listener.BeginGetContext(new AsyncCallback(WebRequestCallback), Listener);
                 if (this.ReceiveWebRequest != null)
                 {
-                    this.ReceiveWebRequest(eventclass);
+                    this.ReceiveWebRequest(context);
                 }
-                this.ProcessRequest(eventclass);
+                this.ProcessRequest(context);
             }
             catch(Exception ex)
             {
@@ -257,7 +256,7 @@ namespace MELROFEN
                 
                 if (request.QueryString.AllKeys.Contains("RegId"))
                 {
-                    RegId = request.QueryString["RegId"].ToString();
+                    RegId = request.QueryString["RegId"];
                     if (RegId != string.Empty)
                     {
                         responseString = "OK";
@@ -265,7 +264,7 @@ namespace MELROFEN
                 }
                 if (request.QueryString.AllKeys.Contains("Rekyc"))
                 {
-                    rekyc = request.QueryString["Rekyc"].ToString();
+                    rekyc = request.QueryString["Rekyc"];
                     if (rekyc != string.Empty)
                     {
                         responseString = "OK";
@@ -274,7 +273,7 @@ namespace MELROFEN
                 else if (request.QueryString.AllKeys.Contains("PAN"))
                 {
 
-                    pan = request.QueryString["PAN"].ToString();
+                    pan = request.QueryString["PAN"];
                     if (pan != string.Empty)
                     {
                         responseString = DataMelrofen.GetPanValidate(pan);
@@ -283,7 +282,7 @@ namespace MELROFEN
                 else if (request.QueryString.AllKeys.Contains("MOBILE"))
                 {
 
-                    mobile = request.QueryString["MOBILE"].ToString();
+                    mobile = request.QueryString["MOBILE"];
                     if (mobile != string.Empty)
                     {
                         responseString = DataMelrofen.GetMobileValidate(mobile);
@@ -292,7 +291,7 @@ namespace MELROFEN
                 else if (request.QueryString.AllKeys.Contains("EMAIL"))
                 {
 
-                    email = request.QueryString["EMAIL"].ToString();
+                    email = request.QueryString["EMAIL"];
                     if (email != string.Empty)
                     {
                         responseString = DataMelrofen.GetEmailValidate(email);
@@ -300,7 +299,7 @@ namespace MELROFEN
                 }
                 else if (request.QueryString.AllKeys.Contains("NEON"))
                 {
-                    formdata = request.QueryString["NEON"].ToString();
+                    formdata = request.QueryString["NEON"];
                     if (formdata != string.Empty)
                     {
                         if (ConfigurationManager.AppSettings["NEONAPPNO"] == "Y")
@@ -315,7 +314,7 @@ namespace MELROFEN
                 }
                 else if (request.QueryString.AllKeys.Contains("XTREAM"))
                 {
-                    xtream = request.QueryString["XTREAM"].ToString();
+                    xtream = request.QueryString["XTREAM"];
                     if (xtream != string.Empty)
                     {
                         responseString = DataMelrofen.insertxtream(xtream);
@@ -323,8 +322,8 @@ namespace MELROFEN
                 }
                 else if (request.QueryString.AllKeys.Contains("RPAN") && request.QueryString.AllKeys.Contains("RCLIENTID"))
                 {
-                    rpan = request.QueryString["RPAN"].ToString();
-                    rclientid = request.QueryString["RCLIENTID"].ToString();
+                    rpan = request.QueryString["RPAN"];
+                    rclientid = request.QueryString["RCLIENTID"];
                     if (rpan != string.Empty && rclientid != string.Empty)
                     {
                         responseString = DataMelrofen.GetRekycdata(rpan, rclientid);

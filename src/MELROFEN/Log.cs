@@ -62,7 +62,7 @@ namespace MELROFEN
 
                     using (fs = File.Open(vsLogFileName, System.IO.FileMode.Append, System.IO.FileAccess.Write))
                     {
-                        sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "            " + sender.ToString() + "                    "+ ex.Message + "         " + ex.StackTrace + "\r\n";
+                        sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "            " + sender + "                    "+ ex.Message + "         " + ex.StackTrace + "\r\n";
 
                         bt = new System.Text.UTF8Encoding().GetBytes(sLine);
                         fs.Write(bt, 0, bt.Length);
@@ -142,15 +142,15 @@ namespace MELROFEN
                     sb.Append("Stack Trace" + Environment.NewLine);
                     sb.Append(exception.StackTrace + Environment.NewLine + Environment.NewLine);
 
-                    for (Exception iLoopexception = exception.InnerException; iLoopexception != null; iLoopexception = iLoopexception.InnerException)
+                    for (Exception inner = exception.InnerException; inner != null; inner = inner.InnerException)
                     {
                         sb.Append("Exception Type" + Environment.NewLine);
-                        sb.Append(iLoopexception.GetType().Name);
+                        sb.Append(inner.GetType().Name);
                         sb.Append(Environment.NewLine + Environment.NewLine);
                         sb.Append("Message" + Environment.NewLine);
-                        sb.Append(iLoopexception.Message + Environment.NewLine + Environment.NewLine);
+                        sb.Append(inner.Message + Environment.NewLine + Environment.NewLine);
                         sb.Append("Stack Trace" + Environment.NewLine);
-                        sb.Append(iLoopexception.StackTrace + Environment.NewLine + Environment.NewLine);
+                        sb.Append(inner.StackTrace + Environment.NewLine + Environment.NewLine);
                     }
 
                     WriteLog(sb.ToString());

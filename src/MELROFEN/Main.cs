@@ -219,11 +219,9 @@ namespace MELROFEN
 
         public void SendRequest(string ReqString)
         {
-            string sURL = string.Empty;
             try
             {
-                sURL = DataMelrofen.datareq;
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sURL);
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.datareq);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "application/json";
                 httpRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -252,16 +250,16 @@ namespace MELROFEN
                     req.ContentType = "application/json";
                     req.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
                     var res = (HttpWebResponse)req.GetResponse();
-                    string resbody1;
+                    string fileBody;
                     using (var streamReader = new StreamReader(res.GetResponseStream()))
                     {
-                        resbody1 = streamReader.ReadToEnd();
+                        fileBody = streamReader.ReadToEnd();
 
                     }
 
                     // Every single quote is stripped from the data file before saving. The
                     // document file in SendRequestdoc is written unchanged.
-                    File.WriteAllText(localFile, resbody1.Replace("'",""));
+                    File.WriteAllText(localFile, fileBody.Replace("'",""));
                     // FileName is replaced with the local path, and the constructor's File.Exists
                     // check depends on this.
                     KYCDATA.FileName = localFile;
@@ -286,11 +284,9 @@ namespace MELROFEN
         }
         public void SendRequestdoc(string ReqString)
         {
-            string sURL = string.Empty;
             try
             {
-                sURL = DataMelrofen.docreq;
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sURL);
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.docreq);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "application/json";
                 httpRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -315,14 +311,14 @@ namespace MELROFEN
                     req.ContentType = "application/json";
                     req.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
                     var res = (HttpWebResponse)req.GetResponse();
-                    string resbody1;
+                    string fileBody;
                     using (var streamReader = new StreamReader(res.GetResponseStream()))
                     {
-                        resbody1 = streamReader.ReadToEnd();
+                        fileBody = streamReader.ReadToEnd();
 
                     }
 
-                    File.WriteAllText(localFile, resbody1);
+                    File.WriteAllText(localFile, fileBody);
                     KYCDOC.FileName = localFile;
                     // Either download sets xmldownloded, so the flag alone does not say which file
                     // was saved.
@@ -347,11 +343,9 @@ namespace MELROFEN
         }
         public void SendBackoffice(string ReqString)
         {
-            string sURL = string.Empty;
             try
             {
-                sURL = DataMelrofen.backstatus;
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sURL);
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.backstatus);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "application/json";
                 httpRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -455,13 +449,11 @@ namespace MELROFEN
         }
         public void SendRequest(string ReqString)
         {
-            string sURL = string.Empty;
             string errres = string.Empty;
 
             try
             {
-                sURL = DataMelrofen.rekycrequ;
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sURL);
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.rekycrequ);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "application/json";
                 httpRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -497,14 +489,14 @@ namespace MELROFEN
                     req.ContentType = "application/json";
                     req.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
                     var res = (HttpWebResponse)req.GetResponse();
-                    string resbody1;
+                    string fileBody;
                     using (var streamReader = new StreamReader(res.GetResponseStream()))
                     {
-                        resbody1 = streamReader.ReadToEnd();
+                        fileBody = streamReader.ReadToEnd();
 
                     }
 
-                    File.WriteAllText(localFile, resbody1.Replace("'", ""));
+                    File.WriteAllText(localFile, fileBody.Replace("'", ""));
                     KYCDATA.response = localFile;
                     xmldownloded = true;
 
@@ -530,11 +522,9 @@ namespace MELROFEN
 
         public void SendBackoffice(string ReqString)
         {
-            string sURL = string.Empty;
             try
             {
-                sURL = DataMelrofen.rekycbacku;
-                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(sURL);
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.rekycbacku);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "application/json";
                 httpRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
@@ -694,10 +684,10 @@ namespace MELROFEN
                             // pair per exchange.
                             cur_n.Statment = "insert into fxbrokslab(slbfrom,slbto, slb_clientcd, slb_broktype, fixedbrok, fixmin,optionexpiry,exchange,slb_instrument, unitperlot, slb_percontract) values('01-apr-2000','31-dec-2050','" + SqlText(dv.code) + "','NN','" + SqlText(dv.Job) + "','" + SqlText(dv.Job) + "','" + SqlText(dv.Job) + "','" + stn + "','AllTyp',0,0)";
                             stmt.Add(cur_n);
-                            stmts cu_o = new stmts();
-                            cu_o.segment = dv.segment;
-                            cu_o.Statment = "insert into fxbrokslab(slbfrom, slbto, slb_clientcd, slb_broktype, fixedbrok, fixmin, optionexpiry, exchange, slb_instrument, unitperlot, slb_percontract) values('01-apr-2000', '31-dec-2050', '" + SqlText(dv.code) + "', 'NN', 0, 0, 0, '" + stn + "', 'OPTCUR', '" + SqlText(dv.delv) + "', 0)";
-                            stmt.Add(cu_o);
+                            stmts cur_o = new stmts();
+                            cur_o.segment = dv.segment;
+                            cur_o.Statment = "insert into fxbrokslab(slbfrom, slbto, slb_clientcd, slb_broktype, fixedbrok, fixmin, optionexpiry, exchange, slb_instrument, unitperlot, slb_percontract) values('01-apr-2000', '31-dec-2050', '" + SqlText(dv.code) + "', 'NN', 0, 0, 0, '" + stn + "', 'OPTCUR', '" + SqlText(dv.delv) + "', 0)";
+                            stmt.Add(cur_o);
                         }
                         break;
 
