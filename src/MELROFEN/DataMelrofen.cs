@@ -41,7 +41,7 @@ namespace MELROFEN
         public static Dictionary<string, Rekycfiles> dwfile1;
         public static DateTime Validity;
         public static Dictionary<string, string> ngrelation = new Dictionary<string, string>() { { "1", "SPOUSE" }, { "2", "SON" }, { "3", "DAUGHTER" }, { "4", "FATHER" }, { "5", "MOTHER" }, { "6", "BROTHER" }, { "7", "SISTER" }, { "8", "SON-IN-LAW" }, { "9", "DAUTHER IN LAW" }, { "10", "OTHERS" }, { "11", "OTHERS" } };
-        public static Dictionary<string, string> ngrelation1 = new Dictionary<string, string>() { { "SPOUSE", "SPOUSE" }, { "SON", "SON" }, { "DAUGHTER", "DAUGHTER" }, { "FATHER", "FATHER" }, { "MOTHER", "MOTHER" }, { "BROTHER", "BROTHER" }, { "SISTER", "SISTER" }, { "SON-IN-LAW", "SON-IN-LAW" }, { "DAUTHER_IN_LAW", "DAUTHER_IN_LAW" }, { "OTHERS", "OTHERS" }, { "11", "OTHERS" } };
+        public static Dictionary<string, string> ngrelationByName = new Dictionary<string, string>() { { "SPOUSE", "SPOUSE" }, { "SON", "SON" }, { "DAUGHTER", "DAUGHTER" }, { "FATHER", "FATHER" }, { "MOTHER", "MOTHER" }, { "BROTHER", "BROTHER" }, { "SISTER", "SISTER" }, { "SON-IN-LAW", "SON-IN-LAW" }, { "DAUTHER_IN_LAW", "DAUTHER_IN_LAW" }, { "OTHERS", "OTHERS" }, { "11", "OTHERS" } };
         public static string SEG;
         public DataMelrofen()
         {
@@ -120,8 +120,8 @@ namespace MELROFEN
         public static string Getrelationship(string rel)
         {
             string returnstr = "OTHERS";
-            if (ngrelation1.ContainsKey(rel))
-                returnstr = ngrelation1[rel];
+            if (ngrelationByName.ContainsKey(rel))
+                returnstr = ngrelationByName[rel];
             return returnstr;
         }
 
